@@ -1,0 +1,9 @@
+namespace AppGlobals
+{
+    /// <summary>
+    /// Empty class with no members.
+    /// </summary>
+    class PlaceholderClass
+    {
+    }
+}
