@@ -163,7 +163,7 @@ namespace updateData
                     }
                 }
             }
-            li.Sort(new ComparerClass5());
+            li.Sort(new Comparers.KeywordComparer());
             return li[0].name;
         }
         /// <summary>

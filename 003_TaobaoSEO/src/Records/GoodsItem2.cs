@@ -4,7 +4,7 @@ namespace Records
 	{
 		public string title { get; set; }
 
-		public string ImgUrl { get; set; }
+		public string imgurl { get; set; }
 
 		public int pcvisitor { get; set; }
 

@@ -156,7 +156,7 @@ namespace TaobaoSEO
 			{
 				MessageBox.Show("正在同步数据！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); 
 			}
-			else if (this.ItemRankGrid.RowCount == 0)
+			else if (this.BbxGrid.RowCount == 0)
 			{
 				MessageBox.Show("请先同步数据！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); 
 			}
@@ -209,7 +209,7 @@ namespace TaobaoSEO
 				{
 					MessageBox.Show("正在同步数据！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); 
 				}
-				else if (this.ItemRankGrid.RowCount == 0)
+				else if (this.BbxGrid.RowCount == 0)
 				{
 					MessageBox.Show("请先同步数据！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); 
 				}
@@ -285,7 +285,7 @@ namespace TaobaoSEO
 			{
 				MessageBox.Show("正在同步数据！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); 
 			}
-			else if (this.ItemRankGrid.RowCount == 0)
+			else if (this.BbxGrid.RowCount == 0)
 			{
 				MessageBox.Show("请先同步数据！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); 
 			}
@@ -399,7 +399,7 @@ namespace TaobaoSEO
 				xmlDocument.Load(AppDomain.CurrentDomain.BaseDirectory + UserSession.DataFolder + "\\DoubleTitle.xml");
 				var xmlNode = xmlDocument.SelectSingleNode("//BBDouTitle[@BBid='" + value + "']");
 				xmlNode.ChildNodes[1].InnerText = this.dgvDouble.Rows[num].Cells[2].Value.ToString();
-				xmlDocument.Save(UserSession.DataFolder + "\\DoubleTitle.xml");
+				xmlDocument.Save(AppDomain.CurrentDomain.BaseDirectory + UserSession.DataFolder + "\\DoubleTitle.xml");
 				// Clearing savedTitle here keeps the row-change handler from putting the old text
 				// back over the value that was just saved.
 				savedTitle = "";

@@ -10,13 +10,10 @@ using System.Web;
 using System.Windows.Forms;
 using System.Xml;
 using Microsoft.Win32;
-using TaobaoSEO.AutoComplete;
 using TaobaoSEO.checkUser;
 using TaobaoSEO.checkUser1;
 using TaobaoSEO.FilterWord;
-using TaobaoSEO.PageComment;
 using TaobaoSEO.Properties;
-using TaobaoSEO.TaobaoSearch;
 using TaobaoSEO.UpdateTitle;
 using Telerik.WinControls;
 using Telerik.WinControls.Data;
@@ -25,8 +22,6 @@ using Telerik.WinControls.UI;
 using HtmlAgilityPack;
 using AppGlobals;
 using ZalroLio.Common;
-using TaobaoSEO.GetGGData;
-using TaobaoSEO.ControlCommon;
 
 
 namespace TaobaoSEO
@@ -59,7 +54,7 @@ namespace TaobaoSEO
                 this.rcmb_Tmall.SelectedIndex = 0;
                 this.radCmbSpan.SelectedIndex = 0;
                 this.radbtnload.Left = this.radComboBox2.Width + this.radComboBox2.Left + 5;
-                if (UserSession.ShopInfo.DPLX == "C店")
+                if (UserSession.dianpuXX_0.DPLX == "C店")
                 {
                     this.DownloadButton.Enabled = false;
                 }
@@ -258,6 +253,30 @@ namespace TaobaoSEO
                     this.panel9.Controls[i].Text = e.Arg[1];
                 }
             }
+        }
+
+        //左边宝贝词库按钮：显示对应的词库页
+        private void rb5_Click(object sender, EventArgs e)
+        {
+            Button button = sender as Button;
+            for (int i = 1; i < this.panel9.Controls.Count; i++)
+            {
+                Button other = this.panel9.Controls[i] as Button;
+                if (other != null && other.Image != null)
+                {
+                    other.Image = null;
+                    other.TextAlign = ContentAlignment.MiddleCenter;
+                }
+            }
+            button.TextAlign = ContentAlignment.MiddleRight;
+            button.Image = Image.FromFile("testt.png");
+            this.radTabStrip1.SelectedTab = this.radTabStrip1.Items["tab" + button.Tag.ToString()];
+        }
+
+        //同步完成后重新载入宝贝列表
+        private void ReloadShopData()
+        {
+            this.RebuildBaobeiGrid();
         }
 
         //检查版本

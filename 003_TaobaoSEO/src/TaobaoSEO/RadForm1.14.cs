@@ -8,6 +8,7 @@ using System.Text.RegularExpressions;
 using System.Data.SQLite;
 using YingLuo.Common;
 using UserClassLibrary;
+using userLib;
 using Top.Api;
 using Top.Api.Request;
 using Top.Api.Response;

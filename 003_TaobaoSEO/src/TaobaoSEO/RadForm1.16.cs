@@ -102,7 +102,7 @@ namespace TaobaoSEO
                                     nodex.AppendChild(ele1);
                                     nodex.AppendChild(ele2);
                                     root.AppendChild(nodex);
-                                    xdc.Save(UserSession.DataFolder + "\\upDouTitle.xml");
+                                    xdc.Save(AppDomain.CurrentDomain.BaseDirectory + UserSession.DataFolder + "\\upDouTitle.xml");
                                 }
                             }
 
@@ -113,7 +113,7 @@ namespace TaobaoSEO
                             // the other way round.
                             xic.SelectSingleNode("//BBDouTitle[@BBid='" + dgvDouble.Rows[i].Cells[6].Value.ToString() + "']").ChildNodes[1].InnerText = dgvDouble.Rows[i].Cells[1].Value.ToString();
                             xic.SelectSingleNode("//BBDouTitle[@BBid='" + dgvDouble.Rows[i].Cells[6].Value.ToString() + "']").ChildNodes[0].InnerText = dgvDouble.Rows[i].Cells[2].Value.ToString();
-                            xic.Save(UserSession.DataFolder + "\\DoubleTitle.xml");
+                            xic.Save(AppDomain.CurrentDomain.BaseDirectory + UserSession.DataFolder + "\\DoubleTitle.xml");
 
                             //找到相应的宝贝 将标题修改了
                             UpdateTitleEverywhere(dgvDouble.Rows[i].Cells[6].Value.ToString(), dgvDouble.Rows[i].Cells[2].Value.ToString());
@@ -187,7 +187,7 @@ namespace TaobaoSEO
                             {
                                 XmlNode root = xdc.SelectSingleNode("//ArrayOfUpDouTitle");
                                 root.RemoveChild(xn);
-                                xdc.Save(UserSession.DataFolder + "\\upDouTitle.xml");
+                                xdc.Save(AppDomain.CurrentDomain.BaseDirectory + UserSession.DataFolder + "\\upDouTitle.xml");
                             }
 
                             //找到相应的宝贝 将标题修改了
@@ -197,7 +197,7 @@ namespace TaobaoSEO
                             xic.Load(AppDomain.CurrentDomain.BaseDirectory + UserSession.DataFolder + "\\DoubleTitle.xml");
                             xic.SelectSingleNode("//BBDouTitle[@BBid='" + dgvDouble.Rows[i].Cells[6].Value.ToString() + "']").ChildNodes[1].InnerText = dgvDouble.Rows[i].Cells[2].Value.ToString();
                             xic.SelectSingleNode("//BBDouTitle[@BBid='" + dgvDouble.Rows[i].Cells[6].Value.ToString() + "']").ChildNodes[0].InnerText = dgvDouble.Rows[i].Cells[1].Value.ToString();
-                            xic.Save(UserSession.DataFolder + "\\DoubleTitle.xml");
+                            xic.Save(AppDomain.CurrentDomain.BaseDirectory + UserSession.DataFolder + "\\DoubleTitle.xml");
 
                             dgvDouble.Rows.RemoveAt(i);
                             i--;
@@ -353,7 +353,7 @@ namespace TaobaoSEO
                                 string[] strs = CategoryResultGrid.Rows[i].Cells[3].Value.ToString().Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
                                 for (int j = 0; j < strs.Length; j++)
                                 {
-                                    str += UserSession.ToSafeString(CategoryResultGrid.Rows[i].Cells[2].Value).Replace("\r", "").Replace("\n", "").Trim() + ",";
+                                    str += UserSession.ToText(CategoryResultGrid.Rows[i].Cells[2].Value).Replace("\r", "").Replace("\n", "").Trim() + ",";
                                     str += strs[j].Split(':')[0].Replace("\r", "").Replace("\n", "") + ",";
                                     // Commas in the rank text are turned into spaces so they don't
                                     // add CSV columns.

@@ -110,7 +110,7 @@ namespace TaobaoSEO
 				int num3 = this.TmallResultGrid.RowCount;
 				this.TmallResultGrid.RowCount = num3 + 1;
 				this.TmallResultGrid.Rows[num3].Cells[0].Value = num3 + 1;
-				this.TmallResultGrid.Rows[num3].Cells[1].Value = this.GetImageSteram(imageUrl);
+				this.TmallResultGrid.Rows[num3].Cells[1].Value = GetImageSteram(imageUrl);
 				this.TmallResultGrid.Rows[num3].Cells[2].Value = title;
 				// Column 5 keeps the history as "year-month-day hour:minute" followed by
 				// ",keyword:overallRank" pairs. The chart handler parses this layout, so it must
@@ -212,8 +212,8 @@ namespace TaobaoSEO
             if (this.secondsLeft == 0)
             {
                 this.secondsLeft = this.searchTimer.Interval / 1000;
-                this.lbl_Tmall_ed.Text = (ConvertHelper.GetInteger(this.RoundCountLabel.Text) + 1).ToString();
-                this.lbl_Tmall_ing.Text  = (ConvertHelper.GetInteger(this.RoundCountLabel.Text) + 1).ToString() + "次";
+                this.lbl_Tmall_ed.Text = (ConvertHelper.GetInteger(this.lbl_Tmall_ed.Text) + 1).ToString();
+                this.lbl_Tmall_ing.Text  = (ConvertHelper.GetInteger(this.lbl_Tmall_ed.Text) + 1).ToString() + "次";
             }
 			this.lbl_Tmall_times.Text = this.FormatCountdown(this.secondsLeft);
 		}
@@ -317,8 +317,9 @@ namespace TaobaoSEO
 			i = 0;
 			// For each group key, every text segment that follows an occurrence of the key yields
 			// the number between ':' and the next ','. This assumes each occurrence is followed by
-			// ':' and a comma, which the appended interval guarantees for the last pair.
-			while (i < this.groupKeys.Count)
+			// ':' and a comma, which the appended interval guarantees for the last pair. The last
+			// element of groupKeys is the page limit, not a keyword, so it is left out.
+			while (i < this.groupKeys.Count - 1)
 			{
 				string[] array2 = text.Split(new string[]
 				{
@@ -387,19 +388,19 @@ namespace TaobaoSEO
 						this.radTextBox3.Text.Trim()
 					});
 					this.TmGrid.Rows.Clear();
-					bool flag3 = this.radButton_7.Text == "开始查询";
+					bool flag3 = this.TmQueryButton.Text == "开始查询";
 					if (flag3)
 					{
                         AppGlobals.ShellCommands.ClearIeTracks();
 						this.isSearching = true;
-						this.radButton_7.Text = "停止查询";
+						this.TmQueryButton.Text = "停止查询";
 						Thread thread = new Thread(new ParameterizedThreadStart(this.RunSearch));
 						thread.IsBackground = true;
 						thread.Start(value);
 					}
 					else
 					{
-						this.radButton_7.Text = "开始查询";
+						this.TmQueryButton.Text = "开始查询";
 						this.isSearching = false;
 					}
 				}
@@ -641,8 +642,7 @@ namespace TaobaoSEO
 								}
 							}
 						}
-						// When there is no next-page link the search ends early. SetGjcstate is
-						// then run instead of SetGjcstate1.
+						// When there is no next-page link the search ends early and resets its state.
 						HtmlAgilityPack.HtmlNode htmlNode6 = documentNode.SelectSingleNode("//a[@trace='toolbarPagedown']");
 						bool flag15 = htmlNode6 == null;
 						if (flag15)
@@ -650,7 +650,7 @@ namespace TaobaoSEO
 							bool invokeRequired = base.InvokeRequired;
 							if (invokeRequired)
 							{
-								base.Invoke(new RadForm1.ProgressDoneHandler(this.SetGjcstate));
+								base.Invoke(new RadForm1.ResetSearchStateHandler(this.SetGjcstate1));
 							}
 							return;
 						}
@@ -671,7 +671,7 @@ namespace TaobaoSEO
 
 		public void SetGjcstate1()
 		{
-			this.radButton_7.Text = "开始查询";
+			this.TmQueryButton.Text = "开始查询";
 			this.lblTM.Text = "就绪";
 		}
 
@@ -703,7 +703,7 @@ namespace TaobaoSEO
 				int num = this.TmGrid.RowCount;
 				this.TmGrid.RowCount = num + 1;
 				this.TmGrid.Rows[num].Cells[0].Value = num + 1;
-				this.TmGrid.Rows[num].Cells[1].Value = this.GetImageSteram(imageUrl);
+				this.TmGrid.Rows[num].Cells[1].Value = GetImageSteram(imageUrl);
 				this.TmGrid.Rows[num].Cells[2].Value = title;
 				this.TmGrid.Rows[num].Cells[3].Value = "【" + keyword + "】:第" + page + "页,第" + position + "位\r\n";
 				this.TmGrid.Rows[num].Cells[4].Value = itemId;

@@ -13,7 +13,6 @@ using Records;
 using userLib;
 using System.Collections.Generic;
 using YingLuo.Common;
-using mshtml;
 
 namespace TaobaoSEO
 {
@@ -223,7 +222,7 @@ namespace TaobaoSEO
                 // running number.
                 this.dgv_goods.MasterGridViewTemplate.SortExpressions.Clear();
                 dgv_goods.Rows.Clear();
-                Thread thread = new Thread(RunSearch);
+                Thread thread = new Thread(new ThreadStart(RunSearch));
                 thread.IsBackground = true;
                 thread.Start();
             }
@@ -267,14 +266,14 @@ namespace TaobaoSEO
                 {
                     // Offset 0 reads the taobao host and any other value reads the tmall host. The
                     // page number is 1-based, so loop index i asks for page i + 1.
-                    array = UserSession.smethod_5("http://sycm.taobao.com/live/rank/getHotOfferRank.jsonp?callback=jQuery1102039228957127132824_1397199131229&page=" + (i + 1).ToString() + "&index=uv&device=" + device + "&_=1397199131232", GlobalSettings.DefaultText, Encoding.UTF8).Split(new string[]
+                    array = UserSession.GetHtml("http://sycm.taobao.com/live/rank/getHotOfferRank.jsonp?callback=jQuery1102039228957127132824_1397199131229&page=" + (i + 1).ToString() + "&index=uv&device=" + device + "&_=1397199131232", GlobalSettings.DefaultText, Encoding.UTF8).Split(new string[]
                     {
              "auctionId"
                     }, StringSplitOptions.RemoveEmptyEntries);
                 }
                 else
                 {
-                    array = UserSession.smethod_6("http://sycm.sj.tmall.com/live/rank/getHotOfferRank.jsonp?callback=jQuery1102039228957127132824_1397199131229&page=" + (i + 1).ToString() + "&index=uv&device=" + device + "&_=1397199131232", GlobalSettings.DefaultText, Encoding.UTF8).Split(new string[]
+                    array = UserSession.GetHtml("http://sycm.sj.tmall.com/live/rank/getHotOfferRank.jsonp?callback=jQuery1102039228957127132824_1397199131229&page=" + (i + 1).ToString() + "&index=uv&device=" + device + "&_=1397199131232", GlobalSettings.DefaultText, Encoding.UTF8).Split(new string[]
                     {
              "auctionId"
                     }, StringSplitOptions.RemoveEmptyEntries);

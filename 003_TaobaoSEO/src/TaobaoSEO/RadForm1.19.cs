@@ -34,7 +34,7 @@ namespace TaobaoSEO
             this.dgv_info.Rows.Clear();
             this.dgv_info.MasterGridViewTemplate.SortExpressions.Clear();
             // Offset 0 sends requests to the sycm.taobao.com host through GetHtml. Any other value
-            // sends them to sycm.sj.tmall.com through GetTmallHtml. The path and query are
+            // sends them to sycm.sj.tmall.com, also through GetHtml. The path and query are
             // otherwise the same for each period.
             if (period.Equals("最近七天"))
             {
@@ -46,7 +46,7 @@ namespace TaobaoSEO
                 else
                 {
                     address = "http://sycm.sj.tmall.com/itemeffectdetail/getItemFeature.json?t=314&sycmToken=" + GlobalSettings.GetSetting() + "&date=7&itemId=" + goodsItem.itemid + "&device=1";
-                    str2 = UserSession.GetTmallHtml(address, GlobalSettings.DefaultText, Encoding.UTF8);
+                    str2 = UserSession.GetHtml(address, GlobalSettings.DefaultText, Encoding.UTF8);
                 }
             }
             else if (GlobalSettings.Offset.Equals(0))
@@ -57,7 +57,7 @@ namespace TaobaoSEO
             else
             {
                 address = "http://sycm.sj.tmall.com/goods/effect/itemEffectDetail.htm?spm=0.0.0.0.zJXtUH&sycmToken=" + GlobalSettings.GetSetting() + "&itemId=" + goodsItem.itemid;
-                str2 = UserSession.GetTmallHtml(address, GlobalSettings.DefaultText, Encoding.UTF8);
+                str2 = UserSession.GetHtml(address, GlobalSettings.DefaultText, Encoding.UTF8);
             }
             // Responses without the "initEffect" marker are not parsed at all, so the method
             // returns with the grid already empty.

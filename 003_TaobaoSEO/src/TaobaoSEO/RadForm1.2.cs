@@ -30,7 +30,7 @@ namespace TaobaoSEO
         private PVandGJ currentQuery = null;
         private string cachedText = "";
         private List<ItemInfo> ItemList = new List<ItemInfo>();
-        private dianpuXX ShopInfo = new dianpuXX();
+        private dianpuXX ShopInfo { get { return UserSession.dianpuXX_0; } set { UserSession.dianpuXX_0 = value; } }
         private List<input> CategoryList = new List<input>();
         private int SourceMode = 0;
         private List<ListingPosition> NewListingItems = new List<ListingPosition>();
@@ -105,6 +105,7 @@ namespace TaobaoSEO
         public RadForm1(string[] strRF)
         {
             this.StrRF = strRF;
+            UserSession.radForm1_0 = this;
             this.InitializeComponent();
             radTop = base.Top;
             radLeft = base.Left;
@@ -183,7 +184,7 @@ namespace TaobaoSEO
                 FilterWord.BabyWordEditor control = ((TabItem)this.radTabStrip1.Items[i]).ContentPanel.Controls[0] as FilterWord.BabyWordEditor;
                 if ((control != null) && (control.Name == e.Arg[0]))
                 {
-                    control.String_0 = e.Arg[1];
+                    control.ItemName = e.Arg[1];
                     break;
                 }
             }

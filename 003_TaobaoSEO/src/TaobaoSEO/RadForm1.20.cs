@@ -82,7 +82,7 @@ namespace TaobaoSEO
                 this.dgv_tbgoods.MasterGridViewTemplate.SortExpressions.Clear();
                 this.dgv_goods.Rows.Clear();
                 this.Invoke(new FlagHandler(this.SetTimerRunning), new object[] { 0 });
-                Thread thread = new Thread(this.RunSearch);
+                Thread thread = new Thread(new ThreadStart(this.RunSearch));
                 thread.IsBackground = true;
                 thread.Start();
             }
@@ -598,10 +598,10 @@ namespace TaobaoSEO
             {
                 e.Handled = true;
             }
-            if (YingLuo.Common.ConvertHelper.GetInteger(this.txttime.Text) <= 0)
+            if (YingLuo.Common.ConvertHelper.GetInteger(this.radTextBox4.Text) <= 0)
             {
                 MessageBox.Show("输入的时间间隔错误，请输入正整数！", "提醒！", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.txttime.Text = "";
+                this.radTextBox4.Text = "";
             }
         }
 

@@ -663,14 +663,14 @@ namespace TaobaoSEO
                 string[] array = null;
                 if (GlobalSettings.Offset.Equals(0))
                 {
-                    array = UserSession.GetTaobaoPage("http://sycm.taobao.com/itemEffect/getItems.json?t=320&sycmToken=" + GlobalSettings.GetSetting() + "&name=&cate=&device=" + device + "&date=" + combox_curtime.SelectedValue.ToString() + "&page=" + (i + 1) + "&orderField=uv&order=desc", GlobalSettings.DefaultText, Encoding.UTF8).Split(new string[1]
+                    array = UserSession.GetHtml("http://sycm.taobao.com/itemEffect/getItems.json?t=320&sycmToken=" + GlobalSettings.GetSetting() + "&name=&cate=&device=" + device + "&date=" + combox_curtime.SelectedValue.ToString() + "&page=" + (i + 1) + "&orderField=uv&order=desc", GlobalSettings.DefaultText, Encoding.UTF8).Split(new string[1]
                     {
                     "auctionId"
                     }, StringSplitOptions.RemoveEmptyEntries);
                 }
                 else
                 {
-                    array = UserSession.GetTmallPage("http://sycm.sj.tmall.com/itemEffect/getItems.json?t=322&sycmToken=" + GlobalSettings.GetSetting() + "&name=&cate=&device=" + device + "&date=" + combox_curtime.SelectedValue.ToString() + "&page=" + (i + 1) + "&orderField=uv&order=desc", GlobalSettings.DefaultText, Encoding.UTF8).Split(new string[1]
+                    array = UserSession.GetHtml("http://sycm.sj.tmall.com/itemEffect/getItems.json?t=322&sycmToken=" + GlobalSettings.GetSetting() + "&name=&cate=&device=" + device + "&date=" + combox_curtime.SelectedValue.ToString() + "&page=" + (i + 1) + "&orderField=uv&order=desc", GlobalSettings.DefaultText, Encoding.UTF8).Split(new string[1]
                     {
                     "auctionId"
                     }, StringSplitOptions.RemoveEmptyEntries);

@@ -317,8 +317,6 @@ namespace TaobaoSEO
 
 		private delegate void ToggleHandler();
 
-		private delegate void TextFlagHandler(string str, bool b);
-
 		private delegate void RowUpdateHandler(int i);
 
 		private delegate void AddKeywordsCallback(List<string> strlist);
@@ -389,11 +387,6 @@ namespace TaobaoSEO
 
 		public delegate void delegatedgvadd();
 
-		/// <summary>
-		/// Sixteen positional arguments. Sales, views and favourites are long, and every other
-		/// field, including price and rates, is passed as text.
-		/// </summary>
-		public delegate void delegatedgvcontent(string title, long xiaoliang, string xiajia, string wangwang, long liulan, long shoucang, string zhuanhua, string price, string xinyu, string haopinglv, string pingfen, string type, string leimu, string youfei, string adress, string url);
 
 		public delegate void delegatetxt(long f, string s);
 	}

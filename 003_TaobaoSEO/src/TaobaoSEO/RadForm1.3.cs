@@ -18,7 +18,6 @@ using Top.Api.Domain;
 using Top.Api.Request;
 using Top.Api.Response;
 using WebAgent;
-using Top.Api.Util;
 using System.IO.Ports;
 using System.Net;
 using System.Web;
@@ -467,7 +466,7 @@ namespace TaobaoSEO
                 MessageBox.Show("正在同步数据！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            if (this.ItemRankGrid.RowCount == 0)
+            if (this.BbxGrid.RowCount == 0)
             {
 
                 MessageBox.Show("请先同步数据！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -23,7 +23,7 @@ namespace TaobaoSEO
             this.lblprocess.Text = "1/" + this.ItemProgressBar.Maximum;
         }
 
-        private void backgroundWorker_0_DoWork(object sender, DoWorkEventArgs e)
+        private void DataWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             try
             {

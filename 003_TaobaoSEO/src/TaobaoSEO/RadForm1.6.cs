@@ -10,7 +10,6 @@ using System.Xml.Serialization;
 using System.Text.RegularExpressions;
 using System.Net;
 using System.IO;
-using YingLuo.DAO;
 using YingLuo.Common;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Localization;
@@ -28,10 +27,8 @@ using Microsoft.Win32;
 using WebAgent;
 using System.Security.Cryptography;
 using Top.Api;
-using Top.Api.Http;
 using Top.Api.Response;
 using Top.Api.Request;
-using Top.Api.Util;
 using Comparers;
 
 namespace TaobaoSEO

@@ -159,7 +159,7 @@ namespace TaobaoSEO
         {
           try
           {
-            HtmlDocument htmlDocument = new HtmlDocument();
+            HtmlAgilityPack.HtmlDocument htmlDocument = new HtmlAgilityPack.HtmlDocument();
             htmlDocument.Load(UserSession.string_15 + UserSession.DataFolder + "\\" + UserSession.DataFolder + "_类目.xml", Encoding.UTF8);
             htmlNode = htmlDocument.DocumentNode;
           }

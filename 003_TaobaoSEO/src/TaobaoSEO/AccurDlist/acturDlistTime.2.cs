@@ -9,8 +9,6 @@ using System.Data.OleDb;
 using HtmlAgilityPack;
 using System.Drawing;
 using System.Web;
-using TaobaoSEO.DbHelper;
-using taobao_tool;
 using ZalroLio.Common;
 namespace TaobaoSEO.AccurDlist
 {

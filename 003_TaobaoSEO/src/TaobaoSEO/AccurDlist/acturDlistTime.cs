@@ -44,9 +44,9 @@ namespace TaobaoSEO.AccurDlist
             String strpath = Application.StartupPath;
 
             // Binds only when the session holds a non-empty value and a populated list.
-            if (UserSession.string_33 != "" && UserSession.list_0.Count != 0)
+            if (UserSession.SessionKey != "" && UserSession.RootCategories.Count != 0)
             {
-                fLmBind(UserSession.list_0);
+                fLmBind(UserSession.RootCategories);
             }
             // Loads lfcolumn.htm from the application base directory, so that file must ship next
             // to the executable.

@@ -12,7 +12,7 @@ namespace TaobaoSEO.AnalyzeFx
     using System.Threading;
     using System.Windows.Forms;
     using Telerik.WinControls.UI;
-    using TopSdk;
+    using userLib;
     using YingLuo.Common;
 
     public partial class AnalyAll : System.Windows.Forms.UserControl

@@ -62,7 +62,7 @@ namespace TaobaoSEO.FilterWord
                 string html = "";
                 try
                 {
-                    html = GetString(url, UserSession.Cookie);
+                    html = GetString(url, UserSession.string_27);
                     // The page must carry one of these markers. The third marker identifies the
                     // other page layout, which is handled in the else branch below.
                     if (html.IndexOf("宝贝基本信息") == -1 && html.IndexOf("商品基本信息") == -1 && !(html.IndexOf("下一步，请填写商品信息") > -1))
@@ -88,7 +88,7 @@ namespace TaobaoSEO.FilterWord
                     if (string.IsNullOrEmpty(html))
                     {
                         System.Threading.Thread.Sleep(20);
-                        html = GetString(url, UserSession.Cookie);
+                        html = GetString(url, UserSession.string_27);
                     }
                 }
                 catch
@@ -98,7 +98,7 @@ namespace TaobaoSEO.FilterWord
                     System.Threading.Thread.Sleep(20);
                     try
                     {
-                        html = GetString(url, UserSession.Cookie);
+                        html = GetString(url, UserSession.string_27);
                     }
                     catch
                     {
@@ -223,9 +223,9 @@ namespace TaobaoSEO.FilterWord
                     {
                     }
                 }
-                // The attribute markup differs by UserSession.ShopInfo.DPLX, so mall shops and
+                // The attribute markup differs by UserSession.dianpuXX_0.DPLX, so mall shops and
                 // other shops are parsed with different paths.
-                if (UserSession.ShopInfo.DPLX == "商城")
+                if (UserSession.dianpuXX_0.DPLX == "商城")
                 {
                     if (html.IndexOf("下一步，请填写商品信息") == -1)
                     {
@@ -569,13 +569,13 @@ namespace TaobaoSEO.FilterWord
                 " "
             };
             string[] array2 = text.Split(array, StringSplitOptions.RemoveEmptyEntries);
-            List<KeywordCount> list = new List<KeywordCount>();
-            KeywordCount temp = null;
+            List<getCommWord> list = new List<getCommWord>();
+            getCommWord temp = null;
             for (int i = 0; i < array2.Length; i++)
             {
                 if (i == 0)
                 {
-                    temp = new KeywordCount();
+                    temp = new getCommWord();
                     temp.name = array2[i];
                     temp.num++;
                     list.Add(temp);
@@ -594,7 +594,7 @@ namespace TaobaoSEO.FilterWord
                     }
                     if (!flag)
                     {
-                        temp = new KeywordCount();
+                        temp = new getCommWord();
                         temp.name = array2[i];
                         temp.num++;
                         list.Add(temp);

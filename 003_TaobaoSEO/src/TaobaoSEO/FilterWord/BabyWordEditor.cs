@@ -10,7 +10,6 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using TaobaoSEO.tbseoapi;
-using TaobaoSEO.upload;
 using Telerik.WinControls;
 using Telerik.WinControls.Themes;
 using Telerik.WinControls.UI;
@@ -55,7 +54,6 @@ namespace TaobaoSEO.FilterWord
         private List<string> UnselectedKeywords;
         private int retryCount;
         private Process browserProcess;
-        private UploadKeyWords keywordUploader;
         private int pageIndex;
         public int threadTagOne1;
         public int threadTagOne2;
@@ -80,7 +78,6 @@ namespace TaobaoSEO.FilterWord
             this.UnselectedKeywords = null;
             this.retryCount = 0;
             this.browserProcess = new Process();
-            this.keywordUploader = null;
             this.pageIndex = 0;
             this.threadTagOne1 = 0;
             this.threadTagOne2 = 0;

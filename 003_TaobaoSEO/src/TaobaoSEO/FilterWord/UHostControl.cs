@@ -521,11 +521,11 @@ namespace TaobaoSEO.FilterWord
                                     // Rows are renumbered from 1 in export order, so the sequence
                                     // numbers of the exported file do not follow the grid's
                                     // numbering.
-                                    CreateHeard = CreateHeard + UserSession.NoNull(rownum) + ",";
-                                    CreateHeard = CreateHeard + UserSession.NoNull(dgvtui.Rows[i].Cells[1].Value) + ",";
-                                    CreateHeard = CreateHeard + UserSession.NoNull(dgvtui.Rows[i].Cells[2].Value) + ",";
-                                    CreateHeard = CreateHeard + UserSession.NoNull(dgvtui.Rows[i].Cells[3].Value) + ",";
-                                    CreateHeard = CreateHeard + UserSession.NoNull(dgvtui.Rows[i].Cells[4].Value) + ",";
+                                    CreateHeard = CreateHeard + UserSession.KillTb(rownum) + ",";
+                                    CreateHeard = CreateHeard + UserSession.KillTb(dgvtui.Rows[i].Cells[1].Value) + ",";
+                                    CreateHeard = CreateHeard + UserSession.KillTb(dgvtui.Rows[i].Cells[2].Value) + ",";
+                                    CreateHeard = CreateHeard + UserSession.KillTb(dgvtui.Rows[i].Cells[3].Value) + ",";
+                                    CreateHeard = CreateHeard + UserSession.KillTb(dgvtui.Rows[i].Cells[4].Value) + ",";
                                     CreateHeard += "\n";
                                 }
                             }

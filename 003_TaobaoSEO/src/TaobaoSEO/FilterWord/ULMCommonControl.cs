@@ -434,16 +434,16 @@ namespace TaobaoSEO.FilterWord
                                         if (ConvertHelper.GetString(dgv_HjGjc.Rows[index].Cells[1].Value) == "True" && dgv_HjGjc.Rows[index].Cells[2].Value != null)
                                         {
                                             num += 1;
-                                            str1001 += UserSession.smethod_0(num) + ",";// 添加文件的 "序列" 指标;
-                                            str1001 += UserSession.smethod_0(dgv_HjGjc.Rows[index].Cells[2].Value) + ",";
-                                            str1001 += UserSession.smethod_0(dgv_HjGjc.Rows[index].Cells[3].Value) + ",";
-                                            str1001 += UserSession.smethod_0(dgv_HjGjc.Rows[index].Cells[4].Value) + ",";
-                                            str1001 += UserSession.smethod_0(dgv_HjGjc.Rows[index].Cells[5].Value) + ",";
-                                            str1001 += UserSession.smethod_0(dgv_HjGjc.Rows[index].Cells[6].Value) + ",";
-                                            str1001 += UserSession.smethod_0(dgv_HjGjc.Rows[index].Cells[7].Value) + ",";
-                                            str1001 += UserSession.smethod_0(dgv_HjGjc.Rows[index].Cells[8].Value) + ",";
-                                            str1001 += UserSession.smethod_0(dgv_HjGjc.Rows[index].Cells[9].Value) + ",";
-                                            str1001 += UserSession.smethod_0(dgv_HjGjc.Rows[index].Cells[12].Value) + ",";
+                                            str1001 += UserSession.KillTb(num) + ",";// 添加文件的 "序列" 指标;
+                                            str1001 += UserSession.KillTb(dgv_HjGjc.Rows[index].Cells[2].Value) + ",";
+                                            str1001 += UserSession.KillTb(dgv_HjGjc.Rows[index].Cells[3].Value) + ",";
+                                            str1001 += UserSession.KillTb(dgv_HjGjc.Rows[index].Cells[4].Value) + ",";
+                                            str1001 += UserSession.KillTb(dgv_HjGjc.Rows[index].Cells[5].Value) + ",";
+                                            str1001 += UserSession.KillTb(dgv_HjGjc.Rows[index].Cells[6].Value) + ",";
+                                            str1001 += UserSession.KillTb(dgv_HjGjc.Rows[index].Cells[7].Value) + ",";
+                                            str1001 += UserSession.KillTb(dgv_HjGjc.Rows[index].Cells[8].Value) + ",";
+                                            str1001 += UserSession.KillTb(dgv_HjGjc.Rows[index].Cells[9].Value) + ",";
+                                            str1001 += UserSession.KillTb(dgv_HjGjc.Rows[index].Cells[12].Value) + ",";
                                             str1001 += "\n";
                                         }
 

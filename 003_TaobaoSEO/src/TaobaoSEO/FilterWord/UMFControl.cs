@@ -428,16 +428,16 @@ namespace TaobaoSEO.FilterWord
 												// rows only. For example, if rows 2 and 5 are
 												// checked, they are written as 1 and 2.
 												num++;
-												text = text + UserSession.FormatCsvField(num) + ",";
-												text = text + UserSession.FormatCsvField(radGridView.Rows[i].Cells["mfXgc"].Value) + ",";
-												text = text + UserSession.FormatCsvField(radGridView.Rows[i].Cells["mfSsrs"].Value) + ",";
-												text = text + UserSession.FormatCsvField(radGridView.Rows[i].Cells["mfSscs"].Value) + ",";
-												text = text + UserSession.FormatCsvField(radGridView.Rows[i].Cells["mfDjcs"].Value) + ",";
-												text = text + UserSession.FormatCsvField(radGridView.Rows[i].Cells["mfScdjb"].Value) + ",";
-												text = text + UserSession.FormatCsvField(radGridView.Rows[i].Cells["mfDjl"].Value) + ",";
-												text = text + UserSession.FormatCsvField(radGridView.Rows[i].Cells["mfCjbs"].Value) + ",";
-												text = text + UserSession.FormatCsvField(radGridView.Rows[i].Cells["mfZhl"].Value) + ",";
-												text = text + UserSession.FormatCsvField(radGridView.Rows[i].Cells["mfZtc"].Value) + ",";
+												text = text + UserSession.KillTb(num) + ",";
+												text = text + UserSession.KillTb(radGridView.Rows[i].Cells["mfXgc"].Value) + ",";
+												text = text + UserSession.KillTb(radGridView.Rows[i].Cells["mfSsrs"].Value) + ",";
+												text = text + UserSession.KillTb(radGridView.Rows[i].Cells["mfSscs"].Value) + ",";
+												text = text + UserSession.KillTb(radGridView.Rows[i].Cells["mfDjcs"].Value) + ",";
+												text = text + UserSession.KillTb(radGridView.Rows[i].Cells["mfScdjb"].Value) + ",";
+												text = text + UserSession.KillTb(radGridView.Rows[i].Cells["mfDjl"].Value) + ",";
+												text = text + UserSession.KillTb(radGridView.Rows[i].Cells["mfCjbs"].Value) + ",";
+												text = text + UserSession.KillTb(radGridView.Rows[i].Cells["mfZhl"].Value) + ",";
+												text = text + UserSession.KillTb(radGridView.Rows[i].Cells["mfZtc"].Value) + ",";
 												text += "\n";
 											}
 										}

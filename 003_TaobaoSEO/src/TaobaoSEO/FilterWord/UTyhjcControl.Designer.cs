@@ -117,7 +117,7 @@ namespace TaobaoSEO.FilterWord
             this.radTabStrip1.CloseButtonVisibility = Telerik.WinControls.UI.ButtonItemVisibility.Hidden;
             this.radTabStrip1.Font = new System.Drawing.Font("微软雅黑", 15F);
             this.radTabStrip1.GroupButtonOrientation = Telerik.WinControls.UI.GroupButtonOrientation.Splitter;
-            this.radTabStrip1.Items.AddRange(new Telerik.WinControls.UI.RadItem[] {
+            this.radTabStrip1.Items.AddRange(new Telerik.WinControls.RadItem[] {
             this.tabItem1});
             this.radTabStrip1.Location = new System.Drawing.Point(0, 0);
             this.radTabStrip1.Name = "radTabStrip1";

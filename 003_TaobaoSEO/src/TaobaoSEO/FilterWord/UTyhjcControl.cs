@@ -570,17 +570,17 @@ namespace TaobaoSEO.FilterWord
                                 if (dgv_HjGjc.Rows[i].Cells[2].Value == null)
                                     continue;
                                 no++;
-                                d += "" + UserSession.FilterMyRiskSymbol(no) + ",";
-                                d += "" + UserSession.FilterMyRiskSymbol(dgv_HjGjc.Rows[i].Cells[2].Value) + ",";
-                                d += "" + UserSession.FilterMyRiskSymbol(dgv_HjGjc.Rows[i].Cells[3].Value) + ",";
-                                d += "" + UserSession.FilterMyRiskSymbol(dgv_HjGjc.Rows[i].Cells[4].Value) + ",";
-                                d += "" + UserSession.FilterMyRiskSymbol(dgv_HjGjc.Rows[i].Cells[5].Value) + ",";
-                                d += "" + UserSession.FilterMyRiskSymbol(dgv_HjGjc.Rows[i].Cells[6].Value) + ",";
-                                d += "" + UserSession.FilterMyRiskSymbol(dgv_HjGjc.Rows[i].Cells[7].Value) + ",";
-                                d += "" + UserSession.FilterMyRiskSymbol(dgv_HjGjc.Rows[i].Cells[8].Value) + ",";
-                                d += "" + UserSession.FilterMyRiskSymbol(dgv_HjGjc.Rows[i].Cells[9].Value) + ",";
+                                d += "" + UserSession.KillTb(no) + ",";
+                                d += "" + UserSession.KillTb(dgv_HjGjc.Rows[i].Cells[2].Value) + ",";
+                                d += "" + UserSession.KillTb(dgv_HjGjc.Rows[i].Cells[3].Value) + ",";
+                                d += "" + UserSession.KillTb(dgv_HjGjc.Rows[i].Cells[4].Value) + ",";
+                                d += "" + UserSession.KillTb(dgv_HjGjc.Rows[i].Cells[5].Value) + ",";
+                                d += "" + UserSession.KillTb(dgv_HjGjc.Rows[i].Cells[6].Value) + ",";
+                                d += "" + UserSession.KillTb(dgv_HjGjc.Rows[i].Cells[7].Value) + ",";
+                                d += "" + UserSession.KillTb(dgv_HjGjc.Rows[i].Cells[8].Value) + ",";
+                                d += "" + UserSession.KillTb(dgv_HjGjc.Rows[i].Cells[9].Value) + ",";
                                 // The last field is the source text from column 12, not column 10.
-                                d += "" + UserSession.FilterMyRiskSymbol(dgv_HjGjc.Rows[i].Cells[12].Value) + ",";
+                                d += "" + UserSession.KillTb(dgv_HjGjc.Rows[i].Cells[12].Value) + ",";
                                 d += "\n";
                             }
                         }

@@ -1,4 +1,5 @@
 using userLib;
+using YingLuo.Common;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -168,7 +169,7 @@ namespace TaobaoSEO.seedkeys
             for (int i = 0; i < GlobalSettings.PageLimit; i++)
             {
                 string deviceType = (string)this.Invoke(new GetTerminalTypeHandler(GetDeviceType));
-                string keyWord = UserSession.HttpGet("http://sycm.taobao.com/live/rank/getHotOfferRank.jsonp?callback=jQuery1102039228957127132824_1397199131229&page="+(i+1)+"&index=uv&device="+ deviceType + "&_=1397199131232", GlobalSettings.DefaultText, Encoding.UTF8);
+                string keyWord = UserSession.GetHtml("http://sycm.taobao.com/live/rank/getHotOfferRank.jsonp?callback=jQuery1102039228957127132824_1397199131229&page="+(i+1)+"&index=uv&device="+ deviceType + "&_=1397199131232", GlobalSettings.DefaultText, Encoding.UTF8);
                 string[] arrystr = keyWord.Split(new string[] { "auctionId" }, StringSplitOptions.RemoveEmptyEntries);
                 if ((arrystr.Length <= 1 || arrystr[0].IndexOf("系统出错") != -1))
                 {
@@ -349,7 +350,7 @@ namespace TaobaoSEO.seedkeys
                 else
                     url = "http://sycm.taobao.com/goods/effect/itemEffectDetail.htm?spm=0.0.0.0.zJXtUH&sycmToken=" + GlobalSettings.GetSetting() + "&itemId=" + mt.itemid;
 
-                string keyWord = UserSession.HttpGet(url, GlobalSettings.DefaultText, Encoding.UTF8);
+                string keyWord = UserSession.GetHtml(url, GlobalSettings.DefaultText, Encoding.UTF8);
                 int i = 0;
                 if (comboBox1.Text.Equals("最近一天"))
                 {

@@ -12,6 +12,7 @@ using System.Windows.Forms;
 using TaobaoSEO;
 using TaobaoSEO.business;
 using userLib;
+using YingLuo.Common;
 using UserClassLibrary;
 using HtmlAgilityPack;
 using System.Data.SQLite;
@@ -94,7 +95,7 @@ namespace TaobaoSEO.seedkeys
             List<string> list_col = null;
 
             string url = "http://api.linezing.com/=/view/recent/~/~?p4p=0&limit=9999&offset=0&_s=" + UserSession.SearchSessionKey + "&_c=OR.C%5B11%5D";
-            string re_body = UserSession.smethod_4(url);
+            string re_body = UserSession.GetHtml(url);
             // The response body is cut into records by splitting on the literal "},{", so each
             // element is one visitor record's JSON text without its object braces; a record that
             // contains "},{" inside a value would be cut in two.
@@ -458,7 +459,7 @@ namespace TaobaoSEO.seedkeys
 
         /// <summary>
         /// Appends one keyword row to the totals grid; the share column is the row's total divided
-        /// by method_23, e.g. 3 visits of a keyword against an item visit count of 120 shows 2.50%.
+        /// by GetTotal, e.g. 3 visits of a keyword against an item visit count of 120 shows 2.50%.
         /// </summary>
         private void AddTotalRow(KeywordStat stat)
         {
@@ -469,18 +470,18 @@ namespace TaobaoSEO.seedkeys
             this.dgv_total.Rows[rowcontent].Cells[0].Value = rowcontent + 1;
             // The keyword is decoded again with the system default code page, which changes the
             // display only when the stored text still contains percent escapes.
-            this.dgv_total.Rows[rowcontent].Cells[1].Value = MyUrlDeCode(stat.method_9(), System.Text.Encoding.Default);
-            this.dgv_total.Rows[rowcontent].Cells[2].Value = stat.method_11();
-            this.dgv_total.Rows[rowcontent].Cells[3].Value = stat.method_13();
-            this.dgv_total.Rows[rowcontent].Cells[4].Value = stat.method_15();
-            this.dgv_total.Rows[rowcontent].Cells[5].Value = stat.method_17();
-            this.dgv_total.Rows[rowcontent].Cells[6].Value = stat.method_19();
-            this.dgv_total.Rows[rowcontent].Cells[7].Value = stat.method_21();
-            this.dgv_total.Rows[rowcontent].Cells[8].Value = stat.method_11() + stat.method_13() + stat.method_15() + stat.method_17() + stat.method_19() + stat.method_21();
-            int svalue = stat.method_11() + stat.method_13() + stat.method_15() + stat.method_17() + stat.method_19() + stat.method_21();
-            // A method_23 of zero gives a division by zero in double arithmetic, so the share
+            this.dgv_total.Rows[rowcontent].Cells[1].Value = MyUrlDeCode(stat.GetKeyword(), System.Text.Encoding.Default);
+            this.dgv_total.Rows[rowcontent].Cells[2].Value = stat.GetStatus1Count();
+            this.dgv_total.Rows[rowcontent].Cells[3].Value = stat.GetStatus2Count();
+            this.dgv_total.Rows[rowcontent].Cells[4].Value = stat.GetStatus3Count();
+            this.dgv_total.Rows[rowcontent].Cells[5].Value = stat.GetStatus4Count();
+            this.dgv_total.Rows[rowcontent].Cells[6].Value = stat.GetStatus5Count();
+            this.dgv_total.Rows[rowcontent].Cells[7].Value = stat.GetStatus6Count();
+            this.dgv_total.Rows[rowcontent].Cells[8].Value = stat.GetStatus1Count() + stat.GetStatus2Count() + stat.GetStatus3Count() + stat.GetStatus4Count() + stat.GetStatus5Count() + stat.GetStatus6Count();
+            int svalue = stat.GetStatus1Count() + stat.GetStatus2Count() + stat.GetStatus3Count() + stat.GetStatus4Count() + stat.GetStatus5Count() + stat.GetStatus6Count();
+            // A GetTotal of zero gives a division by zero in double arithmetic, so the share
             // becomes NaN or infinity rather than throwing, before it is passed to GetDecimal.
-            double show_num = (double)svalue / (double)(stat.method_23() );
+            double show_num = (double)svalue / (double)(stat.GetTotal() );
             NumberFormatInfo nfi = new NumberFormatInfo();
             nfi.PercentDecimalDigits = 2;//显示百分比小数位数
             this.dgv_total.Rows[rowcontent].Cells[9].Value = ConvertHelper.GetDecimal(show_num).ToString("P",nfi);//显示百分比  
@@ -502,17 +503,17 @@ namespace TaobaoSEO.seedkeys
                     KeywordStat showinfo = new KeywordStat();
                     // Every keyword row takes the item's visit count, set from the clicked grid
                     // row, as the denominator of its share.
-                    showinfo.method_22(visitCount);
-                    showinfo.method_8(table.Rows[i]["keysword"].ToString());
+                    showinfo.SetTotal(visitCount);
+                    showinfo.SetKeyword(table.Rows[i]["keysword"].ToString());
                     switch (ConvertHelper.GetInteger(table.Rows[i]["states"]))
                     {
-                        case 1: showinfo.method_10(1); comprehensiveCount++; break;
-                        case 2: showinfo.method_12(1); popularityCount++; break;
-                        case 3: showinfo.method_14(1); salesCount++; break;
-                        case 4: showinfo.method_16(1); creditCount++; break;
-                        case 5: showinfo.method_18(1); newestCount++; break;
-                        case 6: showinfo.method_20(1); priceCount++; break;
-                        default: showinfo.method_10(1); comprehensiveCount++; break;
+                        case 1: showinfo.SetStatus1Count(1); comprehensiveCount++; break;
+                        case 2: showinfo.SetStatus2Count(1); popularityCount++; break;
+                        case 3: showinfo.SetStatus3Count(1); salesCount++; break;
+                        case 4: showinfo.SetStatus4Count(1); creditCount++; break;
+                        case 5: showinfo.SetStatus5Count(1); newestCount++; break;
+                        case 6: showinfo.SetStatus6Count(1); priceCount++; break;
+                        default: showinfo.SetStatus1Count(1); comprehensiveCount++; break;
                     }
                     // The current row is removed and i stepped back, so after MergeSameKeyword
                     // also removes the rest of this keyword the loop continues at the next
@@ -528,14 +529,14 @@ namespace TaobaoSEO.seedkeys
                     // Invoke is used although this already runs on the UI thread, as both callers
                     // are grid click handlers.
                     this.Invoke(new ShowTotalRowCallback(this.AddTotalRow), new object[] { showinfo });
-                    item.Add(showinfo.method_9());
+                    item.Add(showinfo.GetKeyword());
                     item.Add(tbgoodid);
-                    item.Add(showinfo.method_11().ToString());
-                    item.Add(showinfo.method_15().ToString());
-                    item.Add(showinfo.method_13().ToString());
-                    item.Add(showinfo.method_17().ToString());
-                    item.Add(showinfo.method_19().ToString());
-                    item.Add(showinfo.method_21().ToString());
+                    item.Add(showinfo.GetStatus1Count().ToString());
+                    item.Add(showinfo.GetStatus3Count().ToString());
+                    item.Add(showinfo.GetStatus2Count().ToString());
+                    item.Add(showinfo.GetStatus4Count().ToString());
+                    item.Add(showinfo.GetStatus5Count().ToString());
+                    item.Add(showinfo.GetStatus6Count().ToString());
                     item.Add(System.DateTime.Now.ToLongDateString());
                     item.Add("");
                     arr.Add(item);
@@ -543,14 +544,14 @@ namespace TaobaoSEO.seedkeys
                 // The total row's denominator is the sum of all counted visits, so its share
                 // column always shows 100.00% when anything was counted.
                 KeywordStat showchinfo = new KeywordStat();
-                showchinfo.method_8("总计");
-                showchinfo.method_10(comprehensiveCount);
-                showchinfo.method_12(popularityCount);
-                showchinfo.method_16(creditCount);
-                showchinfo.method_18(newestCount);
-                showchinfo.method_14(salesCount);
-                showchinfo.method_20(priceCount);
-                showchinfo.method_22(comprehensiveCount + popularityCount + creditCount + newestCount + salesCount + priceCount);
+                showchinfo.SetKeyword("总计");
+                showchinfo.SetStatus1Count(comprehensiveCount);
+                showchinfo.SetStatus2Count(popularityCount);
+                showchinfo.SetStatus4Count(creditCount);
+                showchinfo.SetStatus5Count(newestCount);
+                showchinfo.SetStatus3Count(salesCount);
+                showchinfo.SetStatus6Count(priceCount);
+                showchinfo.SetTotal(comprehensiveCount + popularityCount + creditCount + newestCount + salesCount + priceCount);
                 this.Invoke(new ShowTotalRowCallback(this.AddTotalRow), new object[] { showchinfo });
                 // The six counters are fields that accumulate across one call, so they are cleared
                 // here for the next item; they are left as they are when the query returned no
@@ -584,17 +585,17 @@ namespace TaobaoSEO.seedkeys
             {
                 for (int i = 0; i < table.Rows.Count; i++)
                 {
-                    if (stat.method_9().Equals(table.Rows[i]["keysword"].ToString()))
+                    if (stat.GetKeyword().Equals(table.Rows[i]["keysword"].ToString()))
                     {
                         switch (ConvertHelper.GetInteger(table.Rows[i]["states"]))
                         {
-                            case 1: current.method_10(current.method_11() + 1);  comprehensiveCount++; break;
-                            case 2: current.method_12(current.method_13() + 1); popularityCount++; break;
-                            case 3: current.method_14(current.method_15() + 1); salesCount++; break;
-                            case 4: current.method_16(current.method_17() + 1); creditCount++; break;
-                            case 5: current.method_18(current.method_19() + 1); newestCount++; break;
-                            case 6: current.method_20(current.method_21() + 1); priceCount++; break;
-                            default: current.method_10(current.method_11() + 1);  comprehensiveCount++; break;
+                            case 1: current.SetStatus1Count(current.GetStatus1Count() + 1);  comprehensiveCount++; break;
+                            case 2: current.SetStatus2Count(current.GetStatus2Count() + 1); popularityCount++; break;
+                            case 3: current.SetStatus3Count(current.GetStatus3Count() + 1); salesCount++; break;
+                            case 4: current.SetStatus4Count(current.GetStatus4Count() + 1); creditCount++; break;
+                            case 5: current.SetStatus5Count(current.GetStatus5Count() + 1); newestCount++; break;
+                            case 6: current.SetStatus6Count(current.GetStatus6Count() + 1); priceCount++; break;
+                            default: current.SetStatus1Count(current.GetStatus1Count() + 1);  comprehensiveCount++; break;
                         }
                         // Removing while iterating forward is balanced by i--, so the row that
                         // shifts into slot i is still checked.

@@ -1,0 +1,28 @@
+// Stand-in for the outside servers the program talks to: which handler answers for which host. Each host group
+// has its own file (MakerServices.cs: the maker's web services); add a group's hosts to the table below.
+using System;
+using System.Collections.Generic;
+
+namespace StandIn
+{
+    public static class Routes
+    {
+        private static readonly Dictionary<string, Func<HttpRequest, HttpResponse>> Table =
+            new Dictionary<string, Func<HttpRequest, HttpResponse>>(StringComparer.OrdinalIgnoreCase)
+            {
+                { "127.0.0.1", MakerServices.Handle },
+                { "localhost", MakerServices.Handle },
+            };
+
+        public static HttpResponse Handle(HttpRequest request)
+        {
+            Func<HttpRequest, HttpResponse> handler;
+            if (Table.TryGetValue(request.Host, out handler))
+            {
+                return handler(request);
+            }
+            Console.Error.WriteLine("StandIn: no stand-in for host " + request.Host + " (" + request.Method + " " + request.Url + ")");
+            return HttpResponse.Text(404, "text/plain", "no stand-in for host " + request.Host);
+        }
+    }
+}

@@ -1,0 +1,104 @@
+// Stand-in for Telerik RadControls for WinForms (not obtainable): RadForm, RadButton, RadCheckBox, RadTextBox,
+// RadLabel, RadGroupBox and RadProgressBar, each the System.Windows.Forms control it resembles plus the Telerik
+// members the program calls (RootElement and ISupportInitialize are decoration).
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using Telerik.WinControls.Primitives;
+
+namespace Telerik.WinControls.UI
+{
+    public partial class RadForm : Form
+    {
+        public RootRadElement RootElement { get; } = new RootRadElement();
+    }
+
+    public partial class RadButton : Button, ISupportInitialize
+    {
+        private readonly RadElement buttonElement = new RadElement().AddChild(new FillPrimitive());
+
+        public RootRadElement RootElement { get; } = new RootRadElement();
+
+        public RadElement GetChildAt(int index)
+        {
+            if (index != 0)
+                throw new ArgumentOutOfRangeException(nameof(index));
+            return buttonElement;
+        }
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
+
+    public delegate void StateChangedEventHandler(object sender, StateChangedEventArgs args);
+
+    public partial class StateChangedEventArgs : EventArgs
+    {
+    }
+
+    public partial class RadCheckBox : CheckBox, ISupportInitialize
+    {
+        public RootRadElement RootElement { get; } = new RootRadElement();
+
+        public event StateChangedEventHandler ToggleStateChanged;
+
+        protected override void OnCheckedChanged(EventArgs e)
+        {
+            base.OnCheckedChanged(e);
+            ToggleStateChanged?.Invoke(this, new StateChangedEventArgs());
+        }
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
+
+    public partial class RadTextBox : TextBox, ISupportInitialize
+    {
+        public RootRadElement RootElement { get; } = new RootRadElement();
+
+        public string NullText { get; set; }
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
+
+    public partial class RadLabel : Label, ISupportInitialize
+    {
+        public RootRadElement RootElement { get; } = new RootRadElement();
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
+
+    public partial class RadGroupBox : GroupBox, ISupportInitialize
+    {
+        public RootRadElement RootElement { get; } = new RootRadElement();
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
+
+    public partial class RadProgressBar : ProgressBar, ISupportInitialize
+    {
+        public RootRadElement RootElement { get; } = new RootRadElement();
+
+        public int Value1
+        {
+            get { return Value; }
+            set { Value = Math.Max(Minimum, Math.Min(Maximum, value)); }
+        }
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
+
+    public partial class RadColorDialog : ColorDialog
+    {
+    }
+
+    public partial class RadTextBoxElement : RadItem { }
+    public partial class RadButtonElement : RadItem { }
+    public partial class RadCheckBoxElement : RadItem { }
+    public partial class RadToolStripElement : RadItem { }
+    public partial class RadToolStripItem : RadItem { }
+}

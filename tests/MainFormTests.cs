@@ -1,0 +1,119 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using TaobaoSEO;
+using Telerik.WinControls.UI;
+using Xunit;
+
+// The main window (TaobaoSEO.RadForm1): the start through constructor and Load, the word-library
+// buttons, and closing to the tray. Needs DISPLAY (Xvfb).
+public class MainFormTests
+{
+    static T Find<T>(Form form, string name) where T : Control
+    {
+        Control[] found = form.Controls.Find(name, true);
+        Assert.True(found.Length > 0, name + " is not on the form");
+        return (T)found[0];
+    }
+
+    static RadForm1 OpenMainWindow()
+    {
+        UserSession.ConfigFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + Path.DirectorySeparatorChar;
+        Directory.CreateDirectory(UserSession.ConfigFolder);
+        RadForm1 form = new RadForm1(null);
+        form.Show();
+        Application.DoEvents();
+        return form;
+    }
+
+    [Fact]
+    public void Start_opens_the_main_window_with_its_tabs_and_the_user_controls_the_code_looks_for()
+    {
+        RadForm1 form = OpenMainWindow();
+        try
+        {
+            Assert.Same(form, UserSession.radForm1_0);
+            RadTabStrip radtab4 = Find<RadTabStrip>(form, "radtab4");
+            // Load selects the keyword-download page of the rank tools.
+            Assert.Same(radtab4.Items[2], radtab4.SelectedTab);
+            Assert.IsType<TaobaoSEO.uc.uc_map>(((TabItem)radtab4.Items[7]).ContentPanel.Controls[0]);
+            RadTabStrip radtab3 = Find<RadTabStrip>(form, "radtab3");
+            Assert.IsType<TaobaoSEO.UpdateTitle.UDownBBControl>(((TabItem)radtab3.Items[0]).ContentPanel.Controls[0]);
+            RadTabStrip radTabStrip1 = Find<RadTabStrip>(form, "radTabStrip1");
+            Assert.IsType<TaobaoSEO.FilterWord.UCommonControl>(((TabItem)radTabStrip1.Items[3]).ContentPanel.Controls[0]);
+            Assert.True(Find<RadTabStrip>(form, "radtab2").Items.Count >= 12);
+            Assert.Equal("同步店铺数据", Find<RadButton>(form, "SyncButton").Text);
+        }
+        finally
+        {
+            form.Dispose();
+        }
+    }
+
+    [Fact]
+    public void A_word_library_button_shows_its_library_tab()
+    {
+        string cwd = Environment.CurrentDirectory;
+        string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        Directory.CreateDirectory(dir);
+        using (Bitmap marker = new Bitmap(16, 16)) marker.Save(Path.Combine(dir, "testt.png"), ImageFormat.Png);
+        Environment.CurrentDirectory = dir;
+        RadForm1 form = OpenMainWindow();
+        try
+        {
+            Find<Button>(form, "rb3").PerformClick();
+            RadTabStrip radTabStrip1 = Find<RadTabStrip>(form, "radTabStrip1");
+            Assert.Equal("tab3", ((TabItem)radTabStrip1.SelectedTab).Name);
+            Assert.NotNull(Find<Button>(form, "rb3").Image);
+            Assert.Null(Find<Button>(form, "rb1").Image);
+        }
+        finally
+        {
+            form.Dispose();
+            Environment.CurrentDirectory = cwd;
+        }
+    }
+
+    [Fact]
+    public void Closing_with_the_remembered_choice_minimise_keeps_the_program_in_the_tray()
+    {
+        RadForm1 form = OpenMainWindow();
+        try
+        {
+            File.WriteAllText(UserSession.ConfigFolder + "配置文档", "最小化", Encoding.Default);
+            form.Close();
+            Application.DoEvents();
+            Assert.False(form.IsDisposed);
+            Assert.False(form.Visible);
+            Assert.Equal(FormWindowState.Minimized, form.WindowState);
+        }
+        finally
+        {
+            form.Dispose();
+        }
+    }
+
+    [Fact]
+    public void The_rank_chart_window_lists_each_keyword_rank_at_its_query_time()
+    {
+        frmReport report = frmReport.CreateIntance();
+        try
+        {
+            // Start 2024-5-3 9:07, one query every 15 minutes, two keywords.
+            report.setData("[[2024,5,3,9,7,0,900000],[{\"连衣裙\":[3,5,8]},{\"长裙\":[12,10]}]]");
+            ListView lv = (ListView)report.Controls["lvRank"];
+            Assert.Equal(3, lv.Items.Count);
+            Assert.Equal("2024-05-03 09:37", lv.Items[2].Text);
+            Assert.Equal("8", lv.Items[2].SubItems[1].Text);
+            Assert.Equal("", lv.Items[2].SubItems[2].Text);
+            Assert.Equal("10", lv.Items[1].SubItems[2].Text);
+        }
+        finally
+        {
+            report.Dispose();
+        }
+    }
+}
