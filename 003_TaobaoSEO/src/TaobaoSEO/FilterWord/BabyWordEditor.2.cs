@@ -14,6 +14,7 @@ using Telerik.WinControls;
 using Telerik.WinControls.Primitives;
 using Telerik.WinControls.UI;
 using ZalroLio.Common;
+using KeywordCount = userLib.getCommWord;
 using userLib;
 
 namespace TaobaoSEO.FilterWord

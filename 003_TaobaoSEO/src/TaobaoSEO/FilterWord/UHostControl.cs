@@ -14,6 +14,7 @@ using System.Xml;
 
 using System.Runtime.InteropServices;
 using HtmlAgilityPack;
+using HtmlDocument = HtmlAgilityPack.HtmlDocument;
 using System.Threading;
 
 namespace TaobaoSEO.FilterWord

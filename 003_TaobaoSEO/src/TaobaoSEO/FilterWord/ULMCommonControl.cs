@@ -88,7 +88,7 @@ namespace TaobaoSEO.FilterWord
 
             lblUserName.Text = UserSession.DataFolder;
 
-            KeywordFilterPanel formIP = new KeywordFilterPanel(1);
+            CategoryFilterPanel formIP = new CategoryFilterPanel(1);
             this.groupBox1.Controls.Add(formIP);
             formIP.Location = new Point(15, 20);
         }
@@ -216,7 +216,7 @@ namespace TaobaoSEO.FilterWord
             if (radButton1.Text == "获取关键词")
             {
                 dgv.Rows.Clear();
-                KeywordFilterPanel groupBox = groupBox1.Controls[0] as KeywordFilterPanel;
+                CategoryFilterPanel groupBox = groupBox1.Controls[0] as CategoryFilterPanel;
                 string[] args = groupBox.getArgs();
                 radButton1.Text = "正在获取...";
                 Thread thread = new Thread(new ParameterizedThreadStart(this.FetchKeywords));
@@ -1529,7 +1529,7 @@ namespace TaobaoSEO.FilterWord
                 ztcCookie = UserClassLibrary.GetFullCookie.FullWebBrowserCookie.GetCookieInternal(new Uri(browser.Document.Url.ToString()), true);
                 ztcPageHtml = this.webBrowser1.Document.Body.InnerHtml;
                 string cookie = UserClassLibrary.GetFullCookie.FullWebBrowserCookie.GetCookieInternal(new Uri(browser.Document.Url.ToString()), true);
-                BbckSession.TaobaoToken_ztc = this.GetZtcToken(cookie); // 获取token 值
+                TaobaoToken_ztc = this.GetZtcToken(cookie); // 获取token 值
 
                 return true;
             }

@@ -70,7 +70,7 @@ namespace TaobaoSEO.FilterWord
 			this.InitializeComponent();
 			// The category picker must stay the first control in categoryGroupBox, because
 			// radButton1_Click reads it back as Controls[0].
-			KeywordFilterPanel filterPanel = new KeywordFilterPanel(3);
+			CategoryFilterPanel filterPanel = new CategoryFilterPanel(3);
 			this.categoryGroupBox.Controls.Add(filterPanel);
 			filterPanel.Location = new Point(15, 20);
 			this.ConfigureGrid(this.F3_sgData);
@@ -227,7 +227,7 @@ namespace TaobaoSEO.FilterWord
 			// so further clicks do nothing.
 			if (this.radButton1.Text == "获取类目关键词")
 			{
-				KeywordFilterPanel filterPanel = this.categoryGroupBox.Controls[0] as KeywordFilterPanel;
+				CategoryFilterPanel filterPanel = this.categoryGroupBox.Controls[0] as CategoryFilterPanel;
 				string[] args = filterPanel.getArgs1();
 				// getArgs1 is expected to return at least three entries. Entry 0 must be
 				// non-empty, entries 0 and 2 go to getData, and entries 1 and 2 form the tab

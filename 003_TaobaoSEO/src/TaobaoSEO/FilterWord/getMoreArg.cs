@@ -9,6 +9,7 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using HtmlAgilityPack;
+using HtmlDocument = HtmlAgilityPack.HtmlDocument;
 using Telerik.WinControls.UI;
 using ZalroLio.Common;
 using HttpUtility = System.Web.HttpUtility;

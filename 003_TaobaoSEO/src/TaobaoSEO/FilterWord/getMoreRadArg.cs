@@ -6,6 +6,7 @@ using Telerik.WinControls.UI;
 using TaobaoSEO.tbseoapi;
 using System.Windows.Forms;
 using HtmlAgilityPack;
+using HtmlDocument = HtmlAgilityPack.HtmlDocument;
 using YingLuo.Common;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -222,7 +223,7 @@ namespace TaobaoSEO.FilterWord
                                     int min_doufuk = 0;
                                     // Computed over all summary nodes, not just the 17 sampled
                                     // below.
-                                    min_doufuk = getMoreArg.getDouFuK(HtmID);
+                                    min_doufuk = TaobaoSEO.business.getMoreArg.getDouFuK(HtmID);
 
                                   
                                     //商品成交
@@ -642,7 +643,7 @@ namespace TaobaoSEO.FilterWord
                                     //计算商品抵付款比值
 
                                     int min_doufuk = 0;
-                                    min_doufuk = getMoreArg.getDouFuK(HtmID);
+                                    min_doufuk = TaobaoSEO.business.getMoreArg.getDouFuK(HtmID);
 
                                  
                                     //商品成交
