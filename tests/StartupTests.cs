@@ -35,7 +35,7 @@ public class StartupTests
         Assert.Equal(before, Objects(db));
         foreach (string name in new[] { "words", "t_word_property", "bbCK", "bbbyNames", "NoSXC", "JDBbSXC", "LZCK", "commonCK",
             "LMcommonCK", "LMHostCK", "baohan", "zaoci", "updateinfo", "t_tbgoods", "t_tbkeysvisit", "t_tbsource", "t_analyse",
-            "v_tbgood_total", "v_tbgood_total_info", "v_tb_tm_lm" })
+            "UserTB", "v_tbgood_total", "v_tbgood_total_info", "v_tb_tm_lm" })
             Assert.Contains(" " + name + " ", before);
     }
 

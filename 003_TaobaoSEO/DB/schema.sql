@@ -234,6 +234,8 @@ CREATE VIEW IF NOT EXISTS [v_tbselect] AS
 CREATE VIEW IF NOT EXISTS [v_tb_tm_lm] AS
   SELECT * FROM t_tbkeysvisit WHERE states <> 0;
 
--- Not in this file: table UserTB(UserName) lives in another database whose connection string
--- is UserSession.string_3 (KeyWordsAnalyse.cs:376-385, EnsureUser, which nothing calls):
---   CREATE TABLE IF NOT EXISTS [UserTB]([id] INTEGER PRIMARY KEY, [UserName] VARCHAR);
+-- Users of the keyword analysis (KeyWordsAnalyse.EnsureUser, on UserSession.string_3, this database).
+CREATE TABLE IF NOT EXISTS [UserTB](
+  [id] INTEGER PRIMARY KEY,
+  [UserName] VARCHAR
+);

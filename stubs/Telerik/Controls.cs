@@ -8,9 +8,12 @@ using Telerik.WinControls.Primitives;
 
 namespace Telerik.WinControls.UI
 {
-    public partial class RadForm : Form
+    public partial class RadForm : Form, ISupportInitialize
     {
         public RootRadElement RootElement { get; } = new RootRadElement();
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
     }
 
     public partial class RadButton : Button, ISupportInitialize

@@ -1,12 +1,12 @@
 // Stand-in for Telerik RadControls for WinForms (not obtainable): namespaces the code imports without using a
 // type from them; each needs one type to exist. Also the theme components RadForm1 keeps as fields (no effect).
-namespace Telerik.WinControls.Data { internal static class NamespaceAnchor { } }
-namespace Telerik.WinControls.Layouts { internal static class NamespaceAnchor { } }
-namespace Telerik.WinControls.Localization { internal static class NamespaceAnchor { } }
-namespace Telerik.WinControls.UI.Localization { internal static class NamespaceAnchor { } }
-namespace Telerik.WinControls.UI.Export { internal static class NamespaceAnchor { } }
-namespace Telerik.WinControls.UI.Data { internal static class NamespaceAnchor { } }
-namespace Telerik.WinControls.Drawing { internal static class NamespaceAnchor { } }
+namespace Telerik.WinControls.Data { internal static partial class NamespaceAnchor { } }
+namespace Telerik.WinControls.Layouts { internal static partial class NamespaceAnchor { } }
+namespace Telerik.WinControls.Localization { internal static partial class NamespaceAnchor { } }
+namespace Telerik.WinControls.UI.Localization { internal static partial class NamespaceAnchor { } }
+namespace Telerik.WinControls.UI.Export { internal static partial class NamespaceAnchor { } }
+namespace Telerik.WinControls.UI.Data { internal static partial class NamespaceAnchor { } }
+namespace Telerik.WinControls.Drawing { internal static partial class NamespaceAnchor { } }
 
 namespace Telerik.WinControls.Themes
 {

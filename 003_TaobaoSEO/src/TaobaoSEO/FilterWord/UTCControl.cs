@@ -340,7 +340,7 @@ namespace TaobaoSEO.FilterWord
             try
             {
                 // The text box is read from the worker thread here.
-                DataTable dt = TaobaoSEO.business.getTCData.getData(radTextBox1.Text.Trim(), UserSession.Cookie, type.ToString());
+                DataTable dt = TaobaoSEO.business.getTCData.getData(radTextBox1.Text.Trim(), UserSession.Cookiestr, type.ToString());
                 Invoke(new BindDataCallback(SetContentToFrom), new object[] { dt });
             }
             catch { }

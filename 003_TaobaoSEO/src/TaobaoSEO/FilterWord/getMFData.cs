@@ -11,7 +11,7 @@ namespace TaobaoSEO.FilterWord
     /// <summary>
     /// The hot keywords of one category from 魔方 (mofang.taobao.com), the category counterpart of
     /// business.getTCData. GET http://mofang.taobao.com/s/proxy/query/1201/cid:&lt;catId&gt;/tid:&lt;days&gt;
-    /// with the seller cookie; the answer is a list of records
+    /// with the 魔方 cookie (UserSession.Cookiestr); the answer is a list of records
     /// {"word":..,"sscs":..,"ssrs":..,"djcs":..,"scdjb":..,"djl":..,"zhl":..,"cjbs":..,"ztc":..}
     /// whose rates are fractions. Returns the Mf_* table, or null when nothing could be read.
     /// </summary>
@@ -24,7 +24,7 @@ namespace TaobaoSEO.FilterWord
             string html;
             try
             {
-                html = SeoCommon.GetHtml_GET(url, UserSession.Cookie, Encoding.UTF8);
+                html = SeoCommon.GetHtml_GET(url, UserSession.Cookiestr, Encoding.UTF8);
             }
             catch
             {

@@ -32,5 +32,10 @@ namespace TaobaoSEO.Properties
             get { return resourceCulture; }
             set { resourceCulture = value; }
         }
+    
+        internal static System.Drawing.Bitmap bg2
+        {
+            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("bg2", resourceCulture); }
+        }
     }
 }
