@@ -23,21 +23,24 @@ export MONO_IOMAP=all
 xvfb=""
 if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:$((90 + RANDOM % 100))
-  Xvfb "$DISPLAY" -screen 0 1280x1024x24 -nolisten tcp >/dev/null 2>&1 &
+  Xvfb "$DISPLAY" -screen 0 1680x1050x24 -nolisten tcp >/dev/null 2>&1 &
   xvfb=$!
   sleep 1
 fi
-packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
-mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/Tests.dll \
-  -noshadow -parallel none -xml tests/bin/results.xml
-status=$?
+rm -f tests/bin/results.xml
+# A test left waiting on a modal window would hold the run: it is ended after TEST_TIMEOUT seconds.
+timeout -k 10 "${TEST_TIMEOUT:-2400}" mono tests/bin/Debug/xunit.console.exe tests/bin/Debug/Tests.dll \
+  -noshadow -appdomains denied -parallel none -xml tests/bin/results.xml
 [ -n "$xvfb" ] && kill "$xvfb" 2>/dev/null
+# The counts come from the results file: Mono may still fail while it tears the windows down after the last test.
 python3 - tests/bin/results.xml <<'PY'
 import sys, xml.etree.ElementTree as ET
 try:
     a = ET.parse(sys.argv[1]).getroot().find("assembly")
-    print(f"{a.get('passed')} passed, {int(a.get('failed')) + int(a.get('errors', 0))} failed")
+    failed = int(a.get("failed")) + int(a.get("errors", 0))
+    print(f"{a.get('passed')} passed, {failed} failed")
 except Exception:
     print("0 passed, 1 failed")
+    failed = 1
+sys.exit(1 if failed else 0)
 PY
-exit $status

@@ -10,7 +10,7 @@ app=003_TaobaoSEO/bin/Debug
 export MONO_IOMAP=all
 if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:77
-  Xvfb "$DISPLAY" -screen 0 1280x1024x24 -nolisten tcp >/dev/null 2>&1 &
+  Xvfb "$DISPLAY" -screen 0 1680x1050x24 -nolisten tcp >/dev/null 2>&1 &
   xvfb=$!
   sleep 1
 fi

@@ -14,7 +14,7 @@ namespace updateData
     public partial class Form1 : Form
     {
         private delegate void SetTSText(int i,int zong,int zx);//更新后台文本信息的方法委托
-        SQLiteDBHelper sqllite = new SQLiteDBHelper(Application.StartupPath + "\\DB\\pagedata130722.db;Pooling=true;FailIfMissing=false");//软件所需的数据库连接
+        internal SQLiteDBHelper sqllite = new SQLiteDBHelper(Application.StartupPath + "\\DB\\pagedata130722.db;Pooling=true;FailIfMissing=false");//软件所需的数据库连接
         public String[] Args = new string[5];//从界面传过来的参数
         /// <summary>
         /// Created signalled, so anything waiting on it proceeds at once until it is reset. The
@@ -66,7 +66,7 @@ namespace updateData
                 {
                     int vv=dtp.Rows.Count;//关键词总数
                     int ii = dtp.Rows.Count;//剩余更新的词组关键词数
-                    for (int i = 0; i < ConvertHelper.GetInteger(Args[4]); i++)
+                    for (int i = 0; i < dtp1.Rows.Count; i++)
                     {
                         data = getTCData.getData(dtp1.Rows[i]["word"].ToString(), Args[0], Args[2]);//获取更新的关键词数据
                         for (int x = 0; x < dtp.Rows.Count; x++)
@@ -79,7 +79,7 @@ namespace updateData
                             string rs = temp[0]["Goods_SSPeoples"].ToString();//当前搜索的关键词的数据
                             getMoreArg gma = new getMoreArg();//获取当前关键词所有子词（已经所属人数的）
                             gma.TaobaoToken = Args[3];
-                            gma.resultYY1(dtp.Rows[i][1].ToString(), rs, dtp.Rows[x]["id"].ToString());
+                            gma.resultYY1(dtp.Rows[x][1].ToString(), rs, dtp.Rows[x]["id"].ToString());
                             // Invoke is needed because the tray icon belongs to the UI thread. zx
                             // is counted before RemoveAt, e.g. with vv=10 and 3 rows already
                             // removed it shows 3/10.
@@ -100,7 +100,6 @@ namespace updateData
                     // stored ssrs value.
                     for (int i = 0; i < dtp.Rows.Count; i++)
                     {
-                        MessageBox.Show("1");
                         string rs = dtp.Rows[i]["ssrs"].ToString();//强行更新剩余未更新的关键词
                         getMoreArg gma = new getMoreArg();
                         gma.TaobaoToken = Args[3];

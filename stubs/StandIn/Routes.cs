@@ -12,6 +12,23 @@ namespace StandIn
             {
                 { "127.0.0.1", MakerServices.Handle },
                 { "localhost", MakerServices.Handle },
+                { "s.taobao.com", SearchSites.Handle },
+                { "list.tmall.com", SearchSites.Handle },
+                { "list.taobao.com", SearchSites.Handle },
+                { "item.taobao.com", ItemSites.Handle },
+                { "detail.tmall.com", ItemSites.Handle },
+                { "count.tbcdn.cn", ItemSites.Handle },
+                { "sycm.taobao.com", Sycm.Handle },
+                { "sycm.sj.tmall.com", Sycm.Handle },
+                { "api.linezing.com", Statistics.Handle },
+                { "mofang.taobao.com", Mofang.Handle },
+                { "new.subway.simba.taobao.com", Simba.Handle },
+                { "sell.tmall.com", BackOffice.Handle },
+                { "sell.taobao.com", BackOffice.Handle },
+                { "upload.tmall.com", BackOffice.Handle },
+                { "upload.taobao.com", BackOffice.Handle },
+                { "rate.taobao.com", BackOffice.Handle },
+                { "img.taobao.com", BackOffice.Handle },
             };
 
         public static HttpResponse Handle(HttpRequest request)

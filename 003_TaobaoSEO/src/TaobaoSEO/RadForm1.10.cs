@@ -59,6 +59,11 @@ namespace TaobaoSEO
                     this.DownloadButton.Enabled = false;
                 }
                 panel9.Controls[0].Select();
+                // Shows the last synced data (or the "first diagnosis" hint) once the window is up;
+                // the window may be closed before the load has finished.
+                Thread localData = new Thread(() => { try { LoadLocalData(); } catch (InvalidOperationException) { } });
+                localData.IsBackground = true;
+                localData.Start();
             }
             catch (Exception exception)
             {

@@ -61,8 +61,7 @@ namespace TaobaoSEO
                 }
                 else if (vv2 == "T_Tmall")
                 {
-                    // url stays empty in this branch. The later switch to the original list and
-                    // the paging links then build on an empty base.
+                    url = "http://s.taobao.com";
                     newUrl = "http://s.taobao.com/search?spm=a230r.1.8.2.TEflCy&isprepay=1&promote=0&sort=renqi-desc&initiative_id=tbindexz_20131128&tab=mall&q=" + HttpUtility.UrlEncode(vv0, Encoding.GetEncoding("gb2312")) + "#J_relative";
                 }
                 else

@@ -209,7 +209,7 @@ namespace TaobaoSEO
         }
         private void ShowNoResultMessage(RadTabStrip radTabStrip_0)
         {
-            RadGridView radGridView_0 = (RadGridView)((TabItem)radTabStrip_0.Items[0]).ContentPanel.Controls[0];
+            RadGridView radGridView_0 = (RadGridView)((TabItem)radTabStrip_0.SelectedTab).ContentPanel.Controls[0];
             if (radGridView_0.RowCount == 0)
                 MessageBox.Show("查找完毕！没有发现符合既定条件的宝贝", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
@@ -221,7 +221,7 @@ namespace TaobaoSEO
         {
             if (radTabStrip5.Items.Count != 0)
             {
-                RadGridView radGridView_0 = (RadGridView)((TabItem)radTabStrip5.Items[0]).ContentPanel.Controls[0];
+                RadGridView radGridView_0 = (RadGridView)((TabItem)radTabStrip5.SelectedTab).ContentPanel.Controls[0];
                 for (int i = 0; i < radGridView_0.RowCount; i++)
                 {
                     // Normalises a null id cell so that the comparison below cannot throw.

@@ -286,7 +286,7 @@ namespace TaobaoSEO
 
             for (int i = 0; i < dgv_ling.RowCount; i++)
             {
-                if (dgv_ling.Rows[i].Cells[2].Value.ToString() == itemId)
+                if (Convert.ToString(dgv_ling.Rows[i].Cells[2].Value) == itemId) // the "无数据" row has no id
                 {
                     dgv_ling.GridElement.BeginUpdate();
                     dgv_ling.Rows[i].Cells[3].Value = newTitle;
@@ -608,7 +608,7 @@ namespace TaobaoSEO
                     {
                         // Column 2 is the selection checkbox. Keywords are trimmed before the
                         // duplicate check.
-                        if (TmallKeywordGrid.Rows[i].Cells[2].Value.ToString().ToUpper() == "TRUE" && !groupKeys.Contains(TmallKeywordGrid.Rows[i].Cells[1].Value.ToString().Trim()))
+                        if (Convert.ToString(TmallKeywordGrid.Rows[i].Cells[2].Value).ToUpper() == "TRUE" && !groupKeys.Contains(TmallKeywordGrid.Rows[i].Cells[1].Value.ToString().Trim()))
                             groupKeys.Add(TmallKeywordGrid.Rows[i].Cells[1].Value.ToString().Trim());
                     }
 

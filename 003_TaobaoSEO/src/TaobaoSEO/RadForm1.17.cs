@@ -115,7 +115,7 @@ namespace TaobaoSEO
 				// Column 5 keeps the history as "year-month-day hour:minute" followed by
 				// ",keyword:overallRank" pairs. The chart handler parses this layout, so it must
 				// not change.
-				bool flag5 = this.TmallResultGrid.Rows[num3].Cells[5].Value.ToString() == "";
+				bool flag5 = Convert.ToString(this.TmallResultGrid.Rows[num3].Cells[5].Value) == "";
 				if (flag5)
 				{
 					int num4 = 0;

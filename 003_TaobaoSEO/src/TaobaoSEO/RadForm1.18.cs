@@ -300,7 +300,7 @@ namespace TaobaoSEO
             {
                 int i = 0;
                 // The file is named after the item id, and AddGoodsRow rebuilds this same path.
-                string str = this.ImageFolder2 + @"\" + fileName + ".jpg";
+                string str = this.ImageFolder2 + Path.DirectorySeparatorChar + fileName + ".jpg";
                 Image img = GetImageSteram(imageUrl);
                 // The first attempt plus up to three retries, so at most four downloads are tried.
                 // The loop stops early once an image is returned.
@@ -430,7 +430,7 @@ namespace TaobaoSEO
             this.dgv_goods.RowCount++;
             int rowIndex = this.dgv_goods.RowCount - 1;
             this.dgv_goods.Rows[rowIndex].Cells[0].Value = rowIndex + 1;
-            Image value = Image.FromFile(this.ImageFolder2 + @"\" + goods.itemid + ".jpg");
+            Image value = Image.FromFile(this.ImageFolder2 + Path.DirectorySeparatorChar + goods.itemid + ".jpg");
             this.dgv_goods.Rows[rowIndex].Height = 70;
             this.dgv_goods.Rows[rowIndex].Cells[1].Value = value;
             this.dgv_goods.Rows[rowIndex].Cells[2].Value = goods.title;
@@ -439,7 +439,7 @@ namespace TaobaoSEO
             this.dgv_goods.Rows[rowIndex].Cells[5].Value = goods.pcmoney.ToString("0.00");
             this.dgv_goods.Rows[rowIndex].Cells[6].Value = goods.pcbuyer;
             this.dgv_goods.Rows[rowIndex].Cells[7].Value = goods.pcrate;
-            Image value1 = Image.FromFile(Application.StartupPath + @"\images\select.png");
+            Image value1 = Image.FromFile(Path.Combine(Application.StartupPath, "images", "select.png"));
             this.dgv_goods.Rows[rowIndex].Cells[8].Value = value1;
             this.dgv_goods.Rows[rowIndex].Tag = goods;
         }

@@ -82,7 +82,7 @@ namespace TaobaoSEO
         private bool analysisCancelled = false;
         private bool updateFlag = false;
         private ManualResetEvent PauseEvent2 = new ManualResetEvent(true);
-        private string ImageFolder2 = (AppDomain.CurrentDomain.BaseDirectory + @"\image");
+        private string ImageFolder2 = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "image");
         private string LastImageUrl = "";
         private GoodsItem2 SelectedItem = null;
         private int ProcessedPageCount = 0;
@@ -148,6 +148,12 @@ namespace TaobaoSEO
             FilterWord.ULMCommonControl control2 = new FilterWord.ULMCommonControl();
             this.tabItem7.ContentPanel.Controls.Add(control2);
             control2.Dock = DockStyle.Fill;
+            FilterWord.UHostControl hostControl = new FilterWord.UHostControl();
+            TabItem hostTab = new TabItem("类目推荐");
+            hostTab.Name = "tabHost";
+            this.radTabStrip1.Items.Add(hostTab);
+            hostTab.ContentPanel.Controls.Add(hostControl);
+            hostControl.Dock = DockStyle.Fill;
             UpdateTitle.BBTitleControl control3 = new UpdateTitle.BBTitleControl();
             this.tabItem9.ContentPanel.Controls.Add(control3);
             control3.UpdateBBTitleAction += new UpdateTitle.BBTitleControl.BtnClickHandle(this.OnTitleUpdateRequested);
@@ -464,7 +470,7 @@ namespace TaobaoSEO
             {
                 MessageBox.Show("关键词追踪正在进行中，不能使用此功能。\r\n若想重新开始，请点击“结束”按钮来结束本次关键词追踪", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
-            else if (this.DownloadedKeywordGrid.RowCount == 1)
+            else if (this.DownloadedKeywordGrid.RowCount == 0)
             {
                 MessageBox.Show("请先下载量子数据!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }

@@ -32,10 +32,10 @@ namespace TaobaoSEO
                 int rowIndex = count;
                 this.LastImageUrl = dataTable.Rows[i]["imgurl"].ToString();
                 this.dgv_goods.Rows[rowIndex].Cells[0].Value = rowIndex + 1;
-                string fileName = this.ImageFolder2 + @"\" + dataTable.Rows[i]["itemid"]+".jpg";
+                string fileName = this.ImageFolder2 + Path.DirectorySeparatorChar + dataTable.Rows[i]["itemid"]+".jpg";
                 if (File.Exists(fileName))
                 {
-                    Image image = Image.FromFile(this.ImageFolder2 + @"\" + dataTable.Rows[i]["itemid"] + ".jpg");
+                    Image image = Image.FromFile(this.ImageFolder2 + Path.DirectorySeparatorChar + dataTable.Rows[i]["itemid"] + ".jpg");
                     this.dgv_goods.Rows[rowIndex].Height = 70;
                     this.dgv_goods.Rows[rowIndex].Cells[1].Value = image;
                     this.dgv_goods.Rows[rowIndex].Cells[2].Value = dataTable.Rows[i]["title"].ToString();
@@ -44,7 +44,7 @@ namespace TaobaoSEO
                     this.dgv_goods.Rows[rowIndex].Cells[5].Value = YingLuo.Common.ConvertHelper.GetDecimal(dataTable.Rows[i]["pcmoney"]).ToString("0.00");
                     this.dgv_goods.Rows[rowIndex].Cells[6].Value = dataTable.Rows[i]["pcbuyer"].ToString();
                     this.dgv_goods.Rows[rowIndex].Cells[7].Value = dataTable.Rows[i]["pcrate"].ToString();
-                    Image image2 = Image.FromFile(Application.StartupPath + @"\images\select.png");
+                    Image image2 = Image.FromFile(Path.Combine(Application.StartupPath, "images", "select.png"));
                     this.dgv_goods.Rows[rowIndex].Cells[8].Value = image2;
                     GoodsItem2 item = new GoodsItem2();
                     item.remark1 = YingLuo.Common.ConvertHelper.GetInteger(dataTable.Rows[i]["remark1"]);
@@ -138,7 +138,7 @@ namespace TaobaoSEO
                 }
                 else
                 {
-                    this.LoadItemEffectData(this.SelectedItem, "");
+                    this.LoadItemEffectData(this.SelectedItem, "最近七天");
                 }
             }
         }
@@ -176,7 +176,7 @@ namespace TaobaoSEO
             {
                 for (int i = 0; i < dataTable.Rows.Count; i++)
                 {
-                    if (File.Exists(this.ImageFolder2 + @"\" + dataTable.Rows[i]["tbid"] + ".jpg"))
+                    if (File.Exists(this.ImageFolder2 + Path.DirectorySeparatorChar + dataTable.Rows[i]["tbid"] + ".jpg"))
                     {
                         GoodsItem item = new GoodsItem();
                         RadGridView grid = this.dgv_tbgoods;
@@ -186,7 +186,7 @@ namespace TaobaoSEO
                         item.tbid = dataTable.Rows[i]["tbid"].ToString();
                         this.dgv_tbgoods.Rows[rowIndex].Cells[0].Value = i + 1;
                         this.dgv_tbgoods.Rows[rowIndex].Height = 70;
-                        Image image = Image.FromFile(this.ImageFolder2 + @"\" + item.tbid + ".jpg");
+                        Image image = Image.FromFile(this.ImageFolder2 + Path.DirectorySeparatorChar + item.tbid + ".jpg");
                         this.dgv_tbgoods.Rows[rowIndex].Cells[1].Value = image;
                         this.dgv_tbgoods.Rows[rowIndex].Cells[2].Value = dataTable.Rows[i]["tbnum"].ToString();
                         item.num = YingLuo.Common.ConvertHelper.GetInteger(dataTable.Rows[i]["tbnum"].ToString());
@@ -571,7 +571,7 @@ namespace TaobaoSEO
             DataTable dataTable = this.database.ExecuteDataTable("select * from v_tbgood_total where  remark3=@remark3", new SQLiteParameter[] { new SQLiteParameter("@remark3", this.dateTimePicker2.Value.ToShortDateString()) });
             for (int i = 0; i < dataTable.Rows.Count; i++)
             {
-                if (File.Exists(this.ImageFolder2 + @"\" + dataTable.Rows[i]["tbid"] + ".jpg"))
+                if (File.Exists(this.ImageFolder2 + Path.DirectorySeparatorChar + dataTable.Rows[i]["tbid"] + ".jpg"))
                 {
                     GoodsItem item = new GoodsItem();
                     RadGridView grid = this.dgv_tbgoods;
@@ -581,7 +581,7 @@ namespace TaobaoSEO
                     item.tbid = dataTable.Rows[i]["tbid"].ToString();
                     this.dgv_tbgoods.Rows[rowIndex].Cells[0].Value = i + 1;
                     this.dgv_tbgoods.Rows[rowIndex].Height = 70;
-                    Image image = Image.FromFile(this.ImageFolder2 + @"\" + item.tbid + ".jpg");
+                    Image image = Image.FromFile(this.ImageFolder2 + Path.DirectorySeparatorChar + item.tbid + ".jpg");
                     this.dgv_tbgoods.Rows[rowIndex].Cells[1].Value = image;
                     this.dgv_tbgoods.Rows[rowIndex].Cells[2].Value = dataTable.Rows[i]["tbnum"].ToString();
                     item.num = YingLuo.Common.ConvertHelper.GetInteger(dataTable.Rows[i]["tbnum"].ToString());

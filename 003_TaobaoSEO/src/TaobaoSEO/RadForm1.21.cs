@@ -475,12 +475,12 @@ namespace TaobaoSEO
             {
                 return;
             }
-            string text = ImageFolder2 + "\\" + goods.itemid + ".jpg";
+            string text = ImageFolder2 + Path.DirectorySeparatorChar + goods.itemid + ".jpg";
             if (!File.Exists(text))
             {
                 return;
             }
-            img_item.Image = Image.FromFile(ImageFolder2 + "\\" + goods.itemid + ".jpg");
+            img_item.Image = Image.FromFile(ImageFolder2 + Path.DirectorySeparatorChar + goods.itemid + ".jpg");
             lb_title.Text = "宝贝标题：" + goods.title;
             lb_browsers.Text = "浏览量：" + goods.pcviews;
             lb_buyers.Text = "购买人数：" + goods.pcbuyer;

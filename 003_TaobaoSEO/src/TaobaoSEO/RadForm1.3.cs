@@ -356,10 +356,9 @@ namespace TaobaoSEO
                 this.CategoryResultGrid.Rows[num2].Cells[2].Value = string_17;
 
                 int num3 = 0;
-                // The ToString call requires cell 5 of a new row to start non-null. When it is
-                // empty, the entry is prefixed with the current local date and time, unpadded,
+                // When cell 5 of the new row is empty, the entry is prefixed with the current local date and time, unpadded,
                 // followed by the first keyword:rank pair.
-                if (this.CategoryResultGrid.Rows[num2].Cells[5].Value.ToString() == "")
+                if (Convert.ToString(this.CategoryResultGrid.Rows[num2].Cells[5].Value) == "")
                 {
                     if (int_23 > 1)
                     {

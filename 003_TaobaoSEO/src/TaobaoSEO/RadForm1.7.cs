@@ -103,7 +103,11 @@ namespace TaobaoSEO
 							}
 							break;
 						}
-						image.Save(folder.ToString() + "\\" + ItemList[i].BBId + ".jpg", ImageFormat.Jpeg);
+						// Saved through a managed stream: the path has Windows separators, which only managed file
+						// access maps (MONO_IOMAP); the image library would take them as part of the file name.
+						MemoryStream jpeg = new MemoryStream();
+						image.Save(jpeg, ImageFormat.Jpeg);
+						File.WriteAllBytes(folder.ToString() + "\\" + ItemList[i].BBId + ".jpg", jpeg.ToArray());
 					}
 					catch
 					{
@@ -403,6 +407,8 @@ namespace TaobaoSEO
 							if (htmlNode != null)
 							{
 								duration = htmlNode.Attributes["value"].Value;
+								// The page's own duration replaces the one carried from the previous item.
+								ItemList[i].Extra = duration;
 								if (duration == "14")
 								{
 									DateTime dateTime = Convert.ToDateTime(ItemList[i].SJdate);
@@ -552,6 +558,8 @@ namespace TaobaoSEO
 							if (htmlNode != null)
 							{
 								duration = htmlNode.Attributes["value"].Value;
+								// The page's own duration replaces the one carried from the previous item.
+								ItemList[i].Extra = duration;
 								if (duration == "14")
 								{
 									DateTime dateTime = Convert.ToDateTime(ItemList[i].SJdate);

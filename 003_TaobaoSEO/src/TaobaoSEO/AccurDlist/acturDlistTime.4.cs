@@ -358,7 +358,7 @@ namespace TaobaoSEO.AccurDlist
                                 {
                                     indexRow = timeCounts[keyString];
                                     //绑定时间表格
-                                    string zt = keywordTimeGrid.Rows[indexRow].Cells[indexZhou].Value.ToString();
+                                    string zt = ConvertHelper.GetString(keywordTimeGrid.Rows[indexRow].Cells[indexZhou].Value);
                                     // Cells hold text like "3个宝贝"; the count is parsed back from
                                     // the part before that suffix and incremented.
                                     if(zt == "")

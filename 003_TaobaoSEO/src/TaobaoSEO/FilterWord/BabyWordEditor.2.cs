@@ -464,7 +464,7 @@ namespace TaobaoSEO.FilterWord
                 string cmdText = "insert into bbCK (bbId,ckName,bbName,bbUrl,bbTuUrl,bbLm,createDate,bbtag,userName) values(@bbId,@ckName,@bbName,@bbUrl,@bbTuUrl,@bbLm,@createDate,@bbtag,@userName);select max(id) from bbCK";
                 SQLiteParameter[] parameters = new SQLiteParameter[]
                 {
-                    new SQLiteParameter("@bbid", ItemIdLabel.Text),
+                    new SQLiteParameter("@bbId", ItemIdLabel.Text),
                     new SQLiteParameter("@ckName", "未命名"),
                     new SQLiteParameter("@bbName", lblName.Text),
                     new SQLiteParameter("@bbUrl", radTextBox6.Text.Trim()),

@@ -277,6 +277,7 @@ namespace TaobaoSEO.FilterWord
                     int count = dgv.RowCount;//得到当前行的总数
                     dgv.RowCount += 1;
                     dgv.Rows[count].Cells[0].Value = count + 1;
+                    dgv.Rows[count].Cells[1].Value = false;
                     dgv.Rows[count].Cells[2].Value = dataTable.Rows[i]["Mf_GJC"];
                     dgv.Rows[count].Cells[3].Value = dataTable.Rows[i]["Mf_SsRs"];
                     dgv.Rows[count].Cells[4].Value = dataTable.Rows[i]["Mf_SsCs"];

@@ -854,7 +854,7 @@ namespace TaobaoSEO.UpdateTitle
                     string sql4 = "insert into bbCK (bbId,bbName,bbUrl,bbTuUrl,bbLm,createDate,XJSJ,bbtag,userName) values(@bbId,@bbName,@bbUrl,@bbTuUrl,@bbLm,@createDate,@XJSJ,@bbtag,@userName);select max(id) from bbCK";
                     SQLiteParameter[] ap = new SQLiteParameter[]
                     {
-                        new SQLiteParameter("@bbid", this.lblID.Text),
+                        new SQLiteParameter("@bbId", this.lblID.Text),
                         new SQLiteParameter("@bbName", this.txtName.Text),
                         new SQLiteParameter("@bbUrl", this.radTextBox1.Text.Trim()),
                         new SQLiteParameter("@bbTuUrl", RTupianUrl),
@@ -1370,12 +1370,11 @@ namespace TaobaoSEO.UpdateTitle
                     uBYItemControl.UseAction += new UBYItemControl.BtnClickHandle(this.OnUseAlternateTitle);
                     uBYItemControl.DeleTitleAction += new UBYItemControl.BtnClickHandle(this.OnDeleteAlternateTitle);
                     int num = 0;
-                    // Positions are measured from pbBList1 while controls are added to pbBList.
                     // Each control is docked Fill, so the Location set below has no effect while
                     // docked.
-                    if (this.pbBList1.Controls.Count != 0)
+                    if (this.pbBList.Controls.Count != 0)
                     {
-                        num = this.pbBList1.Controls[this.pbBList1.Controls.Count - 1].Bottom;
+                        num = this.pbBList.Controls[this.pbBList.Controls.Count - 1].Bottom;
                     }
                     this.pbBList.Controls.Add(uBYItemControl);
                     uBYItemControl.Dock = DockStyle.Fill;
@@ -1400,26 +1399,26 @@ namespace TaobaoSEO.UpdateTitle
             {
                 int num = 0;
                 int j;
-                // The entry to remove is the first pbBList1 child named "dele". If there is none,
+                // The entry to remove is the first pbBList child named "dele". If there is none,
                 // index 0 is removed.
-                for (j = 0; j < this.pbBList1.Controls.Count; j++)
+                for (j = 0; j < this.pbBList.Controls.Count; j++)
                 {
-                    Control control = this.pbBList1.Controls[j];
+                    Control control = this.pbBList.Controls[j];
                     if (control.Name == "dele")
                     {
                         num = j;
                         break;
                     }
                 }
-                int num2 = this.pbBList1.Controls[num].Top;
-                this.pbBList1.Controls.Remove(this.pbBList1.Controls[num]);
+                int num2 = this.pbBList.Controls[num].Top;
+                this.pbBList.Controls.Remove(this.pbBList.Controls[num]);
                 j = num;
                 // Entries after the removed one are moved up to close the gap, each starting where
                 // the one before ends.
-                while (j < this.pbBList1.Controls.Count)
+                while (j < this.pbBList.Controls.Count)
                 {
-                    this.pbBList1.Controls[j].Top = num2;
-                    num2 = this.pbBList1.Controls[j].Bottom;
+                    this.pbBList.Controls[j].Top = num2;
+                    num2 = this.pbBList.Controls[j].Bottom;
                     j++;
                 }
                 // The database row is deleted by its id even though the on-screen entry is picked

@@ -116,7 +116,7 @@ namespace TaobaoSEO.UpdateTitle
             }
             set
             {
-                this.panel1 = value;
+                this.panel4 = value;
             }
         }
         private void method_0(RadGridView radGridView_0)
@@ -714,7 +714,7 @@ namespace TaobaoSEO.UpdateTitle
                     // unchosen ones.
                     string str61 = "insert into bbCK (bbId,bbName,bbUrl,bbTuUrl,bbLm,createDate,bbtag,userName) values(@bbId,@bbName,@bbUrl,@bbTuUrl,@bbLm,@createDate,@bbtag,@userName);select max(id) from bbCK";
                     SQLiteParameter[] parameters = new SQLiteParameter[] {
-                new SQLiteParameter("@bbid", this.lblID.Text), new SQLiteParameter("@bbName", ttts), new SQLiteParameter("@bbUrl", this.radTextBox1.Text.Trim()), new SQLiteParameter("@bbTuUrl", tu), new SQLiteParameter("@bbLm", this.textBox_0.Text), new SQLiteParameter("@createDate", DateTime.Now), new SQLiteParameter("@bbtag", 1), new SQLiteParameter("@userName", UserSession.DataFolder)
+                new SQLiteParameter("@bbId", this.lblID.Text), new SQLiteParameter("@bbName", ttts), new SQLiteParameter("@bbUrl", this.radTextBox1.Text.Trim()), new SQLiteParameter("@bbTuUrl", tu), new SQLiteParameter("@bbLm", this.textBox_0.Text), new SQLiteParameter("@createDate", DateTime.Now), new SQLiteParameter("@bbtag", 1), new SQLiteParameter("@userName", UserSession.DataFolder)
             };
                     string bbkuid = this.sqlh.ExecuteScalar(str61, parameters).ToString();
                     this.Invoke(delegate4, new object[] { this.lblID, bbkuid });

@@ -1,0 +1,251 @@
+// The keyword-library jobs (FilterWord, issue 12) through the program's own controls, with the stand-in server
+// (stubs/StandIn) running in-process on a free port over a temp copy of its data; the program's requests reach it
+// through WebRequest.DefaultWebProxy. Each control gets a fresh copy of the database. Needs DISPLAY (Xvfb).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
+using TaobaoSEO;
+using TaobaoSEO.FilterWord;
+using Telerik.WinControls.UI;
+using userLib;
+using Xunit;
+
+public class KeywordLibraryJobTests : IDisposable
+{
+    const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+    readonly string dataDir;
+    readonly StandIn.HttpServer server;
+    readonly IWebProxy oldProxy;
+    readonly Timer boxes;
+
+    public KeywordLibraryJobTests()
+    {
+        dataDir = Path.Combine(Path.GetTempPath(), "standin-kw-" + Guid.NewGuid().ToString("N"));
+        CopyFolder(Path.Combine(RepoDir(), "stubs", "StandIn", "data"), dataDir);
+        server = new StandIn.HttpServer(0, dataDir);
+        server.Start();
+        oldProxy = WebRequest.DefaultWebProxy;
+        WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + server.Port);
+        UserSession.DataFolder = "";
+        UserSession.SessionKey = "key";                      // what the log-in sets
+        UserSession.RootCategories = new List<string> { "16@&@女装/女士精品", "30@&@男装" };
+        UserSession.string_27 = "tracknick=%E9%98%B3%E5%85%89%E5%B0%8F%E9%93%BA; cookie2=seller";
+        UserSession.Cookiestr = "cookie2=mofang";
+        UserSession.dianpuXX_0.DPLX = "C店";
+        boxes = new Timer { Interval = 150 };
+        boxes.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                if (f.GetType().Name.IndexOf("MessageBox", StringComparison.OrdinalIgnoreCase) > -1) f.Close();
+        };
+        boxes.Start();
+    }
+
+    public void Dispose()
+    {
+        boxes.Stop();
+        WebRequest.DefaultWebProxy = oldProxy;
+        server.Stop();
+        try { Directory.Delete(dataDir, true); } catch { }
+    }
+
+    [Fact]
+    public void Library_is_created_from_an_item_url_and_a_foreign_item_is_refused()
+    {
+        BabyWordEditor editor = new BabyWordEditor(null, true);
+        editor.Tag = "tab1";
+        SQLiteDBHelper db = Fresh(editor, "KeywordDatabase");
+        Form form = Host(editor);
+        Field<Control>(editor, "radTextBox6").Text = "http://item.taobao.com/item.htm?spm=a1&id=520000000004";   // 清风杂货铺's
+        Call(editor, "radButton5_Click");
+        WaitFor(() => Field<Control>(editor, "radButton5").Text == "获取此宝贝信息" && !((RadTextBox)Field<Control>(editor, "radTextBox6")).ReadOnly, 20);
+        Assert.Equal(0, Count(db, "select count(*) from bbCK"));
+        Field<Control>(editor, "radTextBox6").Text = "http://item.taobao.com/item.htm?spm=a1&id=520000000001";   // 阳光小铺's own
+        Call(editor, "radButton5_Click");
+        WaitFor(() => Count(db, "select count(*) from bbCK") == 1, 20);
+        Pump(500);
+        form.Close();
+        DataRow row = db.ExecuteDataTable("select * from bbCK", null).Rows[0];
+        Assert.Equal("2024新款韩版宽松纯棉短袖T恤女", row["bbName"].ToString());
+        Assert.Contains("T恤", row["bbLm"].ToString());
+        Assert.True(Count(db, "select count(*) from NoSXC where bbkuid=" + row["id"]) > 0);
+    }
+
+    [Fact]
+    public void Golden_keyword_list_fetches_item_counts_from_the_search_and_saves_them()
+    {
+        UTyhjcControl gold = new UTyhjcControl();
+        SQLiteDBHelper db = Fresh(gold, "sqliteDBHelper");
+        db.ExecuteNonQuery("insert into bbCK (ckName,userName) values('黄金关键词分析','admin')", null);
+        int lib = Convert.ToInt32(db.ExecuteScalar("select id from bbCK where userName='admin'", null));
+        AddWord(db, "T恤", lib);
+        AddWord(db, "保温杯", lib);
+        Form form = Host(gold);
+        Call(gold, "radButton4_Click");
+        RadGridView grid = Field<RadGridView>(gold, "dgv_HjGjc");
+        WaitFor(() => grid.RowCount == 2, 10);
+        for (int i = 0; i < grid.RowCount; i++) grid.Rows[i].Cells[1].Value = true;
+        Call(gold, "radButton2_Click");
+        WaitFor(() => Enumerable.Range(0, grid.RowCount).All(i => Convert.ToString(grid.Rows[i].Cells[6].Value) != ""), 30);
+        Call(gold, "radButton1_Click");
+        Pump(500);
+        form.Close();
+        foreach (string word in new[] { "T恤", "保温杯" })
+        {
+            int expected = StandIn.Market.Matching(StandIn.Market.Items(dataDir), word).Count();
+            Assert.Equal(expected.ToString(), db.ExecuteScalar("select bbsl from words where word=@w", new[] { new SQLiteParameter("@w", word) }).ToString());
+        }
+    }
+
+    [Fact]
+    public void Magic_cube_keywords_of_a_category_fill_a_tab_with_yesterdays_figures()
+    {
+        UMFControl mf = new UMFControl();
+        Fresh(mf, "dbHelper");
+        Form form = Host(mf);
+        Call(mf, "radButton1_Click");
+        RadGridView grid = (RadGridView)((TabItem)Field<RadTabStrip>(mf, "radTabStrip2").SelectedTab).ContentPanel.Controls[0];
+        WaitFor(() => grid.RowCount > 0, 10);
+        form.Close();
+        DataTable dt = (DataTable)grid.DataSource;
+        var day1 = StandIn.TsvFile.Read(Path.Combine(dataDir, "mofang", "keywords.tsv")).Where(r => r["cid"] == "16" && r["daysago"] == "1").ToList();
+        Assert.Equal(day1.Count, dt.Rows.Count);
+        DataRow top = dt.Rows.Cast<DataRow>().First(r => r["Mf_GJC"].ToString() == "连衣裙");
+        Assert.Equal(Convert.ToInt32(day1.First(r => r["word"] == "连衣裙")["ssrs"]), top["Mf_SsRs"]);
+    }
+
+    [Fact]
+    public void Category_keywords_are_fetched_and_the_ticked_ones_saved_once_to_the_local_library()
+    {
+        ULMCommonControl lm = new ULMCommonControl();
+        SQLiteDBHelper db = Fresh(lm, "dbHelper");
+        Form form = Host(lm);
+        Call(lm, "radButton1_Click");
+        RadGridView grid = Field<RadGridView>(lm, "dgv");
+        WaitFor(() => grid.RowCount > 0, 10);
+        grid.Rows[0].Cells[1].Value = true;
+        grid.Rows[1].Cells[1].Value = true;
+        Call(lm, "radButton4_Click");
+        Call(lm, "radButton4_Click");                  // the same words again: not saved twice
+        Pump(500);
+        form.Close();
+        Assert.Equal(2, Count(db, "select count(*) from LMcommonCK"));
+        Assert.Equal(grid.Rows[0].Cells[2].Value.ToString(), db.ExecuteScalar("select keyWord from LMcommonCK order by id", null).ToString());
+    }
+
+    [Fact]
+    public void Related_keyword_query_lists_the_words_that_hold_the_keyword()
+    {
+        UTCControl tc = new UTCControl();
+        Form form = Host(tc);
+        Field<Control>(tc, "radTextBox1").Text = "阔腿裤";
+        Call(tc, "radButton1_Click");
+        RadGridView grid = Field<RadGridView>(tc, "F4_sgData");
+        WaitFor(() => grid.RowCount > 0, 10);
+        form.Close();
+        string[] words = ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => r["Goods_GJC"].ToString()).OrderBy(w => w).ToArray();
+        string[] expected = StandIn.TsvFile.Read(Path.Combine(dataDir, "mofang", "keywords.tsv")).Select(r => r["word"]).Where(w => w.Contains("阔腿裤")).Distinct().OrderBy(w => w).ToArray();
+        Assert.Equal(expected, words);
+    }
+
+    [Fact]
+    public void Ztc_category_of_a_word_is_read_after_the_log_in_and_an_expired_token_gives_nothing()
+    {
+        ULMCommonControl lm = new ULMCommonControl();
+        // Behind the browser log-in: the cookie it captures, the token it asks for.
+        string cookie = "tracknick=seller; cookie2=ztc";
+        Set(lm, "ztcCookie", cookie);
+        ULMCommonControl.TaobaoToken_ztc = (string)Invoke(lm, "GetZtcToken", cookie);
+        Assert.NotEqual("", ULMCommonControl.TaobaoToken_ztc);
+        Assert.Equal("女装/女士精品-T恤", Invoke(lm, "GetPreferredCategory", "T恤"));
+        ULMCommonControl.TaobaoToken_ztc = "stale";
+        Assert.Equal("", Invoke(lm, "GetPreferredCategory", "T恤"));
+    }
+
+    [Fact]
+    public void Category_recommendation_lists_the_hot_words_of_the_chosen_category()
+    {
+        UHostControl host = new UHostControl();
+        Fresh(host, "sqliteDBHelper");
+        Form form = Host(host);
+        RadComboBox first = Field<RadComboBox>(host, "cmbLM1"), second = Field<RadComboBox>(host, "cmbLM2");
+        first.SelectedIndex = 0;                       // 服饰 (erji.xml)
+        Call(host, "cmbLM1_SelectedIndexChanged");
+        Pump(200);
+        second.SelectedIndex = 1;                      // 女装/女士精品
+        Pump(200);
+        Call(host, "radButton5_Click");
+        RadGridView grid = Field<RadGridView>(host, "dgvtui");
+        WaitFor(() => Field<Control>(host, "radButton5").Text == "开始推荐" && grid.RowCount > 0, 10);
+        form.Close();
+        var day1 = StandIn.TsvFile.Read(Path.Combine(dataDir, "mofang", "keywords.tsv")).Where(r => r["cid"] == "16" && r["daysago"] == "1")
+            .OrderByDescending(r => Convert.ToInt64(r["sscs"])).ToList();
+        Assert.Equal(day1.Count, grid.RowCount);
+        Assert.Equal(day1[0]["word"], grid.Rows[0].Cells[1].Value.ToString());
+        Assert.Equal(day1[0]["sscs"], grid.Rows[0].Cells[2].Value.ToString());
+    }
+
+    // ---- helpers ----
+
+    static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
+    static void Set(object o, string name, object v) { o.GetType().GetField(name, Any).SetValue(o, v); }
+    static void Call(object o, string handler) { o.GetType().GetMethod(handler, Any).Invoke(o, new object[] { null, EventArgs.Empty }); }
+    static object Invoke(object o, string method, params object[] args) { return o.GetType().GetMethod(method, Any).Invoke(o, args); }
+
+    static SQLiteDBHelper Fresh(object control, string field)
+    {
+        SQLiteDBHelper db = new SQLiteDBHelper(StartupTests.FreshDatabase() + ";Pooling=true;FailIfMissing=false");
+        Set(control, field, db);
+        return db;
+    }
+
+    static void AddWord(SQLiteDBHelper db, string word, int bbkuid)
+    {
+        db.ExecuteNonQuery("insert into words (word,ssrs,bbkuid) values(@w,'10',@k)", new[] { new SQLiteParameter("@w", word), new SQLiteParameter("@k", bbkuid) });
+    }
+
+    static int Count(SQLiteDBHelper db, string sql) { return Convert.ToInt32(db.ExecuteScalar(sql, null)); }
+
+    static Form Host(Control c)
+    {
+        Form f = new Form { Width = 1100, Height = 700 };
+        c.Dock = DockStyle.Fill;
+        f.Controls.Add(c);
+        f.Show();
+        Pump(300);
+        return f;
+    }
+
+    static void Pump(int ms)
+    {
+        DateTime end = DateTime.Now.AddMilliseconds(ms);
+        while (DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+    }
+
+    static void WaitFor(Func<bool> done, int seconds)
+    {
+        DateTime end = DateTime.Now.AddSeconds(seconds);
+        while (!done() && DateTime.Now < end) Pump(100);
+        Pump(100);
+    }
+
+    static string RepoDir()
+    {
+        for (DirectoryInfo dir = new DirectoryInfo(Path.GetDirectoryName(new Uri(typeof(KeywordLibraryJobTests).Assembly.CodeBase).LocalPath)); dir != null; dir = dir.Parent)
+            if (Directory.Exists(Path.Combine(dir.FullName, "stubs", "StandIn", "data"))) return dir.FullName;
+        throw new DirectoryNotFoundException("stubs/StandIn/data");
+    }
+
+    static void CopyFolder(string from, string to)
+    {
+        Directory.CreateDirectory(to);
+        foreach (string file in Directory.GetFiles(from)) File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
+        foreach (string dir in Directory.GetDirectories(from)) CopyFolder(dir, Path.Combine(to, Path.GetFileName(dir)));
+    }
+}
