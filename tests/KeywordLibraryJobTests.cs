@@ -23,6 +23,7 @@ public class KeywordLibraryJobTests : IDisposable
     readonly StandIn.HttpServer server;
     readonly IWebProxy oldProxy;
     readonly Timer boxes;
+    string saveAs;                                      // the file the next save dialog answers
 
     public KeywordLibraryJobTests()
     {
@@ -42,7 +43,19 @@ public class KeywordLibraryJobTests : IDisposable
         boxes.Tick += (s, e) =>
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                if (f.GetType().Name.IndexOf("MessageBox", StringComparison.OrdinalIgnoreCase) > -1) f.Close();
+                if (f.GetType().Name.IndexOf("MessageBox", StringComparison.OrdinalIgnoreCase) > -1)
+                {
+                    MethodInvoker ok = () => f.DialogResult = DialogResult.OK;   // OK also answers a confirm box
+                    if (f.InvokeRequired) f.BeginInvoke(ok); else ok();
+                }
+                else if (f is checkGS) f.DialogResult = DialogResult.OK;      // export as CSV
+                else if (f.GetType().Name == "FileDialogForm" && saveAs != null)
+                {
+                    ComboBox name = All(f).OfType<ComboBox>().OrderBy(c => c.PointToScreen(System.Drawing.Point.Empty).Y).Reverse().Skip(1).First();
+                    name.Text = saveAs;
+                    saveAs = null;
+                    All(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+                }
         };
         boxes.Start();
     }
@@ -62,7 +75,7 @@ public class KeywordLibraryJobTests : IDisposable
         editor.Tag = "tab1";
         SQLiteDBHelper db = Fresh(editor, "KeywordDatabase");
         Form form = Host(editor);
-        Field<Control>(editor, "radTextBox6").Text = "http://item.taobao.com/item.htm?spm=a1&id=520000000004";   // 清风杂货铺's
+        Field<Control>(editor, "radTextBox6").Text = "http://item.taobao.com/item.htm?spm=a1&id=520000000112";   // 清风杂货铺's
         Call(editor, "radButton5_Click");
         WaitFor(() => Field<Control>(editor, "radButton5").Text == "获取此宝贝信息" && !((RadTextBox)Field<Control>(editor, "radTextBox6")).ReadOnly, 20);
         Assert.Equal(0, Count(db, "select count(*) from bbCK"));
@@ -131,12 +144,14 @@ public class KeywordLibraryJobTests : IDisposable
         WaitFor(() => grid.RowCount > 0, 10);
         grid.Rows[0].Cells[1].Value = true;
         grid.Rows[1].Cells[1].Value = true;
+        string first = grid.Rows[0].Cells[2].Value.ToString();
         Call(lm, "radButton4_Click");
+        WaitFor(() => Field<Control>(lm, "radButton4").Text == "将选中保存到本地", 10);
         Call(lm, "radButton4_Click");                  // the same words again: not saved twice
-        Pump(500);
+        WaitFor(() => Field<Control>(lm, "radButton4").Text == "将选中保存到本地", 10);
         form.Close();
         Assert.Equal(2, Count(db, "select count(*) from LMcommonCK"));
-        Assert.Equal(grid.Rows[0].Cells[2].Value.ToString(), db.ExecuteScalar("select keyWord from LMcommonCK order by id", null).ToString());
+        Assert.Equal(first, db.ExecuteScalar("select keyWord from LMcommonCK order by id", null).ToString());
     }
 
     [Fact]
@@ -174,6 +189,7 @@ public class KeywordLibraryJobTests : IDisposable
         UHostControl host = new UHostControl();
         Fresh(host, "sqliteDBHelper");
         Form form = Host(host);
+        WaitFor(() => !Field<Control>(host, "label1").Visible, 10);   // the saved-category check at load
         RadComboBox first = Field<RadComboBox>(host, "cmbLM1"), second = Field<RadComboBox>(host, "cmbLM2");
         first.SelectedIndex = 0;                       // 服饰 (erji.xml)
         Call(host, "cmbLM1_SelectedIndexChanged");
@@ -183,15 +199,202 @@ public class KeywordLibraryJobTests : IDisposable
         Call(host, "radButton5_Click");
         RadGridView grid = Field<RadGridView>(host, "dgvtui");
         WaitFor(() => Field<Control>(host, "radButton5").Text == "开始推荐" && grid.RowCount > 0, 10);
+        int rows = grid.RowCount;                      // read before Close disposes the grid
+        string word = grid.Rows[0].Cells[1].Value.ToString(), searches = grid.Rows[0].Cells[2].Value.ToString();
         form.Close();
         var day1 = StandIn.TsvFile.Read(Path.Combine(dataDir, "mofang", "keywords.tsv")).Where(r => r["cid"] == "16" && r["daysago"] == "1")
             .OrderByDescending(r => Convert.ToInt64(r["sscs"])).ToList();
-        Assert.Equal(day1.Count, grid.RowCount);
-        Assert.Equal(day1[0]["word"], grid.Rows[0].Cells[1].Value.ToString());
-        Assert.Equal(day1[0]["sscs"], grid.Rows[0].Cells[2].Value.ToString());
+        Assert.Equal(day1.Count, rows);
+        Assert.Equal(day1[0]["word"], word);
+        Assert.Equal(day1[0]["sscs"], searches);
+    }
+
+
+    [Fact]
+    public void Top_library_is_added_to_the_bar_renamed_and_deleted_with_its_words()
+    {
+        RadForm1 form = MainWindow();
+        try
+        {
+            SQLiteDBHelper db = Fresh(form, "database");
+            Panel bar = Field<Panel>(form, "panel9");
+            Call(form, "radButton1_Click");
+            Button top = (Button)bar.Controls[bar.Controls.Count - 1];
+            Assert.Equal("TOP宝贝词库", top.Text);
+            RadTabStrip tabs = Field<RadTabStrip>(form, "radTabStrip1");
+            TabItem tab = (TabItem)tabs.SelectedTab;
+            Assert.Equal("tab" + top.Tag, tab.Name);
+            BabyWordEditor editor = (BabyWordEditor)tab.ContentPanel.Controls[0];
+            Set(editor, "KeywordDatabase", db);
+            int lib = Library(db, "520000000001");
+            AddWord(db, "T恤", lib);
+            Field<Control>(editor, "TitleLabel").Tag = lib.ToString();     // as the item-URL job leaves it
+            editor.RenameLibrary("夏季T恤");
+            Assert.Equal("夏季T恤", top.Text);
+            Assert.Equal("夏季T恤", db.ExecuteScalar("select ckName from bbCK where id=" + lib, null).ToString());
+            Call(editor, "DeleteButton_Click");                            // the confirm box is answered OK
+            Pump(300);
+            Assert.Equal(0, Count(db, "select count(*) from bbCK") + Count(db, "select count(*) from words"));
+            Assert.DoesNotContain(top, bar.Controls.Cast<Control>());
+            BabyWordEditor blank = (BabyWordEditor)((TabItem)tabs.Items[tab.Name]).ContentPanel.Controls[0];
+            Assert.NotSame(editor, blank);
+        }
+        finally { CloseMain(form); }
+    }
+
+    [Fact]
+    public void Title_hand_off_sends_the_item_to_the_title_tool_and_takes_the_changed_title_back()
+    {
+        RadForm1 form = MainWindow();
+        try
+        {
+            SQLiteDBHelper db = Fresh(form, "database");
+            Call(form, "radButton1_Click");
+            BabyWordEditor editor = (BabyWordEditor)((TabItem)Field<RadTabStrip>(form, "radTabStrip1").SelectedTab).ContentPanel.Controls[0];
+            int lib = Library(db, "520000000001");
+            Field<Control>(editor, "radTextBox6").Text = "http://item.taobao.com/item.htm?id=520000000001";
+            Field<Control>(editor, "TitleLabel").Tag = lib.ToString();
+            editor.Name = "520000000001";
+            Call(editor, "ConfirmButton_Click");                            // 修改宝贝标题
+            RadTabStrip radtab = Field<RadTabStrip>(form, "radtab"), radtab3 = Field<RadTabStrip>(form, "radtab3");
+            Assert.Same(radtab.Items[2], radtab.SelectedTab);
+            var tool = (TaobaoSEO.UpdateTitle.UDownBBControl)((TabItem)radtab3.Items[0]).ContentPanel.Controls[0];
+            Assert.Equal("http://item.taobao.com/item.htm?id=520000000001", Field<Control>(tool, "radTextBox1").Text);
+            Assert.Equal(lib.ToString(), Field<Control>(tool, "lblID").Tag);
+            // The title tool reports the new title; the open library of that item takes it.
+            form.GetType().GetMethod("OnTitleUpdateRequested", Any).Invoke(form, new object[] { null, new MeEventArgs(new[] { "520000000001", "纯棉短袖T恤女夏季新款" }) });
+            Assert.Equal("纯棉短袖T恤女夏季新款", editor.ItemName);
+        }
+        finally { CloseMain(form); }
+    }
+
+    [Fact]
+    public void Item_gold_parameters_fill_the_ticked_words_and_stop_ends_the_fetch()
+    {
+        SQLiteDBHelper db = new SQLiteDBHelper(StartupTests.FreshDatabase() + ";Pooling=true;FailIfMissing=false");
+        int lib = Library(db, "520000000001");
+        AddWord(db, "T恤", lib);
+        AddWord(db, "保温杯", lib);
+        BabyWordEditor editor = new BabyWordEditor(db.ExecuteDataTable("select * from bbCK", null).Rows[0], true);
+        Set(editor, "KeywordDatabase", db);
+        Form form = Host(editor);
+        editor.ReloadKeywords();
+        RadGridView grid = Field<RadGridView>(editor, "resultGrid");
+        Control button = Field<Control>(editor, "radButton8");
+        for (int i = 0; i < grid.RowCount; i++) grid.Rows[i].Cells[1].Value = true;
+        Call(editor, "radButton8_Click");
+        Assert.Equal("暂停", button.Text);
+        WaitFor(() => button.Text == "获取优先类目", 30);
+        editor.ReloadKeywords();
+        string[] counts = Enumerable.Range(0, grid.RowCount).Select(i => grid.Rows[i].Cells[4].Value.ToString()).ToArray();
+        Call(editor, "radButton8_Click");                                   // again, then stop at once
+        Call(editor, "radButton8_Click");
+        bool stopped = button.Text == "获取优先类目" && grid.Enabled;
+        form.Close();
+        Assert.True(stopped);
+        var items = StandIn.Market.Items(dataDir);
+        Assert.Equal(new[] { "T恤", "保温杯" }.Select(w => StandIn.Market.Matching(items, w).Count().ToString()).ToArray(), counts);
+    }
+
+    [Fact]
+    public void Noise_and_must_contain_words_of_the_filter_panel_are_saved()
+    {
+        UFilterControl filter = new UFilterControl("7");
+        string path = StartupTests.FreshDatabase();
+        SQLiteDBHelper db = new SQLiteDBHelper(path + ";Pooling=true;FailIfMissing=false");
+        Set(filter, "sqliteDBHelper_0", db);
+        Set(filter, "string_0", "Data Source=" + path + ";Pooling=true;FailIfMissing=false");   // its own reading connection
+        Form form = Host(filter);
+        Field<Control>(filter, "radTextBox3").Text = "便宜\r\n清仓";
+        Call(filter, "radButton_0_Click");                                  // 加入噪词库
+        Field<Control>(filter, "radTextBox3").Text = "便宜\r\n特价";
+        Call(filter, "radButton_0_Click");                                  // merged into the same row
+        Field<Control>(filter, "radTextBox4").Text = "纯棉\r\n短袖";
+        Call(filter, "radButton_2_Click");                                  // 加入包含词库
+        Field<Control>(filter, "radTextBox4").Text = "纯棉";
+        Call(filter, "radButton_2_Click");                                  // already there: not added again
+        form.Close();
+        Assert.Equal("便宜@+@清仓@+@特价", db.ExecuteScalar("select group_concat(keyWord) from NoSXC where bbkuid=7 and tag='2'", null).ToString());
+        Assert.Equal("纯棉,短袖", db.ExecuteScalar("select group_concat(keyWord) from baohan", null).ToString());
+    }
+
+    [Fact]
+    public void Category_library_shows_fetches_gold_parameters_exports_imports_and_deletes()
+    {
+        ULMCommonControl lm = new ULMCommonControl();
+        SQLiteDBHelper db = Fresh(lm, "dbHelper");
+        foreach (string w in new[] { "T恤", "保温杯", "阔腿裤" })
+            db.ExecuteNonQuery("insert into LMcommonCK (keyWord,ssrs,userName) values(@w,'100','')", new[] { new SQLiteParameter("@w", w) });
+        int lib = Library(db, "520000000001");
+        AddWord(db, "保温杯", lib);
+        Form form = Host(lm);
+        Call(lm, "radButton6_Click");                                       // show the local library
+        RadGridView grid = Field<RadGridView>(lm, "dgv_HjGjc");
+        WaitFor(() => grid.RowCount == 3, 10);
+        for (int i = 0; i < grid.RowCount; i++) grid.Rows[i].Cells[1].Value = grid.Rows[i].Cells[2].Value.ToString() != "阔腿裤";
+        Control gold = Field<Control>(lm, "radButton5");
+        Call(lm, "radButton5_Click");
+        WaitFor(() => gold.Text == "获取黄金参数并保存", 30);
+        var items = StandIn.Market.Items(dataDir);
+        Assert.Equal(StandIn.Market.Matching(items, "T恤").Count().ToString(), db.ExecuteScalar("select sscs from LMcommonCK where keyWord='T恤'", null).ToString());
+        Assert.Equal("", db.ExecuteScalar("select ifnull(sscs,'') from LMcommonCK where keyWord='阔腿裤'", null).ToString());
+
+        string file = Path.Combine(dataDir, "lm.csv");
+        saveAs = file;
+        Call(lm, "radMenuItem1_Click");                                     // export the ticked rows
+        string[] lines = File.ReadAllLines(file, System.Text.Encoding.Default);
+        Assert.Equal(3, lines.Length);
+        Assert.StartsWith("序列,关键词", lines[0]);
+
+        Call(lm, "radSplitButton1_Click");                                  // import into the item library
+        Telerik.WinControls.RadItemCollection menu = Field<RadMenuItem>(lm, "radMenuItem2").Items;
+        Assert.Equal(1, menu.Count);
+        RadMenuItem target = (RadMenuItem)menu[0];
+        lm.GetType().GetMethod("radMenuItem_Click", Any).Invoke(lm, new object[] { target, EventArgs.Empty });
+        Assert.Equal(new[] { "T恤", "保温杯" }, db.ExecuteDataTable("select word from words where bbkuid=" + lib + " order by word desc", null).Rows.Cast<DataRow>().Select(r => r["word"].ToString()).ToArray());
+
+        Call(lm, "radButton3_Click");                                       // delete the ticked rows
+        WaitFor(() => grid.RowCount == 1, 10);
+        form.Close();
+        Assert.Equal("阔腿裤", db.ExecuteScalar("select group_concat(keyWord) from LMcommonCK", null).ToString());
     }
 
     // ---- helpers ----
+
+    static RadForm1 MainWindow()
+    {
+        UserSession.ConfigFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + Path.DirectorySeparatorChar;
+        Directory.CreateDirectory(UserSession.ConfigFolder);
+        Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;    // testt.png, the "selected" marker
+        RadForm1 form = new RadForm1(null);
+        form.Show();
+        Pump(300);
+        return form;
+    }
+
+    static void CloseMain(RadForm1 form)
+    {
+        // The category-recommendation tab checks its saved categories on a thread at load; let it end first.
+        foreach (UHostControl host in All(form).OfType<UHostControl>())
+            WaitFor(() => !Field<Control>(host, "label1").Visible, 10);
+        form.Dispose();
+        Environment.CurrentDirectory = RepoDir();
+    }
+
+    static int Library(SQLiteDBHelper db, string itemId)
+    {
+        db.ExecuteNonQuery("insert into bbCK (bbId,ckName,bbName,bbUrl,bbTuUrl,bbLm,createDate,bbtag,userName) values(@id,'未命名','2024新款韩版宽松纯棉短袖T恤女','','','女装/女士精品>>T恤','2024-01-01','0','')", new[] { new SQLiteParameter("@id", itemId) });
+        return Convert.ToInt32(db.ExecuteScalar("select max(id) from bbCK", null));
+    }
+
+    static IEnumerable<Control> All(Control c)
+    {
+        foreach (Control child in c.Controls)
+        {
+            yield return child;
+            foreach (Control grand in All(child)) yield return grand;
+        }
+    }
 
     static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
     static void Set(object o, string name, object v) { o.GetType().GetField(name, Any).SetValue(o, v); }

@@ -2,7 +2,9 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using TaobaoSEO;
 using Telerik.WinControls.UI;
@@ -84,11 +86,17 @@ public class MainFormTests
         try
         {
             File.WriteAllText(UserSession.ConfigFolder + "配置文档", "最小化", Encoding.Default);
-            form.Close();
-            Application.DoEvents();
-            Assert.False(form.IsDisposed);
-            Assert.False(form.Visible);
-            Assert.Equal(FormWindowState.Minimized, form.WindowState);
+            using (IconifyingWindowManager wm = new IconifyingWindowManager())
+            {
+                form.Close();
+                Application.DoEvents();
+                Assert.False(form.IsDisposed);
+                Assert.False(form.Visible);
+                // the window manager answers the minimise request on its own connection
+                DateTime end = DateTime.Now.AddSeconds(3);
+                while (form.WindowState != FormWindowState.Minimized && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(20); }
+                Assert.Equal(FormWindowState.Minimized, form.WindowState);
+            }
         }
         finally
         {
@@ -114,6 +122,70 @@ public class MainFormTests
         finally
         {
             report.Dispose();
+        }
+    }
+
+    // Stands in for the minimising part of a desktop window manager, which Xvfb lacks. Mono minimises a form by
+    // asking the window manager (XIconifyWindow: a WM_CHANGE_STATE message to the root window) and reads
+    // Form.WindowState back from the window's _NET_WM_STATE, which only the window manager sets. This answers
+    // that request as a window manager does, from its own X connection, while the test runs.
+    sealed class IconifyingWindowManager : IDisposable
+    {
+        const string X11 = "libX11.so.6";
+        [DllImport(X11)] static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport(X11)] static extern int XCloseDisplay(IntPtr display);
+        [DllImport(X11)] static extern IntPtr XDefaultRootWindow(IntPtr display);
+        [DllImport(X11)] static extern int XSelectInput(IntPtr display, IntPtr window, IntPtr mask);
+        [DllImport(X11)] static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
+        [DllImport(X11)] static extern int XPending(IntPtr display);
+        [DllImport(X11)] static extern int XNextEvent(IntPtr display, IntPtr xevent);
+        [DllImport(X11)] static extern int XChangeProperty(IntPtr display, IntPtr window, IntPtr property, IntPtr type, int format, int mode, IntPtr[] data, int count);
+        [DllImport(X11)] static extern int XFlush(IntPtr display);
+
+        const int ClientMessage = 33, IconicState = 3, XA_ATOM = 4, PropModeReplace = 0;
+        const long SubstructureNotifyMask = 1L << 19;
+
+        readonly IntPtr display;
+        readonly Thread thread;
+        volatile bool stop;
+
+        public IconifyingWindowManager()
+        {
+            display = XOpenDisplay(IntPtr.Zero);
+            Assert.True(display != IntPtr.Zero, "no X display");
+            XSelectInput(display, XDefaultRootWindow(display), new IntPtr(SubstructureNotifyMask));
+            XFlush(display);
+            thread = new Thread(Run) { IsBackground = true };
+            thread.Start();
+        }
+
+        void Run()
+        {
+            IntPtr changeState = XInternAtom(display, "WM_CHANGE_STATE", false);
+            IntPtr netWmState = XInternAtom(display, "_NET_WM_STATE", false);
+            IntPtr hidden = XInternAtom(display, "_NET_WM_STATE_HIDDEN", false);
+            IntPtr xevent = Marshal.AllocHGlobal(24 * IntPtr.Size); // sizeof(XEvent)
+            try
+            {
+                while (!stop)
+                {
+                    if (XPending(display) == 0) { Thread.Sleep(10); continue; }
+                    XNextEvent(display, xevent);
+                    // XClientMessageEvent: type, serial, send_event, display, window, message_type, format, data.l[0]
+                    if (Marshal.ReadInt32(xevent) != ClientMessage || Marshal.ReadIntPtr(xevent, 5 * IntPtr.Size) != changeState
+                        || Marshal.ReadIntPtr(xevent, 7 * IntPtr.Size).ToInt64() != IconicState) continue;
+                    XChangeProperty(display, Marshal.ReadIntPtr(xevent, 4 * IntPtr.Size), netWmState, new IntPtr(XA_ATOM), 32, PropModeReplace, new[] { hidden }, 1);
+                    XFlush(display);
+                }
+            }
+            finally { Marshal.FreeHGlobal(xevent); }
+        }
+
+        public void Dispose()
+        {
+            stop = true;
+            thread.Join();
+            XCloseDisplay(display);
         }
     }
 }

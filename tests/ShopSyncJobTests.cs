@@ -434,9 +434,14 @@ public class ShopSyncJobTests : IDisposable
         {
             Find<RadTextBox>(form, "txtSJ").Text = "1440"; // within a day
             Find<RadTextBox>(form, "txtXL").Text = "30";
+            // the analysis thread shows the button when it ends: wait for that, the form must outlive the thread
+            RadButton fx = Find<RadButton>(form, "skbFX");
+            Reveal(fx);
+            fx.Visible = false;
             Call(form, "skbFX_Click");
             RadGridView grid = Find<RadGridView>(form, "GroupedItemGrid");
-            Assert.True(WaitFor(() => grid.RowCount > 0, 15));
+            Assert.True(WaitFor(() => fx.Visible, 30), "the analysis did not end");
+            Assert.True(grid.RowCount > 0);
             foreach (var group in Enumerable.Range(0, grid.RowCount).GroupBy(i => Cell(grid, i, 0)))
             {
                 List<int> sales = group.Select(i => int.Parse(Cell(grid, i, 3))).ToList();

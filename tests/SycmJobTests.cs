@@ -36,12 +36,16 @@ public class SycmJobTests : IDisposable
             File.Copy(file, to);
         }
         Directory.CreateDirectory(this.imageDir);
-        // As the program has it: the check-mark picture the grids show, beside the running exe (here the test runner).
-        string select = Path.Combine(Application.StartupPath, "images", "select.png");
-        if (!File.Exists(select))
+        // As the program has them: the database the window opens at its start and the check-mark picture the grids
+        // show, beside the running exe (here the test runner).
+        foreach (string file in new[] { Path.Combine("DB", "pagedata130722.db"), Path.Combine("images", "select.png") })
         {
-            Directory.CreateDirectory(Path.GetDirectoryName(select));
-            File.Copy(Path.Combine(StartupTests.AppDir, "images", "select.png"), select);
+            string path = Path.Combine(Application.StartupPath, file);
+            if (!File.Exists(path))
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(path));
+                File.Copy(Path.Combine(StartupTests.AppDir, file), path);
+            }
         }
         this.server = new StandIn.HttpServer(0, this.dataDir);
         this.server.Start();
@@ -229,8 +233,8 @@ public class SycmJobTests : IDisposable
         Open();
         string day = DateTime.Now.AddDays(-2).ToShortDateString();
         foreach (string kw in new[] { "阔腿裤女", "阔腿裤女", "冰丝阔腿裤" })
-            this.db.ExecuteNonQuery("insert into t_tbkeysvisit (keysource,pagetitle,keysword,tbgoodid,url,states,curtime,remark1,remark2,remark3) values ('淘宝搜索','夏季冰丝阔腿裤女高腰垂感',@k,'520000000002','',3,'',0,'',@d)",
-                new[] { new SQLiteParameter("@k", kw), new SQLiteParameter("@d", day) });
+            this.db.ExecuteNonQuery("insert into t_tbkeysvisit (keysource,pagetitle,keysword,tbgoodid,url,states,curtime,remark1,remark2,remark3) values ('淘宝搜索','夏季冰丝阔腿裤女高腰垂感',@k,'520000000002','',3,@t,0,@t,@d)",
+                new[] { new SQLiteParameter("@k", kw), new SQLiteParameter("@t", DateTime.Now.AddDays(-2).ToString("yyyy-MM-dd HH:mm:ss")), new SQLiteParameter("@d", day) });
         using (Bitmap b = new Bitmap(8, 8)) b.Save(Path.Combine(this.imageDir, "520000000002.jpg"), ImageFormat.Jpeg);
         Get<DateTimePicker>(this.form, "dateTimePicker2").Value = DateTime.Now.AddDays(-2);
         Call(this.form, "radButton_5_Click", null, EventArgs.Empty);
@@ -241,8 +245,8 @@ public class SycmJobTests : IDisposable
         Call(this.form, "dgv_tbgoods_CellClick", null, new GridViewCellEventArgs(0, 1));
         RadGridView total = Get<RadGridView>(this.form, "dgv_total");
         Assert.Equal(3, total.RowCount);
-        Assert.Equal("阔腿裤女", total.Rows[0].Cells[1].Value);
-        Assert.Equal(2, total.Rows[0].Cells[4].Value);   // sort code 3 (sale-desc)
+        Assert.Equal("阔腿裤女", total.Rows[1].Cells[1].Value);   // in keyword order
+        Assert.Equal(2, total.Rows[1].Cells[4].Value);   // sort code 3 (sale-desc)
         Assert.Equal("总计", total.Rows[2].Cells[1].Value);
         Assert.Equal(3, total.Rows[2].Cells[11].Value);
     }

@@ -223,6 +223,54 @@ public class TitleJobTests : IDisposable
         Assert.Contains(lines, l => l.StartsWith("短袖t恤女("));
     }
 
+    /// <summary>Sets an item's listing time in the stand-in's data copy (its delisting comes 7 days after, weekly).</summary>
+    void ListedAt(string id, DateTime listTime)
+    {
+        string file = Path.Combine(this.dataDir, "items.tsv");
+        string[] columns = File.ReadLines(file).First().Split('\t');
+        List<Dictionary<string, string>> rows = StandIn.TsvFile.Read(file);
+        rows.Single(r => r["id"] == id)["listTime"] = listTime.ToString("yyyy-MM-dd HH:mm:ss");
+        StandIn.TsvFile.Write(file, columns, rows);
+    }
+
+    [Fact]
+    public void J12_items_far_from_delisting_whose_page_shows_their_main_title_are_offered_for_a_small_title_swap()
+    {
+        UserSession.DataFolder = Shop;
+        ListedAt("520000000001", DateTime.Now.AddDays(-7).AddHours(2));   // delists in two hours
+        ListedAt("520000000002", DateTime.Now.AddDays(-4));               // delists in three days
+        BBTitleControl bb = Host(new BBTitleControl());
+        SQLiteDBHelper db = UseFreshDatabase(bb, "dbHelper");
+        foreach (string id in new[] { "520000000001", "520000000002" })
+        {
+            string title = StandInTitle(id);
+            string kuid = db.ExecuteScalar("insert into bbCK (bbId,bbName,bbUrl,bbtag,userName,XJSJ) values(@id,@t,@u,'1',@n,'2024-03-05 21:30:00');select max(id) from bbCK",
+                new[] { new SQLiteParameter("@id", id), new SQLiteParameter("@t", title), new SQLiteParameter("@u", "http://item.taobao.com/item.htm?id=" + id), new SQLiteParameter("@n", Shop) }).ToString();
+            db.ExecuteNonQuery("insert into bbbyNames (Name,tag,bbkuid) values(@t,1,@k)", new[] { new SQLiteParameter("@t", title), new SQLiteParameter("@k", kuid) });
+        }
+        RadButton find = Find<RadButton>(bb, "radButton2");
+        Raise(bb, "radButton2_Click", EventArgs.Empty);
+        WaitFor(() => find.Text == "获取可更换小标题的宝贝");
+        Panel list = Find<Panel>(bb, "pbAlertList");
+        Assert.Equal(new[] { "520000000002" }, list.Controls.Cast<Control>().Select(c => c.Name).ToArray());
+        Assert.Equal("夏季冰丝阔腿裤女高腰垂感", ((UBBListControl)list.Controls[0]).SetXiaoTitle);
+    }
+
+    [Fact]
+    public void J20_long_tail_words_are_split_into_the_words_the_search_marks()
+    {
+        UDownBBControl ud = Host(new UDownBBControl());
+        RadTextBox words = Find<RadTextBox>(ud, "radTextBox5");
+        words.Text = "韩版宽松纯棉短袖T恤女 冰丝阔腿裤女\r\n潮";
+        RadButton split = Find<RadButton>(ud, "radButton_0");
+        Raise(ud, "radButton_0_Click", EventArgs.Empty);                    // its tab page is not shown
+        WaitFor(() => split.Text == "分词处理");
+        string[] lines = words.Text.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+        string[] expected = { "韩版", "宽松", "纯棉", "短袖", "T恤", "女", "冰丝", "阔腿裤", "潮" };
+        Assert.Equal(expected.OrderBy(l => l, StringComparer.Ordinal), lines.OrderBy(l => l, StringComparer.Ordinal));
+        Assert.Equal("潮", lines[0]);                                       // short words are kept whole, first
+    }
+
     // ---------------------------------------------------------------- delist-time wizard (acturDlistTime)
 
     /// <summary>Step III's result as its worker leaves it: one red tab per keyword with the competitors' delist weekday/time.</summary>
@@ -259,6 +307,74 @@ public class TitleJobTests : IDisposable
         RadGridView grid = Find<RadGridView>(w, "dgv_BbLzGjc");
         Assert.True(grid.Rows.Count > 0);
         Assert.Contains(Enumerable.Range(0, grid.Rows.Count).Select(i => grid.Rows[i].Cells[1].Value.ToString()), k => k == "短袖t恤女");
+    }
+
+    [Fact]
+    public void J24_popularity_rank_of_the_item_is_found_per_keyword()
+    {
+        acturDlistTime w = Wizard();
+        w.puBbNum = "520000000001";
+        w.LoadRankKeywords(new List<KeywordReportItem> { new KeywordReportItem { Keyword = "短袖T恤女" }, new KeywordReportItem { Keyword = "保温杯" } });
+        Find<RadTextBox>(w, "radtxt_Rqys").Text = "2";
+        RadButton go = Find<RadButton>(w, "radBtn_GetBbRq");
+        Invoke(w, "radBtn_GetBbRq_Click", null, EventArgs.Empty);
+        WaitFor(() => go.Text == "查询人气排名");
+        RadGridView grid = Field<RadGridView>(w, "keywordSelectGrid");
+        // By views among the items holding 短袖T恤女 (13247, 12606, 6823), this item (5210) comes fourth.
+        Assert.Equal("4位/1页", grid.Rows[0].Cells[2].Value);
+        Assert.Equal("该关键词下未查询到人气排名", grid.Rows[1].Cells[2].Value);
+    }
+
+    [Fact]
+    public void J25_competitor_lists_show_each_hits_seller_and_delist_time()
+    {
+        acturDlistTime w = Wizard();
+        w.puBbNum = "520000000001";
+        w.GetKwGjc(new List<acturDlistTime.KeywordRank> { new acturDlistTime.KeywordRank { kw_Gjc = "短袖T恤女", kw_Ys = "1" } });
+        RadButton go = Find<RadButton>(w, "radBtn_GetBbKw");
+        Invoke(w, "radBtn_GetBbKw_Click", null, EventArgs.Empty);
+        WaitFor(() => go.Text == "获取排名列表", 60);
+        RadTabStrip tabs = Field<RadTabStrip>(w, "radTabStrip6");
+        TabItem tab = (TabItem)Enumerable.Range(0, tabs.Items.Count).Select(i => tabs.Items[i]).Single(t => t.Text == "短袖T恤女");
+        RadGridView grid = (RadGridView)tab.ContentPanel.Controls[0];
+        Assert.True(grid.Rows.Count > 0);
+        // The first two hits are passed over (the page's advertised places); the third is the first row.
+        Assert.Equal("3位/1页", grid.Rows[0].Cells[1].Value);
+        string id = grid.Rows[0].Cells[3].Value.ToString();
+        Dictionary<string, string> item = StandIn.TsvFile.Read(Path.Combine(this.dataDir, "items.tsv")).Single(r => r["id"] == id);
+        Assert.Equal(item["title"], grid.Rows[0].Cells[2].Value);
+        Assert.Equal(item["nick"], grid.Rows[0].Cells[5].Value);
+        Assert.StartsWith("周", grid.Rows[0].Cells[7].Value.ToString());
+        Assert.NotEqual("", grid.Rows[0].Cells[8].Value.ToString());
+        Assert.Equal("完成", Field<RadGridView>(w, "bbKeywordSourceGrid").Rows[0].Cells[3].Value);
+    }
+
+    [Fact]
+    public void J26_category_peak_hours_are_read_from_mofang_per_hour()
+    {
+        UserSession.DataFolder = "peakshop";
+        string sessionKey = UserSession.SessionKey;
+        List<string> roots = UserSession.RootCategories;
+        UserSession.SessionKey = "k1";
+        UserSession.RootCategories = new List<string> { "100@&@服饰" };
+        string lm = Path.Combine(Application.StartupPath, "peakshopLM.txt");
+        File.WriteAllText(lm, "[[\"1\",\"服饰\",\"1\",\"0\",\"100\",\"\"],[\"2\",\"女装/女士精品\",\"2\",\"100\",\"16\",\"\"]]", Encoding.Default);
+        try
+        {
+            acturDlistTime w = Wizard();
+            RadComboBox sub = Field<RadComboBox>(w, "subCategoryDropDown");
+            sub.SelectedIndex = 1;
+            Assert.Equal("16", sub.SelectedValue);
+            Field<RadComboBox>(w, "timeRangeDropDown").Text = "最近7天";
+            RadButton go = Find<RadButton>(w, "radBtn_GetTopSj");
+            Invoke(w, "radBtn_GetTopSj_Click", null, EventArgs.Empty);
+            WaitFor(() => go.Text == "获取类目买家来访高峰时间段");
+            // The reply held the hours ("mk"/"f1"), else the worker says it has none. The worker feeds the chart
+            // (SjTuIng) before it marks the ten busiest hours (GfsjIng): with no browser engine under Mono the chart
+            // call throws, so the hour boxes stay unmarked here.
+            Assert.DoesNotContain(this.dialogs.Seen, t => t.Contains("暂获取不到时间分布"));
+        }
+        finally { File.Delete(lm); UserSession.SessionKey = sessionKey; UserSession.RootCategories = roots; }
     }
 
     [Fact]
@@ -370,6 +486,60 @@ public class TitleJobTests : IDisposable
         int row = Array.IndexOf(ids, "520000000002");
         Assert.StartsWith("周三20:08", grid.Rows[row].Cells[5].Value.ToString());
         Assert.Equal("未优化", grid.Rows[row].Cells[6].Value);
+    }
+
+    // ---------------------------------------------------------------- main window (RadForm1)
+
+    [Fact]
+    public void MainForm_J13_checked_double_titles_are_pushed_and_the_titles_swapped_in_the_files()
+    {
+        UserSession.DataFolder = Shop;
+        string config = UserSession.ConfigFolder;
+        UserSession.ConfigFolder = Path.Combine(this.dataDir, "config") + Path.DirectorySeparatorChar;
+        Directory.CreateDirectory(UserSession.ConfigFolder);
+        string shopDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Shop);
+        bool existed = Directory.Exists(shopDir);
+        string saved = Path.Combine(this.dataDir, "DoubleTitle.saved");
+        string doubleFile = Path.Combine(shopDir, "DoubleTitle.xml"), upFile = Path.Combine(shopDir, "upDouTitle.xml");
+        Directory.CreateDirectory(shopDir);
+        if (File.Exists(doubleFile)) File.Copy(doubleFile, saved);
+        if (File.Exists(upFile)) File.Move(upFile, upFile + ".saved");
+        try
+        {
+            using (StreamWriter w = new StreamWriter(doubleFile))
+                new System.Xml.Serialization.XmlSerializer(typeof(List<BBDouTitle>)).Serialize(w, new List<BBDouTitle> {
+                    new BBDouTitle { BBid = "520000000002", CurTitle = "夏季冰丝阔腿裤女高腰垂感", NewTile = "冰丝阔腿裤女夏季高腰垂感九分裤" } });
+            RadForm1 form = new RadForm1(null);
+            this.hosts.Add(form);
+            form.Show();
+            Application.DoEvents();
+            RadComboBox mode = Find<RadComboBox>(form, "radComboBox2");
+            mode.SelectedIndex = 1;                                           // 小标题 → 大标题
+            RadGridView dgv = Find<RadGridView>(form, "dgvDouble");
+            dgv.RowCount = 1;
+            dgv.Rows[0].Cells[1].Value = "夏季冰丝阔腿裤女高腰垂感";
+            dgv.Rows[0].Cells[2].Value = "冰丝阔腿裤女夏季高腰垂感九分裤";
+            dgv.Rows[0].Cells[5].Value = true;
+            dgv.Rows[0].Cells[6].Value = "520000000002";
+            dgv.Rows[0].Cells[7].Value = "2024-03-05 21:30:00";
+            Raise(form, "radBtnUpCheck_Click", EventArgs.Empty);
+            Assert.Equal("冰丝阔腿裤女夏季高腰垂感九分裤", StandInTitle("520000000002"));
+            Assert.Equal(0, dgv.RowCount);
+            Assert.Contains("其中修改成功 1 个", Find<Label>(form, "label45").Text);
+            System.Xml.XmlDocument x = new System.Xml.XmlDocument();
+            x.Load(doubleFile);
+            Assert.Equal("冰丝阔腿裤女夏季高腰垂感九分裤", x.SelectSingleNode("//BBDouTitle[@BBid='520000000002']").ChildNodes[0].InnerText);
+            Assert.Equal("夏季冰丝阔腿裤女高腰垂感", x.SelectSingleNode("//BBDouTitle[@BBid='520000000002']").ChildNodes[1].InnerText);
+            Assert.Contains("<CurTitle>夏季冰丝阔腿裤女高腰垂感</CurTitle>", File.ReadAllText(upFile));
+        }
+        finally
+        {
+            File.Delete(upFile);
+            if (File.Exists(upFile + ".saved")) File.Move(upFile + ".saved", upFile);
+            if (File.Exists(saved)) File.Copy(saved, doubleFile, true); else File.Delete(doubleFile);
+            if (!existed) Directory.Delete(shopDir, true);
+            UserSession.ConfigFolder = config;
+        }
     }
 
     // ---------------------------------------------------------------- helpers

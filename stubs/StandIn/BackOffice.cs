@@ -229,7 +229,18 @@ namespace StandIn
             {
                 html.Append("<li><label>").Append(Market.Html(a.Key)).Append("：</label><span><ul><li><input type=\"text\" value=\"").Append(Market.Html(a.Value)).Append("\"/></li></ul></span></li>\n");
             }
-            html.Append("</ul></div></div>\n<div class=\"duration\">有效期：");
+            html.Append("</ul></div></div>\n");
+            if (!item.IsMall)
+            {
+                // The C-shop layout of the same attributes: li#itemproperties, a text input per label.
+                html.Append("<ul><li id=\"itemproperties\"><span><div><div><ul>\n");
+                foreach (KeyValuePair<string, string> a in attributes)
+                {
+                    html.Append("<li><label>").Append(Market.Html(a.Key)).Append("：</label><span><input type=\"text\" value=\"").Append(Market.Html(a.Value)).Append("\"/></span></li>\n");
+                }
+                html.Append("</ul></div></div></span></li></ul>\n");
+            }
+            html.Append("<div class=\"duration\">有效期：");
             foreach (string days in new[] { "7", "14" })
             {
                 html.Append("<input type=\"radio\" name=\"_fma.pu._0.du\" value=\"").Append(days).Append("\"").Append(days == duration ? " checked=\"checked\"" : "").Append("/>").Append(days).Append("天 ");

@@ -1,5 +1,5 @@
 // Stand-in for the marketplace's item pages and counters: item.taobao.com and detail.tmall.com (/item.htm?id=:
-// title, seller nick, price, attribute list, shop rank and good-rate, the microscope-data meta with the shop id,
+// title, seller nick, main picture (J_ImgBooth), price, attribute list, shop rank and good-rate, the microscope-data meta with the shop id,
 // and the listing cycle as starts=/ends= in milliseconds) and count.tbcdn.cn (/counter3?keys=...&callback=: item
 // sales DFX_200_1_, item views ICVT_7_, item favourites ICCP_1_, shop views SCCP_2_), from data/items.tsv and
 // data/shops.tsv.
@@ -37,6 +37,7 @@ namespace StandIn
                 .Append("</head><body>\n<div id=\"J_Pine\" data-nick=\"").Append(WebUtility.UrlEncode(item.Nick)).Append("\" data-tnick=\"")
                 .Append(WebUtility.UrlEncode(item.Nick)).Append("\" data-itemid=\"").Append(item.Id).Append("\"></div>\n")
                 .Append("<h3 class=\"tb-main-title\">").Append(Market.Html(item.Title)).Append("</h3>\n")
+                .Append("<img id=\"J_ImgBooth\" ").Append(mallPage ? "src=\"" : "data-src=\"").Append(item.Pic).Append("\" />\n")
                 .Append("<em class=\"tb-rmb-num\">").Append(item.Price.ToString("0.00")).Append("</em>\n")
                 .Append("<div class=\"tb-sell-counter\">月销量 <span class=\"tb-count\">").Append(item.Sales).Append("</span></div>\n")
                 .Append("<div class=\"tb-category\">").Append(Market.Html(item.Category)).Append("</div>\n")
@@ -54,6 +55,7 @@ namespace StandIn
             }
             html.Append("</span>\n<ul class=\"shop-rate\"><li class=\"goodrate\">好评率:").Append(item.Shop["goodrate"]).Append("</li></ul></div>\n")
                 .Append("<script>var g_config = {itemId:\"").Append(item.Id).Append("\", shopId:\"").Append(item.Shop["shopId"])
+                .Append(mallPage ? "\", sellerNickName:\"" + WebUtility.UrlEncode(item.Nick) : "\", sellerNick:\"" + Market.Json(item.Nick))
                 .Append("\", valItemInfo:\"http://tbskip.taobao.com/json/show_buyer_list.htm?bid_page=1&item_id=").Append(item.Id)
                 .Append("&seller_num_id=").Append(item.Shop["userId"]).Append("&starts=").Append(Market.UnixMs(ends.AddDays(-7)))
                 .Append("&ends=").Append(Market.UnixMs(ends)).Append("&title=").Append(WebUtility.UrlEncode(item.Title)).Append("\"};</script>\n")

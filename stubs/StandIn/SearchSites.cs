@@ -1,5 +1,5 @@
 // Stand-in for the marketplace's search sites: s.taobao.com (/search: keyword, tab=mall, sort, paging by s=, the
-// bcoffset value, the "所有宝贝" bar), list.tmall.com (/search_product.htm by keyword or cat=) and list.taobao.com
+// bcoffset value, the "所有宝贝" bar, the query's words marked in the titles: SearchWords.cs), list.tmall.com (/search_product.htm by keyword or cat=) and list.taobao.com
 // (/itemlist/default.htm by cat=, nick=, q=: JSONP with json=on, else the HTML list). Every page is computed from
 // data/items.tsv and data/shops.tsv: filtered, sorted and paged from the request, in the markup the program parses.
 using System;
@@ -72,9 +72,10 @@ namespace StandIn
             // The result count the gold-parameter workers read (FilterWord: li.result-info, "N件宝贝").
             html.Append("<ul class=\"result\"><li class=\"result-info\">").Append(items.Count).Append("件宝贝</li></ul>\n");
             html.Append("<div class=\"tb-content\">\n");
+            List<string> terms = SearchWords.Terms(request.DataDir, keyword);
             foreach (MarketItem item in shown)
             {
-                AppendSearchItem(html, item);
+                AppendSearchItem(html, item, terms);
             }
             html.Append("</div>\n<div class=\"page-wrap\"><span class=\"page-info\">").Append(page).Append('/').Append(pages).Append("</span>\n");
             string rest = string.Join("&", query.Where(p => !p.Key.Equals("s", StringComparison.OrdinalIgnoreCase)
@@ -93,13 +94,13 @@ namespace StandIn
             return HttpResponse.Text(200, "text/html; charset=utf-8", html.ToString());
         }
 
-        private static void AppendSearchItem(StringBuilder html, MarketItem item)
+        private static void AppendSearchItem(StringBuilder html, MarketItem item, List<string> terms)
         {
             string url = (item.IsMall ? "http://detail.tmall.com/item.htm?id=" : "http://item.taobao.com/item.htm?id=") + item.Id;
             html.Append("<div class=\"item\">\n<div class=\"col item icon-datalink\" nid=\"").Append(item.Id).Append("\">\n<div class=\"item-box\">\n")
                 .Append("<div class=\"photo\"><a href=\"").Append(url).Append("\"><span><img src=\"").Append(item.Pic).Append("\" /></span></a></div>\n")
                 .Append("<h3 class=\"summary\"><a href=\"").Append(url).Append("\" title=\"").Append(Market.Html(item.Title)).Append("\">")
-                .Append(Market.Html(item.Title)).Append("</a></h3>\n")
+                .Append(SearchWords.Highlight(item.Title, terms)).Append("</a></h3>\n")
                 .Append("<div class=\"row\"><div class=\"col price\"><em>").Append(item.Price.ToString("0.00")).Append("</em></div>")
                 .Append("<div class=\"col end shipping\">").Append(item.Postage == "0.00" || item.Postage == "" ? "免运费" : "运费:" + item.Postage).Append("</div></div>\n")
                 .Append("<div class=\"row\"><div class=\"col dealing\">").Append(item.Sales).Append("人付款</div></div>\n")

@@ -328,10 +328,10 @@ namespace TaobaoSEO.AccurDlist
                                         {
                                             #region 抓取关键词下宝贝情况
                                             string bd_value = comm1[j];
-                                            // The item id is the text between nid=" and the first
-                                            // "\" >". If either marker is missing, Substring
-                                            // throws, and the item is skipped by the catch below.
-                                            string bd_ID = bd_value.Substring(bd_value.IndexOf("nid=\"") + 5, bd_value.IndexOf("\" >") - (bd_value.IndexOf("nid=\"") + 5));
+                                            // The item id is the text between nid=" and its closing
+                                            // quote. If the marker is missing, Substring throws, and
+                                            // the item is skipped by the catch below.
+                                            string bd_ID = bd_value.Substring(bd_value.IndexOf("nid=\"") + 5, bd_value.IndexOf("\"", bd_value.IndexOf("nid=\"") + 5) - (bd_value.IndexOf("nid=\"") + 5));
                                             string bd_Name = "", bd_Pic = "", bd_WangW = "", bd_WangWID = "", bd_Timer = "", bd_xjTime = "", bd_xjbdTime = "";
                                             string bd_url = "http://item.taobao.com/item.htm?id=" + bd_ID;
                                             string bd_valueEnd = GetHtmlString_GetBb(bd_url);

@@ -1057,10 +1057,9 @@ namespace TaobaoSEO.UpdateTitle
                     else
                     {
                         date = Convert.ToDateTime(text2);
-                        // Without the time check, each calendar part is compared separately, not
-                        // the whole date. For example, a date in the next month with a smaller day
-                        // number passes on Month alone.
-                        if (date.Year - now.Year > 1 || date.Month - now.Month > 1 || date.Day - now.Day > 1)
+                        // Without the time check, the delisting day must be more than one calendar
+                        // day after today.
+                        if ((date.Date - now.Date).TotalDays > 1)
                         {
                             reason = 1;
                             return true;
