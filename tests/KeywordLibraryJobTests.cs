@@ -49,7 +49,7 @@ public class KeywordLibraryJobTests : IDisposable
                     if (f.InvokeRequired) f.BeginInvoke(ok); else ok();
                 }
                 else if (f is checkGS) f.DialogResult = DialogResult.OK;      // export as CSV
-                else if (f.GetType().Name == "FileDialogForm" && saveAs != null)
+                else if (f.GetType().Name == "DialogForm" && saveAs != null)      // Mono's save dialog
                 {
                     ComboBox name = All(f).OfType<ComboBox>().OrderBy(c => c.PointToScreen(System.Drawing.Point.Empty).Y).Reverse().Skip(1).First();
                     name.Text = saveAs;
@@ -351,7 +351,7 @@ public class KeywordLibraryJobTests : IDisposable
         Assert.Equal(1, menu.Count);
         RadMenuItem target = (RadMenuItem)menu[0];
         lm.GetType().GetMethod("radMenuItem_Click", Any).Invoke(lm, new object[] { target, EventArgs.Empty });
-        Assert.Equal(new[] { "T恤", "保温杯" }, db.ExecuteDataTable("select word from words where bbkuid=" + lib + " order by word desc", null).Rows.Cast<DataRow>().Select(r => r["word"].ToString()).ToArray());
+        Assert.Equal(new[] { "保温杯", "T恤" }, db.ExecuteDataTable("select word from words where bbkuid=" + lib + " order by id", null).Rows.Cast<DataRow>().Select(r => r["word"].ToString()).ToArray());
 
         Call(lm, "radButton3_Click");                                       // delete the ticked rows
         WaitFor(() => grid.RowCount == 1, 10);
@@ -375,8 +375,12 @@ public class KeywordLibraryJobTests : IDisposable
     static void CloseMain(RadForm1 form)
     {
         // The category-recommendation tab checks its saved categories on a thread at load; let it end first.
-        foreach (UHostControl host in All(form).OfType<UHostControl>())
-            WaitFor(() => !Field<Control>(host, "label1").Visible, 10);
+        foreach (UHostControl host in All(form).OfType<UHostControl>().Where(h => h.IsHandleCreated))
+        {
+            Control label = Field<Control>(host, "label1");
+            WaitFor(() => label.Text == "您没有设置过推荐设置" || label.Text == "获取完成", 10);
+            Pump(1800);                                                     // the label is hidden 1.5 s later
+        }
         form.Dispose();
         Environment.CurrentDirectory = RepoDir();
     }
