@@ -29,7 +29,7 @@ if [ -z "${DISPLAY:-}" ]; then
 fi
 rm -f tests/bin/results.xml
 # A test left waiting on a modal window would hold the run: it is ended after TEST_TIMEOUT seconds.
-timeout -k 10 "${TEST_TIMEOUT:-2400}" mono tests/bin/Debug/xunit.console.exe tests/bin/Debug/Tests.dll \
+timeout -k 10 "${TEST_TIMEOUT:-1500}" mono tests/bin/Debug/xunit.console.exe tests/bin/Debug/Tests.dll \
   -noshadow -appdomains denied -parallel none -xml tests/bin/results.xml
 [ -n "$xvfb" ] && kill "$xvfb" 2>/dev/null
 # The counts come from the results file: Mono may still fail while it tears the windows down after the last test.

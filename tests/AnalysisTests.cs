@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SQLite;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using TaobaoSEO.AnalyzeFx;
@@ -37,6 +38,15 @@ public class AnalysisTests
         Form f = new Form { Width = 900, Height = 620 };
         c.Dock = DockStyle.Fill;
         f.Controls.Add(c);
+        // Message boxes are modal: one left open would hold the whole run. Close any while the control is up.
+        Timer t = new Timer { Interval = 150 };
+        t.Tick += (s, e) =>
+        {
+            foreach (Form m in Application.OpenForms.Cast<Form>().ToList())
+                if (m.GetType().Name.IndexOf("MessageBox", StringComparison.OrdinalIgnoreCase) > -1) m.Close();
+        };
+        t.Start();
+        f.Disposed += (s, e) => t.Dispose();
         f.Show();
         Application.DoEvents();
         return f;

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
@@ -26,6 +27,16 @@ public class MainFormTests
         UserSession.ConfigFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + Path.DirectorySeparatorChar;
         Directory.CreateDirectory(UserSession.ConfigFolder);
         RadForm1 form = new RadForm1(null);
+        // Modal windows (a message box, the close-choice dialog RadForm2) would hold the whole run: close any
+        // that opens while the window is up.
+        System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 150 };
+        t.Tick += (s, e) =>
+        {
+            foreach (Form m in Application.OpenForms.Cast<Form>().ToList())
+                if (m is RadForm2 || m.GetType().Name.IndexOf("MessageBox", StringComparison.OrdinalIgnoreCase) > -1) m.Close();
+        };
+        t.Start();
+        form.Disposed += (s, e) => t.Dispose();
         form.Show();
         Application.DoEvents();
         return form;
@@ -100,6 +111,9 @@ public class MainFormTests
         }
         finally
         {
+            // Under Mono a disposed tray icon that is still visible is hidden again by its finalizer, which fails
+            // once the X connection is closed at the end of the run (it then holds the runner): hide it first.
+            ((NotifyIcon)typeof(RadForm1).GetField("TrayIcon", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form)).Visible = false;
             form.Dispose();
         }
     }

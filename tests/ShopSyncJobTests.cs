@@ -153,13 +153,13 @@ public class ShopSyncJobTests : IDisposable
 
     RadForm1 Open()
     {
-        using (System.Windows.Forms.Timer t = Answer()) // a part of the window may report a missing program database
-        {
-            RadForm1 form = new RadForm1(null);
-            form.Show();
-            Pump(300);
-            return form;
-        }
+        // a part of the window may report a missing program database; a message box left open would hold the run
+        System.Windows.Forms.Timer t = Answer();
+        RadForm1 form = new RadForm1(null);
+        form.Disposed += (s, e) => t.Dispose();
+        form.Show();
+        Pump(300);
+        return form;
     }
 
     // Runs the sync the way the sync button does and waits for it to end.
@@ -469,6 +469,9 @@ public class ShopSyncJobTests : IDisposable
             Reveal(bs);
             ((DataGridView)bs).CurrentCell = ((DataGridView)bs).Rows[row].Cells[3];
             Call(form, "dgv_BS_CommandCellClick");
+            // the item's attributes load on their own thread, which ends by marking the value column: the form must outlive it
+            RadGridView attributes = Find<RadGridView>(form, "dgvArgus");
+            Assert.True(WaitFor(() => attributes.Columns["column2"].ConditionalFormattingObjectList.Count > 0, 30), "the attributes did not load");
             Assert.Equal("520000000119", Find<TextBox>(form, "txtBBid").Text);
             using (System.Windows.Forms.Timer t = Answer())
             {

@@ -68,6 +68,9 @@ public class UpdateDataJobTests : IDisposable
         Assert.NotEqual("", db.ExecuteScalar("select ifnull(updateDate,'') from bbCK where id=9", null).ToString());
         end = DateTime.Now.AddSeconds(6);
         while (DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+        // Under Mono a disposed tray icon that is still visible is hidden again by its finalizer, which fails once the
+        // X connection is closed at the end of the run (it then holds the runner): hide it first.
+        ((NotifyIcon)typeof(updateData.Form1).GetField("notifyIcon1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Visible = false;
         form.Dispose();
     }
 
