@@ -14,7 +14,7 @@ if [ ${#need[@]} -gt 0 ]; then
   apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null || exit 1
 fi
 
-if ! dotnet build TaobaoSEO.sln -p:PartialBuild=true -nologo -v q -clp:ErrorsOnly; then
+if ! dotnet build TaobaoSEO.sln -nologo -v q -clp:ErrorsOnly; then
   echo "0 passed, 1 failed"
   exit 1
 fi

@@ -6,7 +6,7 @@ cd "$(dirname "$0")"
 port=8787
 app=003_TaobaoSEO/bin/Debug
 [ -e "$app/TaobaoSEO.exe" ] && [ -e stubs/StandIn/bin/Debug/StandIn.exe ] || \
-  dotnet build TaobaoSEO.sln -p:PartialBuild=true -nologo -v q -clp:ErrorsOnly || exit 1
+  dotnet build TaobaoSEO.sln -nologo -v q -clp:ErrorsOnly || exit 1
 export MONO_IOMAP=all
 if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:77
