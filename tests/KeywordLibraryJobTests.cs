@@ -297,6 +297,33 @@ public class KeywordLibraryJobTests : IDisposable
     }
 
     [Fact]
+    public void Filter_panel_opened_from_the_item_library_deletes_a_search_range_and_the_words_reload()
+    {
+        SQLiteDBHelper db = new SQLiteDBHelper(StartupTests.FreshDatabase() + ";Pooling=true;FailIfMissing=false");
+        int lib = Library(db, "520000000001");
+        AddWord(db, "T恤", lib);
+        AddWord(db, "保温杯", lib);
+        db.ExecuteNonQuery("update words set ssrs='500' where word='保温杯'", null);
+        BabyWordEditor editor = new BabyWordEditor(db.ExecuteDataTable("select * from bbCK", null).Rows[0], true);
+        Set(editor, "KeywordDatabase", db);
+        Form form = Host(editor);
+        RadGridView grid = Field<RadGridView>(editor, "resultGrid");
+        int before = grid.RowCount;
+        Call(editor, "radButton7_Click");                                   // 过滤词库
+        UFilterControl filter = editor.Controls.OfType<UFilterControl>().Single();
+        Set(filter, "sqliteDBHelper_0", db);
+        Field<RadioButton>(filter, "radioButton2").Checked = true;          // 搜索量 from 100 up is deleted
+        Field<Control>(filter, "textBox4").Text = "100";
+        Call(filter, "radButton1_Click");                                   // 执行操作 → 更新
+        string[] left = Enumerable.Range(0, grid.RowCount).Select(i => grid.Rows[i].Cells[2].Value.ToString()).ToArray();
+        bool closed = !editor.Controls.OfType<UFilterControl>().Any();
+        form.Close();
+        Assert.Equal(2, before);
+        Assert.True(closed);
+        Assert.Equal(new[] { "T恤" }, left);
+    }
+
+    [Fact]
     public void Noise_and_must_contain_words_of_the_filter_panel_are_saved()
     {
         UFilterControl filter = new UFilterControl("7");

@@ -107,6 +107,24 @@ namespace TaobaoSEO.FilterWord
             this.ReloadKeywords();
         }
 
+        /// <summary>过滤词库: shows the filter panel for this library over the editor; its 更新 reloads the words.</summary>
+        private void radButton7_Click(object sender, EventArgs e)
+        {
+            UFilterControl filter = new UFilterControl(this.TitleLabel.Tag == null ? "" : this.TitleLabel.Tag.ToString());
+            filter.Name = "ufc";
+            filter.Location = new Point((this.Width - filter.Width) / 2, (this.Height - filter.Height) / 2);
+            filter.ColseUFC += this.HandleFilterClose;
+            this.Controls.Add(filter);
+            filter.BringToFront();
+        }
+
+        private void HandleFilterClose(object sender, MeEventArgs e)
+        {
+            this.Controls.RemoveByKey("ufc");
+            if (e.Arg[0] == "更新")
+                this.ReloadKeywords();
+        }
+
         /// <summary>Right click on the title renames the library (bbCK.ckName).</summary>
         private void TitleLabel_MouseClick(object sender, MouseEventArgs e)
         {

@@ -36,6 +36,7 @@ namespace TaobaoSEO.FilterWord
             this.radMenuItem1 = new Telerik.WinControls.UI.RadMenuItem();
             this.radButton6 = new Telerik.WinControls.UI.RadButton();
             this.radButton8 = new Telerik.WinControls.UI.RadButton();
+            this.radButton7 = new Telerik.WinControls.UI.RadButton();
             this.checkBox5 = new System.Windows.Forms.CheckBox();
             this.checkBox1 = new System.Windows.Forms.CheckBox();
             this.resultGrid = new Telerik.WinControls.UI.RadGridView();
@@ -75,6 +76,7 @@ namespace TaobaoSEO.FilterWord
             ((System.ComponentModel.ISupportInitialize)(this.radSplitButton1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radButton6)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radButton8)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radButton7)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.resultGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvBT)).BeginInit();
             this.panelTop.SuspendLayout();
@@ -267,6 +269,7 @@ namespace TaobaoSEO.FilterWord
             this.panelBottom.Controls.Add(this.radSplitButton1);
             this.panelBottom.Controls.Add(this.radButton6);
             this.panelBottom.Controls.Add(this.radButton8);
+            this.panelBottom.Controls.Add(this.radButton7);
             this.panelBottom.Controls.Add(this.checkBox5);
             this.panelBottom.Controls.Add(this.checkBox1);
             this.panelBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -310,6 +313,16 @@ namespace TaobaoSEO.FilterWord
             this.radButton8.TabIndex = 2;
             this.radButton8.Text = "获取优先类目";
             this.radButton8.Click += new System.EventHandler(this.radButton8_Click);
+            // 
+            // radButton7
+            // 
+            this.radButton7.Font = new System.Drawing.Font("微软雅黑", 9F);
+            this.radButton7.Location = new System.Drawing.Point(520, 8);
+            this.radButton7.Name = "radButton7";
+            this.radButton7.Size = new System.Drawing.Size(80, 25);
+            this.radButton7.TabIndex = 5;
+            this.radButton7.Text = "过滤词库";
+            this.radButton7.Click += new System.EventHandler(this.radButton7_Click);
             // 
             // checkBox5
             // 
@@ -541,6 +554,7 @@ namespace TaobaoSEO.FilterWord
             ((System.ComponentModel.ISupportInitialize)(this.radSplitButton1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radButton6)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radButton8)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radButton7)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.resultGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvBT)).EndInit();
             this.panelTop.ResumeLayout(false);
@@ -575,6 +589,7 @@ namespace TaobaoSEO.FilterWord
         private Telerik.WinControls.UI.RadMenuItem radMenuItem1;
         private Telerik.WinControls.UI.RadButton radButton6;
         private Telerik.WinControls.UI.RadButton radButton8;
+        private Telerik.WinControls.UI.RadButton radButton7;
         private System.Windows.Forms.CheckBox checkBox5;
         private System.Windows.Forms.CheckBox checkBox1;
         private Telerik.WinControls.UI.RadGridView resultGrid;
