@@ -28,7 +28,7 @@ public class KeywordLibraryJobTests : IDisposable
     public KeywordLibraryJobTests()
     {
         dataDir = Path.Combine(Path.GetTempPath(), "standin-kw-" + Guid.NewGuid().ToString("N"));
-        CopyFolder(Path.Combine(RepoDir(), "stubs", "StandIn", "data"), dataDir);
+        StandInData.CopyTo(dataDir);
         server = new StandIn.HttpServer(0, dataDir);
         server.Start();
         oldProxy = WebRequest.DefaultWebProxy;
@@ -409,7 +409,7 @@ public class KeywordLibraryJobTests : IDisposable
             Pump(1800);                                                     // the label is hidden 1.5 s later
         }
         form.Dispose();
-        Environment.CurrentDirectory = RepoDir();
+        Environment.CurrentDirectory = StandInData.RepoDir();
     }
 
     static int Library(SQLiteDBHelper db, string itemId)
@@ -467,19 +467,5 @@ public class KeywordLibraryJobTests : IDisposable
         DateTime end = DateTime.Now.AddSeconds(seconds);
         while (!done() && DateTime.Now < end) Pump(100);
         Pump(100);
-    }
-
-    static string RepoDir()
-    {
-        for (DirectoryInfo dir = new DirectoryInfo(Path.GetDirectoryName(new Uri(typeof(KeywordLibraryJobTests).Assembly.CodeBase).LocalPath)); dir != null; dir = dir.Parent)
-            if (Directory.Exists(Path.Combine(dir.FullName, "stubs", "StandIn", "data"))) return dir.FullName;
-        throw new DirectoryNotFoundException("stubs/StandIn/data");
-    }
-
-    static void CopyFolder(string from, string to)
-    {
-        Directory.CreateDirectory(to);
-        foreach (string file in Directory.GetFiles(from)) File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
-        foreach (string dir in Directory.GetDirectories(from)) CopyFolder(dir, Path.Combine(to, Path.GetFileName(dir)));
     }
 }

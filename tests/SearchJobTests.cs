@@ -26,7 +26,7 @@ public class SearchJobTests : IDisposable
     public SearchJobTests()
     {
         dataDir = Path.Combine(Path.GetTempPath(), "standin-search-" + Guid.NewGuid().ToString("N"));
-        CopyFolder(Path.Combine(RepoDir(), "stubs", "StandIn", "data"), dataDir);
+        StandInData.CopyTo(dataDir);
         server = new HttpServer(0, dataDir);
         server.Start();
         oldProxy = WebRequest.DefaultWebProxy;
@@ -326,20 +326,5 @@ public class SearchJobTests : IDisposable
         WaitFor(() => go.Text == "获取搜索页标题");
         string expected = string.Concat(Ranked("T恤", "sale-desc", false).Take(20).Select(i => i.Title + "\r\n"));
         Assert.Equal(expected, Get<RadTextBox>("skrtbDao").Text);
-    }
-
-    static string RepoDir()
-    {
-        foreach (string start in new[] { Path.GetDirectoryName(new Uri(typeof(SearchJobTests).Assembly.CodeBase).LocalPath), Environment.CurrentDirectory })
-            for (DirectoryInfo dir = new DirectoryInfo(start); dir != null; dir = dir.Parent)
-                if (Directory.Exists(Path.Combine(dir.FullName, "stubs", "StandIn", "data"))) return dir.FullName;
-        throw new DirectoryNotFoundException("stubs/StandIn/data");
-    }
-
-    static void CopyFolder(string from, string to)
-    {
-        Directory.CreateDirectory(to);
-        foreach (string file in Directory.GetFiles(from)) File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
-        foreach (string dir in Directory.GetDirectories(from)) CopyFolder(dir, Path.Combine(to, Path.GetFileName(dir)));
     }
 }

@@ -22,7 +22,7 @@ namespace Tests
         public ServiceTests()
         {
             this.dataDir = Path.Combine(Path.GetTempPath(), "standin-" + Guid.NewGuid().ToString("N"));
-            CopyFolder(Path.Combine(RepoDir(), "stubs", "StandIn", "data"), this.dataDir);
+            StandInData.CopyTo(this.dataDir);
             this.server = new StandIn.HttpServer(0, this.dataDir);
             this.server.Start();
         }
@@ -186,7 +186,7 @@ namespace Tests
         private T Point<T>(T proxy, string key) where T : SoapHttpClientProtocol
         {
             XmlDocument config = new XmlDocument();
-            config.Load(Path.Combine(RepoDir(), "003_TaobaoSEO", "App.config"));
+            config.Load(Path.Combine(StandInData.RepoDir(), "003_TaobaoSEO", "App.config"));
             XmlElement add = (XmlElement)config.SelectSingleNode("/configuration/appSettings/add[@key='" + key + "']");
             Assert.NotNull(add);
             proxy.Url = new UriBuilder(add.GetAttribute("value")) { Port = this.server.Port }.Uri.ToString();
@@ -206,35 +206,6 @@ namespace Tests
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
             return port;
-        }
-
-        /// <summary>The repo: above the test assembly's own (not shadow-copied) folder, else above the working folder.</summary>
-        private static string RepoDir()
-        {
-            foreach (string start in new[] { Path.GetDirectoryName(new Uri(typeof(ServiceTests).Assembly.CodeBase).LocalPath), Environment.CurrentDirectory })
-            {
-                for (DirectoryInfo dir = new DirectoryInfo(start); dir != null; dir = dir.Parent)
-                {
-                    if (Directory.Exists(Path.Combine(dir.FullName, "stubs", "StandIn", "data")))
-                    {
-                        return dir.FullName;
-                    }
-                }
-            }
-            throw new DirectoryNotFoundException("stubs/StandIn/data");
-        }
-
-        private static void CopyFolder(string from, string to)
-        {
-            Directory.CreateDirectory(to);
-            foreach (string file in Directory.GetFiles(from))
-            {
-                File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
-            }
-            foreach (string dir in Directory.GetDirectories(from))
-            {
-                CopyFolder(dir, Path.Combine(to, Path.GetFileName(dir)));
-            }
         }
     }
 }

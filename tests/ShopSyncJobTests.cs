@@ -35,7 +35,7 @@ public class ShopSyncJobTests : IDisposable
     public ShopSyncJobTests()
     {
         dataDir = Path.Combine(Path.GetTempPath(), "standin-" + Guid.NewGuid().ToString("N"));
-        CopyFolder(Path.Combine(RepoDir(), "stubs", "StandIn", "data"), dataDir);
+        StandInData.CopyTo(dataDir);
         server = new StandIn.HttpServer(0, dataDir);
         server.Start();
         oldProxy = WebRequest.DefaultWebProxy;
@@ -601,22 +601,5 @@ public class ShopSyncJobTests : IDisposable
             form.Dispose();
             if (File.Exists(csv)) File.Delete(csv);
         }
-    }
-
-    // ---- the data folder of the stand-in ----
-
-    static string RepoDir()
-    {
-        foreach (string start in new[] { Path.GetDirectoryName(new Uri(typeof(ShopSyncJobTests).Assembly.CodeBase).LocalPath), Environment.CurrentDirectory })
-            for (DirectoryInfo dir = new DirectoryInfo(start); dir != null; dir = dir.Parent)
-                if (Directory.Exists(Path.Combine(dir.FullName, "stubs", "StandIn", "data"))) return dir.FullName;
-        throw new DirectoryNotFoundException("stubs/StandIn/data");
-    }
-
-    static void CopyFolder(string from, string to)
-    {
-        Directory.CreateDirectory(to);
-        foreach (string file in Directory.GetFiles(from)) File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
-        foreach (string dir in Directory.GetDirectories(from)) CopyFolder(dir, Path.Combine(to, Path.GetFileName(dir)));
     }
 }

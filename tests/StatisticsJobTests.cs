@@ -28,7 +28,7 @@ public class StatisticsJobTests : IDisposable
     public StatisticsJobTests()
     {
         dataDir = Path.Combine(Path.GetTempPath(), "standin-stats-" + Guid.NewGuid().ToString("N"));
-        CopyFolder(Path.Combine(RepoDir(), "stubs", "StandIn", "data"), dataDir);
+        StandInData.CopyTo(dataDir);
         string[] days = { "sun", "mon", "tue", "wed", "thu", "fri", "sat" };
         int y = (int)DateTime.Now.AddDays(-1).DayOfWeek;
         Func<string, int, string> row = (name, f) => name + "\t" + string.Join("\t", days.Select((d, i) => i == y ? f.ToString() : "100"));
@@ -361,20 +361,5 @@ public class StatisticsJobTests : IDisposable
         DataRow row = dt.Select("关键词='短袖t恤女'")[0];
         Assert.Equal("70", row[DayBefore].ToString());
         Assert.Equal("105", row[Yesterday].ToString());
-    }
-
-    static string RepoDir()
-    {
-        foreach (string start in new[] { Path.GetDirectoryName(new Uri(typeof(StatisticsJobTests).Assembly.CodeBase).LocalPath), Environment.CurrentDirectory })
-            for (DirectoryInfo dir = new DirectoryInfo(start); dir != null; dir = dir.Parent)
-                if (Directory.Exists(Path.Combine(dir.FullName, "stubs", "StandIn", "data"))) return dir.FullName;
-        throw new DirectoryNotFoundException("stubs/StandIn/data");
-    }
-
-    static void CopyFolder(string from, string to)
-    {
-        Directory.CreateDirectory(to);
-        foreach (string file in Directory.GetFiles(from)) File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
-        foreach (string dir in Directory.GetDirectories(from)) CopyFolder(dir, Path.Combine(to, Path.GetFileName(dir)));
     }
 }

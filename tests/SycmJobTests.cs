@@ -28,13 +28,7 @@ public class SycmJobTests : IDisposable
 
     public SycmJobTests()
     {
-        string data = Path.Combine(StartupTests.AppDir, "..", "..", "..", "stubs", "StandIn", "data");
-        foreach (string file in Directory.GetFiles(data, "*", SearchOption.AllDirectories))
-        {
-            string to = Path.Combine(this.dataDir, file.Substring(data.Length + 1));
-            Directory.CreateDirectory(Path.GetDirectoryName(to));
-            File.Copy(file, to);
-        }
+        StandInData.CopyTo(this.dataDir);
         Directory.CreateDirectory(this.imageDir);
         // As the program has them: the database the window opens at its start and the check-mark picture the grids
         // show, beside the running exe (here the test runner).

@@ -30,7 +30,7 @@ public class TitleJobTests : IDisposable
     public TitleJobTests()
     {
         this.dataDir = Path.Combine(Path.GetTempPath(), "standin-" + Guid.NewGuid().ToString("N"));
-        CopyFolder(Path.Combine(RepoDir(), "stubs", "StandIn", "data"), this.dataDir);
+        StandInData.CopyTo(this.dataDir);
         this.server = new StandIn.HttpServer(0, this.dataDir);
         this.server.Start();
         this.oldProxy = WebRequest.DefaultWebProxy;
@@ -599,25 +599,13 @@ public class TitleJobTests : IDisposable
     T Point<T>(T proxy, string key) where T : System.Web.Services.Protocols.SoapHttpClientProtocol
     {
         System.Xml.XmlDocument config = new System.Xml.XmlDocument();
-        config.Load(Path.Combine(RepoDir(), "003_TaobaoSEO", "App.config"));
+        config.Load(Path.Combine(StandInData.RepoDir(), "003_TaobaoSEO", "App.config"));
         System.Xml.XmlElement add = (System.Xml.XmlElement)config.SelectSingleNode("/configuration/appSettings/add[@key='" + key + "']");
         proxy.Url = new UriBuilder(add.GetAttribute("value")) { Port = this.server.Port }.Uri.ToString();
         return proxy;
     }
 
-    static string RepoDir()
-    {
-        for (DirectoryInfo dir = new DirectoryInfo(Path.GetDirectoryName(new Uri(typeof(TitleJobTests).Assembly.CodeBase).LocalPath)); dir != null; dir = dir.Parent)
-            if (Directory.Exists(Path.Combine(dir.FullName, "stubs", "StandIn", "data"))) return dir.FullName;
-        throw new DirectoryNotFoundException("stubs/StandIn/data");
-    }
 
-    static void CopyFolder(string from, string to)
-    {
-        Directory.CreateDirectory(to);
-        foreach (string file in Directory.GetFiles(from)) File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
-        foreach (string dir in Directory.GetDirectories(from)) CopyFolder(dir, Path.Combine(to, Path.GetFileName(dir)));
-    }
 
     /// <summary>
     /// Answers the message boxes (Mono's MessageBoxForm) and save dialogs the code opens, on whichever thread opened

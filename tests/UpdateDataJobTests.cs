@@ -21,7 +21,7 @@ public class UpdateDataJobTests : IDisposable
 
     public UpdateDataJobTests()
     {
-        CopyFolder(Path.Combine(RepoDir(), "stubs", "StandIn", "data"), this.dataDir);
+        StandInData.CopyTo(this.dataDir);
         this.server = new StandIn.HttpServer(0, this.dataDir);
         this.server.Start();
         WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + this.server.Port);
@@ -72,19 +72,5 @@ public class UpdateDataJobTests : IDisposable
         // X connection is closed at the end of the run (it then holds the runner): hide it first.
         ((NotifyIcon)typeof(updateData.Form1).GetField("notifyIcon1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Visible = false;
         form.Dispose();
-    }
-
-    static string RepoDir()
-    {
-        for (DirectoryInfo dir = new DirectoryInfo(Path.GetDirectoryName(new Uri(typeof(UpdateDataJobTests).Assembly.CodeBase).LocalPath)); dir != null; dir = dir.Parent)
-            if (Directory.Exists(Path.Combine(dir.FullName, "stubs", "StandIn", "data"))) return dir.FullName;
-        throw new DirectoryNotFoundException("stubs/StandIn/data");
-    }
-
-    static void CopyFolder(string from, string to)
-    {
-        Directory.CreateDirectory(to);
-        foreach (string file in Directory.GetFiles(from)) File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
-        foreach (string dir in Directory.GetDirectories(from)) CopyFolder(dir, Path.Combine(to, Path.GetFileName(dir)));
     }
 }
