@@ -27,7 +27,7 @@ namespace StandIn
         public static HttpResponse Handle(HttpRequest request)
         {
             string path = request.Url.AbsolutePath;
-            Dictionary<string, string> q = Query(request.Url.Query);
+            Dictionary<string, string> q = Query(request);
             string callback = Arg(q, "_c", "OR.C[0]");
             Data data = Load(request.DataDir);
             string json;
@@ -72,18 +72,10 @@ namespace StandIn
 
         // ---- request arguments ----
 
-        private static Dictionary<string, string> Query(string query)
+        /// <summary>The request's query, decoded as the other marketplace stand-ins read it (Market).</summary>
+        private static Dictionary<string, string> Query(HttpRequest request)
         {
-            Dictionary<string, string> args = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-            foreach (string part in query.TrimStart('?').Split('&'))
-            {
-                int eq = part.IndexOf('=');
-                if (eq > 0)
-                {
-                    args[part.Substring(0, eq)] = System.Net.WebUtility.UrlDecode(part.Substring(eq + 1));
-                }
-            }
-            return args;
+            return Market.RawQuery(request).ToDictionary(p => p.Key, p => Market.Decode(p.Value), StringComparer.OrdinalIgnoreCase);
         }
 
         private static string Arg(Dictionary<string, string> q, string name, string fallback)
