@@ -12,7 +12,7 @@ using Telerik.WinControls.UI;
 using Xunit;
 
 // The main window (TaobaoSEO.RadForm1): the start through constructor and Load, the word-library
-// buttons, and closing to the tray. Needs DISPLAY (Xvfb).
+// buttons, closing to the tray, and exiting with the database backup. Needs DISPLAY (Xvfb).
 public class MainFormTests
 {
     static T Find<T>(Form form, string name) where T : Control
@@ -119,6 +119,54 @@ public class MainFormTests
     }
 
     [Fact]
+    public void Closing_with_the_remembered_choice_exit_copies_the_database_to_the_backup_folder()
+    {
+        // The program as its users start it (Program.Main in its own process, since this close ends the process),
+        // from a copy of its folder, with the backup folder already chosen in a registry of its own.
+        string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        string app = Path.Combine(dir, "app"), backup = Path.Combine(dir, "backup") + Path.DirectorySeparatorChar;
+        CopyFolder(Path.Combine(StandInData.RepoDir(), "003_TaobaoSEO", "bin", "Debug"), app);
+        Directory.CreateDirectory(backup);
+        string saveWay = Path.Combine(dir, "registry", "LocalMachine", "software", "microsoft", "windows", "currentversion", "uninstall", "saveway");
+        Directory.CreateDirectory(saveWay);
+        File.WriteAllText(Path.Combine(saveWay, "values.xml"), "<values><value name=\"备份路径\" type=\"string\">" + backup + "</value></values>");
+        File.WriteAllText(Path.Combine(app, "配置文档"), "退出", Encoding.Default);
+        StandInData.CopyTo(Path.Combine(dir, "data"));
+        StandIn.HttpServer server = new StandIn.HttpServer(0, Path.Combine(dir, "data"));
+        server.Start();
+        string config = Path.Combine(app, "TaobaoSEO.exe.config");
+        File.WriteAllText(config, File.ReadAllText(config).Replace("127.0.0.1:8787", "127.0.0.1:" + server.Port));
+        var start = new System.Diagnostics.ProcessStartInfo("mono", "TaobaoSEO.exe") { WorkingDirectory = app, UseShellExecute = false };
+        start.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(dir, "registry");
+        start.EnvironmentVariables["MONO_IOMAP"] = "all";
+        start.EnvironmentVariables["http_proxy"] = "http://127.0.0.1:" + server.Port;
+        System.Diagnostics.Process program = System.Diagnostics.Process.Start(start);
+        try
+        {
+            DateTime end = DateTime.Now.AddSeconds(120);
+            // until it ends: the close reaches the window only once it is up (and any window this test process left
+            // with that title takes no notice)
+            while (!program.WaitForExit(500) && DateTime.Now < end) IconifyingWindowManager.PressCloseButton("淘宝SEO");
+            Assert.True(program.HasExited, "the program is still running");
+            Assert.Equal(0, program.ExitCode);
+            Assert.Equal(File.ReadAllBytes(Path.Combine(app, "DB", "pagedata130722.db")), File.ReadAllBytes(backup + "pagedata130722.db"));
+        }
+        finally
+        {
+            if (!program.HasExited) program.Kill();
+            server.Stop();
+            Directory.Delete(dir, true);
+        }
+    }
+
+    static void CopyFolder(string from, string to)
+    {
+        Directory.CreateDirectory(to);
+        foreach (string file in Directory.GetFiles(from)) File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
+        foreach (string sub in Directory.GetDirectories(from)) CopyFolder(sub, Path.Combine(to, Path.GetFileName(sub)));
+    }
+
+    [Fact]
     public void The_rank_chart_window_lists_each_keyword_rank_at_its_query_time()
     {
         frmReport report = frmReport.CreateIntance();
@@ -139,7 +187,7 @@ public class MainFormTests
         }
     }
 
-    // Stands in for the minimising part of a desktop window manager, which Xvfb lacks. Mono minimises a form by
+    // Stands in for the minimising part and the close button of a desktop window manager, which Xvfb lacks. Mono minimises a form by
     // asking the window manager (XIconifyWindow: a WM_CHANGE_STATE message to the root window) and reads
     // Form.WindowState back from the window's _NET_WM_STATE, which only the window manager sets. This answers
     // that request as a window manager does, from its own X connection, while the test runs.
@@ -193,6 +241,41 @@ public class MainFormTests
                 }
             }
             finally { Marshal.FreeHGlobal(xevent); }
+        }
+
+        [DllImport(X11)] static extern int XQueryTree(IntPtr display, IntPtr window, out IntPtr root, out IntPtr parent, out IntPtr children, out int count);
+        [DllImport(X11)] static extern int XFetchName(IntPtr display, IntPtr window, out IntPtr name);
+        [DllImport(X11)] static extern int XFree(IntPtr data);
+        [DllImport(X11)] static extern int XSendEvent(IntPtr display, IntPtr window, bool propagate, IntPtr mask, IntPtr xevent);
+
+        /// <summary>The close button of a window manager: asks each top-level window with this title (of any
+        /// program on the display) to close (WM_DELETE_WINDOW).</summary>
+        public static void PressCloseButton(string title)
+        {
+            IntPtr display = XOpenDisplay(IntPtr.Zero), root, parent, children, xevent = Marshal.AllocHGlobal(24 * IntPtr.Size);
+            try
+            {
+                XQueryTree(display, XDefaultRootWindow(display), out root, out parent, out children, out int count);
+                for (int i = 0; i < count; i++)
+                {
+                    IntPtr w = Marshal.ReadIntPtr(children, i * IntPtr.Size);
+                    if (XFetchName(display, w, out IntPtr name) == 0) continue;
+                    var bytes = new System.Collections.Generic.List<byte>();
+                    for (int b = 0; Marshal.ReadByte(name, b) != 0; b++) bytes.Add(Marshal.ReadByte(name, b));
+                    XFree(name);
+                    if (Encoding.UTF8.GetString(bytes.ToArray()) != title) continue;
+                    for (int j = 0; j < 24; j++) Marshal.WriteIntPtr(xevent, j * IntPtr.Size, IntPtr.Zero);
+                    Marshal.WriteInt32(xevent, ClientMessage);
+                    Marshal.WriteIntPtr(xevent, 4 * IntPtr.Size, w);
+                    Marshal.WriteIntPtr(xevent, 5 * IntPtr.Size, XInternAtom(display, "WM_PROTOCOLS", false));
+                    Marshal.WriteInt32(xevent, 6 * IntPtr.Size, 32);
+                    Marshal.WriteIntPtr(xevent, 7 * IntPtr.Size, XInternAtom(display, "WM_DELETE_WINDOW", false));
+                    XSendEvent(display, w, false, IntPtr.Zero, xevent);
+                }
+                if (children != IntPtr.Zero) XFree(children);
+                XFlush(display);
+            }
+            finally { Marshal.FreeHGlobal(xevent); XCloseDisplay(display); }
         }
 
         public void Dispose()
