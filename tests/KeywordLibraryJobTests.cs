@@ -170,6 +170,28 @@ public class KeywordLibraryJobTests : IDisposable
     }
 
     [Fact]
+    public void Ticked_related_keywords_are_pushed_to_the_golden_keyword_library()
+    {
+        SQLiteDBHelper db = new SQLiteDBHelper(StartupTests.FreshDatabase() + ";Pooling=true;FailIfMissing=false");
+        UTCControl tc = new UTCControl();
+        Set(tc, "db", db);
+        Form form = Host(tc);
+        Field<Control>(tc, "radTextBox1").Text = "阔腿裤";
+        Call(tc, "radButton1_Click");
+        RadGridView grid = Field<RadGridView>(tc, "F4_sgData");
+        WaitFor(() => grid.RowCount > 1, 10);
+        grid.Rows[1].Cells["tcQx"].Value = true;                          // the other rows left untouched
+        string word = grid.Rows[1].Cells["tcXgc"].Value.ToString();
+        Call(tc, "radMenuItem3_Click");                                     // 推词到黄金关键词分析
+        UTyhGetWords ut = (UTyhGetWords)form.Controls.Find("ut", true)[0];
+        Set(ut, "dbHelper", db);
+        int added = ut.SaveWords();
+        form.Close();
+        Assert.Equal(1, added);
+        Assert.Equal(word, db.ExecuteScalar("select word from words w join bbCK b on w.bbkuid=b.id where b.userName='admin'", null).ToString());
+    }
+
+    [Fact]
     public void Ztc_category_of_a_word_is_read_after_the_log_in_and_an_expired_token_gives_nothing()
     {
         ULMCommonControl lm = new ULMCommonControl();

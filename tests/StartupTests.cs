@@ -14,7 +14,7 @@ public class StartupTests
     internal static string FreshDatabase()
     {
         string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".db");
-        File.Copy(Path.Combine(AppDir, "DB", "pagedata130722.db"), path);
+        File.Copy(Path.Combine(AppDir, "pagedata130722.db"), path);   // the seed beside the exe, untouched by runs
         return path;
     }
 

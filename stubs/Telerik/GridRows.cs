@@ -114,10 +114,11 @@ namespace Telerik.WinControls.UI
             this.cell = cell;
         }
 
-        /// <summary>The cell value; a check-box cell written with the text "True"/"False" stores the bool.</summary>
+        /// <summary>The cell value; a check-box cell written with the text "True"/"False" stores the bool, and
+        /// one never written reads false (callers read the mark of an untouched row with Value.ToString()).</summary>
         public object Value
         {
-            get { return cell.Value; }
+            get { return cell is DataGridViewCheckBoxCell && cell.Value == null ? false : cell.Value; }
             set
             {
                 bool flag;
