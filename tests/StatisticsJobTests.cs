@@ -295,12 +295,12 @@ public class StatisticsJobTests : IDisposable
         try
         {
             k.zhixingGjcLl(2);
-            r.zhixingGjcLl(2);   // diquLlfx names its start method like gjcTopLlfx
-            WaitFor(() => Find<LinkLabel>(k, "lkbtn_CxGjcLl7").Text == "最近7天" && Find<LinkLabel>(r, "lkbtn_CxDiquLl7").Text == "最近7天");
+            r.zhixingGjcLl(2);   // diquLlfx is gjcTopLlfx over another view
+            WaitFor(() => Find<LinkLabel>(k, "lkbtn_CxGjcLl7").Text == "最近7天" && Find<LinkLabel>(r, "lkbtn_CxGjcLl7").Text == "最近7天");
             DataGridView words = Find<DataGridView>(k, "grv_GjcLl");
             Assert.Equal("105", Cell(words, "短袖t恤女", Yesterday));
             Assert.Equal("70", Cell(words, "短袖t恤女", DayBefore));
-            DataGridView areas = Find<DataGridView>(r, "grv_DiquLl");
+            DataGridView areas = Find<DataGridView>(r, "grv_GjcLl");
             Assert.Equal("179", Cell(areas, "浙江", DayBefore));    // 18% of 997
             Assert.Equal("242", Cell(areas, "浙江", Yesterday));    // 18% of 1347
         }
