@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
-using System.Windows.Forms;
 using userLib;
 
 namespace TaobaoSEO.FilterWord
@@ -12,20 +11,18 @@ namespace TaobaoSEO.FilterWord
     /// written by UFilterControl's 加入噪词库) and the user's general noise words (zaoci). OK leaves
     /// the ticked words in Arg.
     /// </summary>
-    public partial class frmZCiAndSX : Form
+    public class frmZCiAndSX : frmZCi
     {
-        private SQLiteDBHelper dbHelper = new SQLiteDBHelper(Application.StartupPath + "\\DB\\pagedata130722.db;Pooling=true;FailIfMissing=false");
         private string bbkuid;
 
-        public List<string> Arg = new List<string>();
+        public new List<string> Arg = new List<string>();
 
-        public frmZCiAndSX(string bbkuid)
+        public frmZCiAndSX(string bbkuid) : base("噪词库")
         {
             this.bbkuid = bbkuid;
-            InitializeComponent();
         }
 
-        private void frmZCiAndSX_Load(object sender, EventArgs e)
+        protected override List<string> SavedWords()
         {
             List<string> words = new List<string>();
             DataTable dt = dbHelper.ExecuteDataTable("select keyWord from NoSXC where bbkuid=@bbkuid and tag='2'", new SQLiteParameter[] { new SQLiteParameter("@bbkuid", bbkuid) });
@@ -36,26 +33,12 @@ namespace TaobaoSEO.FilterWord
             if (dt != null)
                 foreach (DataRow row in dt.Rows)
                     words.Add(row["keyWord"].ToString());
-            foreach (string w in words)
-            {
-                string word = w.Trim();
-                if (word != "" && !checkedListBox1.Items.Contains(word))
-                    checkedListBox1.Items.Add(word);
-            }
+            return words;
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        protected override void TakeChecked(List<string> words)
         {
-            for (int i = 0; i < checkedListBox1.Items.Count; i++)
-                checkedListBox1.SetItemChecked(i, checkBox1.Checked);
-        }
-
-        private void btnOK_Click(object sender, EventArgs e)
-        {
-            Arg = new List<string>();
-            foreach (object item in checkedListBox1.CheckedItems)
-                Arg.Add(item.ToString());
-            DialogResult = DialogResult.OK;
+            Arg = words;
         }
     }
 }
