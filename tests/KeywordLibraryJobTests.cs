@@ -172,9 +172,8 @@ public class KeywordLibraryJobTests : IDisposable
     [Fact]
     public void Ticked_related_keywords_are_pushed_to_the_golden_keyword_library()
     {
-        SQLiteDBHelper db = new SQLiteDBHelper(StartupTests.FreshDatabase() + ";Pooling=true;FailIfMissing=false");
         UTCControl tc = new UTCControl();
-        Set(tc, "db", db);
+        SQLiteDBHelper db = Fresh(tc, "db");
         Form form = Host(tc);
         Field<Control>(tc, "radTextBox1").Text = "阔腿裤";
         Call(tc, "radButton1_Click");
@@ -189,6 +188,39 @@ public class KeywordLibraryJobTests : IDisposable
         form.Close();
         Assert.Equal(1, added);
         Assert.Equal(word, db.ExecuteScalar("select word from words w join bbCK b on w.bbkuid=b.id where b.userName='admin'", null).ToString());
+    }
+
+    [Fact]
+    public void Words_taken_out_of_the_pushed_list_come_back_through_the_restore_window()
+    {
+        DataTable dt = new DataTable();
+        foreach (string c in new[] { "wl_GJC", "wl_SSPeoples", "wl_SsTimes", "wl_DjTimes", "wl_SCDJTimes", "wl_DJL", "wl_BBCounts", "wl_ZHL", "wl_ZTC" })
+            dt.Columns.Add(c);
+        dt.Rows.Add("阔腿裤女", "4726", "8034", "1965", "20.5", "41.6", "2317", "3.1", "0.82");
+        dt.Rows.Add("冰丝阔腿裤", "1704", "2897", "709", "18.2", "41.6", "892", "2.7", "0.65");
+        dt.Rows.Add("阔腿裤", "4884", "8303", "2031", "22.4", "41.7", "3005", "3.3", "0.91");
+        UTyhGetWords ut = new UTyhGetWords(dt, 1, "taoci", "阔腿裤");
+        Form form = Host(ut);
+        DataGridView grid = Field<DataGridView>(ut, "dataGridView1");
+        Label count = Field<Label>(ut, "label1");
+        grid.Rows[1].Cells[1].Value = false;                               // all ticked at load but the second
+        Call(ut, "btnDelete_Click");
+        Assert.Equal("淘词：阔腿裤，共 1 个", count.Text);
+        frmReback back = new frmReback(Field<List<List<RowArg>>>(ut, "deletedRows"), grid, count);   // what 恢复 opens
+        back.Show();
+        RadGridView passes = Field<RadGridView>(back, "dgv");
+        Assert.Equal(2, passes.RowCount);
+        passes.Rows[1].Cells[5].Value = true;                              // 阔腿裤, the second of that pass
+        Call(back, "radButton1_Click");
+        int left = passes.RowCount;
+        string[] words = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value.ToString()).ToArray();
+        string[] restored = Enumerable.Range(0, 11).Where(i => i != 1).Select(i => grid.Rows[1].Cells[i].Value.ToString()).ToArray();
+        back.Close();
+        form.Close();
+        Assert.Equal(1, left);
+        Assert.Equal("淘词：阔腿裤，共 2 个", count.Text);
+        Assert.Equal(new[] { "冰丝阔腿裤", "阔腿裤" }, words);
+        Assert.Equal(new[] { "2", "阔腿裤", "4884", "8303", "2031", "22.4", "41.7", "3005", "3.3", "0.91" }, restored);
     }
 
     [Fact]

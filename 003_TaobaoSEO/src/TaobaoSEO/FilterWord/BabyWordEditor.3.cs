@@ -176,6 +176,7 @@ namespace TaobaoSEO.FilterWord
                             if (str25.IndexOf("穷大") > -1)
                                 str25 = "无效参数";
                             int integer = ConvertHelper.GetInteger((object)this.resultGrid.Rows[2 * index + 1].Cells[15].Value);
+                            lock (this.gridLock)   // both workers append; an unguarded append loses rows
                             this.sqlCommand = this.sqlCommand + "Update  words set bbsl='" + recordCount + "',pjcj='" + (object)returnD + "',zgcj='" + (object)num1 + "',zdcj='" + (object)num2 + "',dgl='" + str24 + "',zhulujzd='" + str25 + "',yxlm='" + (str22 ?? "").Replace("'", "''") + "',doufuk='" + (object)num3 + "' Where id=" + (object)integer + ";";
                         }
                     }
@@ -453,6 +454,7 @@ namespace TaobaoSEO.FilterWord
                             if (str25.IndexOf("穷大") > -1)
                                 str25 = "无效参数";
                             int integer2 = ConvertHelper.GetInteger((object)this.resultGrid.Rows[2 * index].Cells[15].Value);
+                            lock (this.gridLock)   // both workers append; an unguarded append loses rows
                             this.sqlCommand = this.sqlCommand + "Update  words set bbsl='" + recordCount + "',pjcj='" + (object)returnD + "',zgcj='" + (object)num1 + "',zdcj='" + (object)num2 + "',dgl='" + str24 + "',zhulujzd='" + str25 + "',yxlm='" + (str22 ?? "").Replace("'", "''") + "',doufuk='" + (object)num3 + "' Where id=" + (object)integer2 + ";";
                         }
                     }

@@ -737,6 +737,7 @@ namespace TaobaoSEO.FilterWord
                                 strshzb = "无效参数";
                             int id = ConvertHelper.GetInteger(dgv_HjGjc.Rows[row].Cells[14].Value);
 
+                            lock (this.gridLock)   // both workers append; an unguarded += loses rows
                             pendingUpdateSql += "Update LMcommonCK set  sscs='" + sscs + "',djcs='" + djcs + "',sczb='" + max +
                                                 "',djlv='" + min + "',zhlv='" + strCJB + "',ztc='" + ztc + "',cjbs='" + strshzb +
                                                 "',yxlm='" + ztc + "' Where id=" + id + ";";
@@ -1003,6 +1004,7 @@ namespace TaobaoSEO.FilterWord
                                 strshzb = "无效参数";
                             int id = ConvertHelper.GetInteger(dgv_HjGjc.Rows[row].Cells[14].Value);
 
+                            lock (this.gridLock)   // both workers append; an unguarded += loses rows
                             pendingUpdateSql += "Update LMcommonCK set sscs='" + sscs + "',djcs='" + djcs + "',sczb='" + max +
                                                 "',djlv='" + min + "',zhlv='" + strCJB + "',cjbs='" + strshzb +
                                                 "' Where id=" + id + ";";

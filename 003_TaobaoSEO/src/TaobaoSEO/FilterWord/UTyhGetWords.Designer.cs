@@ -18,6 +18,18 @@ namespace TaobaoSEO.FilterWord
             this.label1 = new System.Windows.Forms.Label();
             this.dataGridView1 = new System.Windows.Forms.DataGridView();
             this.colCheck = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.colNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colWord = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colSsrs = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colSscs = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colDjcs = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colScdjb = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colDjl = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colBbsl = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colZhl = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colZtc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.btnDelete = new System.Windows.Forms.Button();
+            this.btnRestore = new System.Windows.Forms.Button();
             this.btnSave = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
@@ -36,6 +48,26 @@ namespace TaobaoSEO.FilterWord
             this.colCheck.HeaderText = "选择";
             this.colCheck.Name = "colCheck";
             this.colCheck.Width = 40;
+            this.colNo.HeaderText = "序号";
+            this.colNo.Name = "colNo";
+            this.colWord.HeaderText = "关键词";
+            this.colWord.Name = "colWord";
+            this.colSsrs.HeaderText = "搜索人数";
+            this.colSsrs.Name = "colSsrs";
+            this.colSscs.HeaderText = "搜索次数";
+            this.colSscs.Name = "colSscs";
+            this.colDjcs.HeaderText = "点击次数";
+            this.colDjcs.Name = "colDjcs";
+            this.colScdjb.HeaderText = "商城点击比";
+            this.colScdjb.Name = "colScdjb";
+            this.colDjl.HeaderText = "点击率";
+            this.colDjl.Name = "colDjl";
+            this.colBbsl.HeaderText = "宝贝数";
+            this.colBbsl.Name = "colBbsl";
+            this.colZhl.HeaderText = "转化率";
+            this.colZhl.Name = "colZhl";
+            this.colZtc.HeaderText = "直通车";
+            this.colZtc.Name = "colZtc";
             // 
             // dataGridView1
             // 
@@ -45,7 +77,17 @@ namespace TaobaoSEO.FilterWord
             | System.Windows.Forms.AnchorStyles.Right)));
             this.dataGridView1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dataGridView1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.colCheck});
+            this.colNo,
+            this.colCheck,
+            this.colWord,
+            this.colSsrs,
+            this.colSscs,
+            this.colDjcs,
+            this.colScdjb,
+            this.colDjl,
+            this.colBbsl,
+            this.colZhl,
+            this.colZtc});
             this.dataGridView1.Location = new System.Drawing.Point(10, 36);
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.RowHeadersVisible = false;
@@ -72,6 +114,26 @@ namespace TaobaoSEO.FilterWord
             this.btnClose.Text = "关闭";
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
+            // btnDelete
+            // 
+            this.btnDelete.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btnDelete.Location = new System.Drawing.Point(250, 514);
+            this.btnDelete.Name = "btnDelete";
+            this.btnDelete.Size = new System.Drawing.Size(80, 26);
+            this.btnDelete.TabIndex = 4;
+            this.btnDelete.Text = "删除选中";
+            this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
+            // 
+            // btnRestore
+            // 
+            this.btnRestore.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btnRestore.Location = new System.Drawing.Point(340, 514);
+            this.btnRestore.Name = "btnRestore";
+            this.btnRestore.Size = new System.Drawing.Size(80, 26);
+            this.btnRestore.TabIndex = 5;
+            this.btnRestore.Text = "恢复";
+            this.btnRestore.Click += new System.EventHandler(this.btnRestore_Click);
+            // 
             // UTyhGetWords
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
@@ -81,6 +143,8 @@ namespace TaobaoSEO.FilterWord
             this.Controls.Add(this.dataGridView1);
             this.Controls.Add(this.btnSave);
             this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.btnDelete);
+            this.Controls.Add(this.btnRestore);
             this.Name = "UTyhGetWords";
             this.Size = new System.Drawing.Size(800, 550);
             this.Load += new System.EventHandler(this.UTyhGetWords_Load);
@@ -94,5 +158,17 @@ namespace TaobaoSEO.FilterWord
         private System.Windows.Forms.DataGridViewCheckBoxColumn colCheck;
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnClose;
+        private System.Windows.Forms.Button btnDelete;
+        private System.Windows.Forms.Button btnRestore;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colNo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colWord;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colSsrs;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colSscs;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colDjcs;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colScdjb;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colDjl;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colBbsl;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colZhl;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colZtc;
     }
 }
