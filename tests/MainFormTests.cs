@@ -125,7 +125,7 @@ public class MainFormTests
         // from a copy of its folder, with the backup folder already chosen in a registry of its own.
         string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         string app = Path.Combine(dir, "app"), backup = Path.Combine(dir, "backup") + Path.DirectorySeparatorChar;
-        CopyFolder(Path.Combine(StandInData.RepoDir(), "003_TaobaoSEO", "bin", "Debug"), app);
+        StandInData.CopyFolder(Path.Combine(StandInData.RepoDir(), "003_TaobaoSEO", "bin", "Debug"), app);
         Directory.CreateDirectory(backup);
         string saveWay = Path.Combine(dir, "registry", "LocalMachine", "software", "microsoft", "windows", "currentversion", "uninstall", "saveway");
         Directory.CreateDirectory(saveWay);
@@ -157,13 +157,6 @@ public class MainFormTests
             server.Stop();
             Directory.Delete(dir, true);
         }
-    }
-
-    static void CopyFolder(string from, string to)
-    {
-        Directory.CreateDirectory(to);
-        foreach (string file in Directory.GetFiles(from)) File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
-        foreach (string sub in Directory.GetDirectories(from)) CopyFolder(sub, Path.Combine(to, Path.GetFileName(sub)));
     }
 
     [Fact]

@@ -18,7 +18,7 @@ public static class StandInData
         CopyFolder(Path.Combine(RepoDir(), "stubs", "StandIn", "data"), to);
     }
 
-    static void CopyFolder(string from, string to)
+    public static void CopyFolder(string from, string to)
     {
         Directory.CreateDirectory(to);
         foreach (string file in Directory.GetFiles(from)) File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
