@@ -115,7 +115,7 @@ public class AnalysisTests
             TextBox title = Find<TextBox>(bb, "textBox2");
             Assert.Equal("新款连衣裙", title.Text);
             string[] parts = Find<Label>(bb, "lblTitleLength").Text.Split(' ');
-            Assert.Equal(System.Text.Encoding.Default.GetBytes("新款连衣裙").Length + "/60", parts[1]);
+            Assert.Equal("10/60", parts[1]);                             // two bytes a Chinese character
         }
         finally { f.Dispose(); }
     }
@@ -164,7 +164,7 @@ public class AnalysisTests
             ud.GetType().GetMethod("method_26", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ud, new object[] { words.Controls[0], "连衣裙" });
             TextBox draft = Find<TextBox>(ud, "textBox1");
             Assert.Equal("夏季连衣裙", draft.Text);
-            Assert.Equal(System.Text.Encoding.Default.GetBytes("夏季连衣裙").Length + "/60", Find<Label>(ud, "label8").Text);
+            Assert.Equal("10/60", Find<Label>(ud, "label8").Text);
             Raise(ud, "radButton9_Click", EventArgs.Empty);
             Assert.Equal("夏季连衣裙", Find<TextBox>(ud, "textBox2").Text);
         }

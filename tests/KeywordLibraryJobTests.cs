@@ -164,9 +164,13 @@ public class KeywordLibraryJobTests : IDisposable
         RadGridView grid = Field<RadGridView>(tc, "F4_sgData");
         WaitFor(() => grid.RowCount > 0, 10);
         form.Close();
-        string[] words = ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => r["Goods_GJC"].ToString()).OrderBy(w => w).ToArray();
-        string[] expected = StandIn.TsvFile.Read(Path.Combine(dataDir, "mofang", "keywords.tsv")).Select(r => r["word"]).Where(w => w.Contains("阔腿裤")).Distinct().OrderBy(w => w).ToArray();
+        DataRow[] rows = ((DataTable)grid.DataSource).Rows.Cast<DataRow>().ToArray();
+        string[] words = rows.Select(r => r["Goods_GJC"].ToString()).OrderBy(w => w).ToArray();
+        List<Dictionary<string, string>> days = StandIn.TsvFile.Read(Path.Combine(dataDir, "mofang", "keywords.tsv"));
+        string[] expected = days.Select(r => r["word"]).Where(w => w.Contains("阔腿裤")).Distinct().OrderBy(w => w).ToArray();
         Assert.Equal(expected, words);
+        // 最近1天 (the default period): yesterday's searches
+        Assert.Equal(days.Single(r => r["word"] == "阔腿裤" && r["daysago"] == "1")["sscs"], rows.Single(r => r["Goods_GJC"].ToString() == "阔腿裤")["Goods_SsTimes"].ToString());
     }
 
     [Fact]
@@ -290,8 +294,14 @@ public class KeywordLibraryJobTests : IDisposable
             Pump(300);
             Assert.Equal(0, Count(db, "select count(*) from bbCK") + Count(db, "select count(*) from words"));
             Assert.DoesNotContain(top, bar.Controls.Cast<Control>());
-            BabyWordEditor blank = (BabyWordEditor)((TabItem)tabs.Items[tab.Name]).ContentPanel.Controls[0];
-            Assert.NotSame(editor, blank);
+            // a new TOP library takes the freed place, and its button shows its own editor
+            Call(form, "radButton1_Click");
+            Button again = (Button)bar.Controls[bar.Controls.Count - 1];
+            Assert.Equal(top.Tag, again.Tag);
+            BabyWordEditor fresh = (BabyWordEditor)((TabItem)tabs.SelectedTab).ContentPanel.Controls[0];
+            tabs.SelectedTab = tabs.Items[0];
+            again.PerformClick();
+            Assert.Same(fresh, ((TabItem)tabs.SelectedTab).ContentPanel.Controls[0]);
         }
         finally { CloseMain(form); }
     }

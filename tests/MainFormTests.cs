@@ -119,14 +119,16 @@ public class MainFormTests
     }
 
     [Fact]
-    public void Closing_with_the_remembered_choice_exit_copies_the_database_to_the_backup_folder()
+    public void Start_restores_a_deleted_database_from_the_backup_folder_and_exit_copies_it_back()
     {
         // The program as its users start it (Program.Main in its own process, since this close ends the process),
-        // from a copy of its folder, with the backup folder already chosen in a registry of its own.
+        // from a copy of its folder, with the backup folder already chosen in a registry of its own and the
+        // database beside the exe deleted: the start copies it back from the backup folder.
         string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         string app = Path.Combine(dir, "app"), backup = Path.Combine(dir, "backup") + Path.DirectorySeparatorChar;
         StandInData.CopyFolder(Path.Combine(StandInData.RepoDir(), "003_TaobaoSEO", "bin", "Debug"), app);
         Directory.CreateDirectory(backup);
+        File.Move(Path.Combine(app, "DB", "pagedata130722.db"), backup + "pagedata130722.db");
         string saveWay = Path.Combine(dir, "registry", "LocalMachine", "software", "microsoft", "windows", "currentversion", "uninstall", "saveway");
         Directory.CreateDirectory(saveWay);
         File.WriteAllText(Path.Combine(saveWay, "values.xml"), "<values><value name=\"备份路径\" type=\"string\">" + backup + "</value></values>");
@@ -149,6 +151,7 @@ public class MainFormTests
             while (!program.WaitForExit(500) && DateTime.Now < end) IconifyingWindowManager.PressCloseButton("淘宝SEO");
             Assert.True(program.HasExited, "the program is still running");
             Assert.Equal(0, program.ExitCode);
+            Assert.True(File.Exists(Path.Combine(app, "DB", "请勿删除该文件.txt")), "the database was not restored");
             Assert.Equal(File.ReadAllBytes(Path.Combine(app, "DB", "pagedata130722.db")), File.ReadAllBytes(backup + "pagedata130722.db"));
         }
         finally

@@ -276,6 +276,7 @@ public class SearchJobTests : IDisposable
 
         // A mall T恤 at the bottom of every order suddenly sells: it moves to the top of all four lists.
         string path = Path.Combine(dataDir, "items.tsv");
+        string before = File.ReadAllText(path);
         string[] columns = File.ReadAllLines(path)[0].Split('\t');
         List<Dictionary<string, string>> rows = TsvFile.Read(path);
         MarketItem last = Ranked("T恤", "", true).Last();
@@ -290,6 +291,13 @@ public class SearchJobTests : IDisposable
             Assert.Equal(1, grid.RowCount);
             Assert.Equal(DateTime.Now.ToLongTimeString().Length, Convert.ToString(grid.Rows[0].Cells[0].Value).Length);
         }
+        // Two seconds later it falls back: the second row's 间隔(秒) is the time since the first.
+        Pump(2000);
+        File.WriteAllText(path, before);
+        foreach (string t in ticks) Call(t, null, EventArgs.Empty);
+        Pump(200);
+        for (int g = 1; g <= 4; g++)
+            Assert.InRange(Convert.ToInt32(Get<RadGridView>("RankGrid" + g).Rows[1].Cells[1].Value), 2, 8);
         foreach (string b in buttons) { Press(Get<RadButton>(b)); Assert.Equal("开始", Get<RadButton>(b).Text); }
     }
 
@@ -300,6 +308,9 @@ public class SearchJobTests : IDisposable
         Get<RadTextBox>("tc_txt_xiaolianggjc").Text = "T恤";
         Get<RadComboBox>("tc_cb_zuidixiaoliang").SelectedIndex = 1;   // 人气
         RadButton go = Get<RadButton>("SearchToggleButton");
+        Press(go);
+        Press(go);                                           // 结束 stops this run; the next runs again
+        WaitFor(() => go.Text == "开始");
         Press(go);
         Assert.Equal("结束", go.Text);
         WaitFor(() => go.Text == "开始");

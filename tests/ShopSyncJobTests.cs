@@ -265,6 +265,11 @@ public class ShopSyncJobTests : IDisposable
         {
             Assert.True(WaitFor(() => Find<RadGridView>(form, "BbxGrid").RowCount == 24, 15));
             Assert.StartsWith("上次同步时间：", Find<Label>(form, "LastSyncLabel").Text);
+            // once loaded, the items stay there for the other shop-check views (双标题 载入宝贝)
+            Assert.True(WaitFor(() => Find<Label>(form, "StatusLabel2").Text == "加载完成", 15));
+            Find<RadComboBox>(form, "radComboBox2").SelectedIndex = 0;
+            Call(form, "radbtnload_Click");
+            Assert.Equal(24, Find<RadGridView>(form, "dgvDouble").RowCount);
             // the sync option resets the finished caption
             Find<RadButton>(form, "SyncButton").Text = "同步完成";
             Find<RadCheckBox>(form, "chckSX").Checked = !Find<RadCheckBox>(form, "chckSX").Checked;
@@ -364,13 +369,13 @@ public class ShopSyncJobTests : IDisposable
             for (int i = 0; i < grid.RowCount; i++)
             {
                 string title = Cell(grid, i, 3);
-                Assert.Equal(Encoding.Default.GetBytes(title).Length < 60 ? "否" : "是", Cell(grid, i, 4));
+                Assert.Equal(Encoding.GetEncoding("gb2312").GetBytes(title).Length < 60 ? "否" : "是", Cell(grid, i, 4));
                 Assert.Equal(title.Split(new[] { " ", "!", "！" }, StringSplitOptions.RemoveEmptyEntries).Length == 1 ? "是" : "否", Cell(grid, i, 5));
             }
             Find<RadComboBox>(form, "CdComboBox").SelectedIndex = 2; // 否: too short
             Find<RadComboBox>(form, "SingleWordComboBox").SelectedIndex = 0;
             Call(form, "skbCK_Click");
-            Assert.Equal(items.Count(r => Encoding.Default.GetBytes(r["title"]).Length < 60), grid.RowCount);
+            Assert.Equal(items.Count(r => Encoding.GetEncoding("gb2312").GetBytes(r["title"]).Length < 60), grid.RowCount);
             for (int i = 0; i < grid.RowCount; i++) Assert.Equal("否", Cell(grid, i, 4));
         }
         finally { form.Dispose(); }

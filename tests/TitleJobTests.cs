@@ -171,6 +171,10 @@ public class TitleJobTests : IDisposable
         Assert.Equal("520000000001", UserSession.list_5[0]);
         ud.chushihua();
         Assert.Equal(UserSession.string_34.Split(new[] { '\r' }, StringSplitOptions.RemoveEmptyEntries).Length, Find<Panel>(ud, "panel5").Controls.OfType<UWord>().Count());
+        // each day's keyword with the fewest clicks counts too: all four of 520000000003's
+        Invoke(ud, "method_34", "520000000003");
+        Assert.Equal(4, UserSession.string_34.Split(new[] { '\r' }, StringSplitOptions.RemoveEmptyEntries).Length);
+        Assert.Contains("皮鞋男真皮(", UserSession.string_34);
     }
 
     [Fact]

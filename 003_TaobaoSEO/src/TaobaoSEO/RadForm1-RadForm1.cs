@@ -360,9 +360,8 @@ namespace TaobaoSEO
 			{
 				return;
 			}
-			// The limit counts bytes in the system ANSI code page, not characters. On a
-			// double-byte code page such as GBK, 30 Han characters already reach 60.
-			if (Encoding.Default.GetBytes(this.dgvDouble.Rows[num].Cells[2].Value.ToString()).Length > 60)
+			// The limit counts GB2312 bytes, not characters: 30 Han characters already reach 60.
+			if (Encoding.GetEncoding("gb2312").GetBytes(this.dgvDouble.Rows[num].Cells[2].Value.ToString()).Length > 60)
 			{
 				MessageBox.Show("宝贝标题长度不能大于60个字符(具体说明请看“宝贝标题/属性优化”中的备注说明)，\r\n请重新填写", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); 
 				this.dgvDouble.Rows[num].Cells[2].BeginEdit();

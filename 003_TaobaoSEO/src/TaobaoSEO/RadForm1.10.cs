@@ -124,10 +124,13 @@ namespace TaobaoSEO
                     if (this.panel9.Controls[i].Tag.ToString() == e.Arg[1].Replace("tab", ""))
                     {
                         int midButtonTop = this.panel9.Controls[i].Top;
-                        // Only buttons past index 5 are removed. The first few remain in place and
-                        // are relaid from their own top.
+                        // Only buttons past index 5 are removed, with their blank tab. The first few
+                        // remain in place and are relaid from their own top.
                         if (i > 5)
+                        {
                             this.panel9.Controls.RemoveAt(i);
+                            this.radTabStrip1.Items.Remove(tabitem);
+                        }
 
                         // Following buttons are moved up so each one starts at the previous one's
                         // bottom, closing the gap. The last control is left out of this loop.

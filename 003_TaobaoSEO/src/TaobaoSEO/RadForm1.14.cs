@@ -520,14 +520,14 @@ namespace TaobaoSEO
             }
         }
         /// <summary>
-        /// Seconds between the two rows above the newest one, which is the row just added and still
-        /// empty, with times in H:mm:ss form.
+        /// Seconds between the newest row, whose time is already set, and the row above it, with
+        /// times in H:mm:ss form.
         /// </summary>
         public int intTime(Telerik.WinControls.UI.RadGridView dgv)
         {
-            string str1 = dgv.Rows[dgv.Rows.Count - 3].Cells[0].Value.ToString();
+            string str1 = dgv.Rows[dgv.Rows.Count - 2].Cells[0].Value.ToString();
             string[] times1 = str1.Split(new char[] { ':' });
-            string str2 = dgv.Rows[dgv.Rows.Count - 2].Cells[0].Value.ToString();
+            string str2 = dgv.Rows[dgv.Rows.Count - 1].Cells[0].Value.ToString();
             string[] times2 = str2.Split(new char[] { ':' });
             int iTemp = Convert.ToInt32(times2[0]) * 3600 + Convert.ToInt32(times2[1]) * 60 + Convert.ToInt32(times2[2]) - Convert.ToInt32(times1[0]) * 3600 - Convert.ToInt32(times1[1]) * 60 - Convert.ToInt32(times1[2]);
             // Crossing midnight is handled by adding a day, e.g. 23:59:50 to 00:00:10 gives -86380
@@ -547,9 +547,8 @@ namespace TaobaoSEO
             {
                 int rowIndex = RankGrid1.RowCount;
                 RankGrid1.RowCount++;
-                // With two rows or fewer there is no earlier pair of times, so the interval cell
-                // is left blank.
-                if (RankGrid1.Rows.Count > 2)
+                // The first row has no earlier time, so its interval cell is left blank.
+                if (RankGrid1.Rows.Count > 1)
                 {
                     // ToLongTimeString must produce three colon-separated parts for intTime to
                     // parse; other culture formats make it throw, which is swallowed here.

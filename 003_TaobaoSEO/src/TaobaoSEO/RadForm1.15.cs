@@ -441,8 +441,8 @@ namespace TaobaoSEO
             RankGrid2.RowCount += 1;  //表格新一行
             DateTime dt = DateTime.Now;
             // Rows.Count already includes the new row. The interval column is filled from the
-            // third row onward, and the first two rows get an empty value.
-            if (RankGrid2.Rows.Count > 2)
+            // second row onward, and the first row gets an empty value.
+            if (RankGrid2.Rows.Count > 1)
             {
                 RankGrid2.Rows[ir].Cells[0].Value = DateTime.Now.ToLongTimeString();
                 RankGrid2.Rows[ir].Cells[1].Value = intTime(RankGrid2);
@@ -505,7 +505,7 @@ namespace TaobaoSEO
             int ir = RankGrid3.RowCount;//得到第几行
             RankGrid3.RowCount += 1;  //表格新一行
             DateTime dt = DateTime.Now;
-            if (RankGrid3.Rows.Count > 2)
+            if (RankGrid3.Rows.Count > 1)
             {
                 RankGrid3.Rows[ir].Cells[0].Value = DateTime.Now.ToLongTimeString();
                 RankGrid3.Rows[ir].Cells[1].Value = intTime(RankGrid3);
@@ -573,7 +573,7 @@ namespace TaobaoSEO
             int ir = RankGrid4.RowCount;//得到第几行
             RankGrid4.RowCount += 1;  //表格新一行
             DateTime dt = DateTime.Now;
-            if (RankGrid4.Rows.Count > 2)
+            if (RankGrid4.Rows.Count > 1)
             {
                 RankGrid4.Rows[ir].Cells[0].Value = DateTime.Now.ToLongTimeString();
                 RankGrid4.Rows[ir].Cells[1].Value = intTime(RankGrid4);
@@ -738,7 +738,7 @@ namespace TaobaoSEO
             catch
             { }
             // Runs after the loop or after any exception, so the button always returns to "开始".
-            // StopRequested is not reset here.
+            // StopRequested is reset when the next run starts.
             this.Invoke(new ToggleHandler(ResetPriceButtonText));
 
         }

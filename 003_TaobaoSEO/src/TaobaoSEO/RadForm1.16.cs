@@ -252,10 +252,10 @@ namespace TaobaoSEO
                 if (TitleCheckItems[i].bbid == itemId)
                 {
                     TitleCheckItems[i].bbName = newTitle;
-                    // The length is measured in bytes of the system ANSI code page, where a
-                    // Chinese character usually takes 2 bytes, so 30 such characters make 60. bbCD
+                    // The length is measured in GB2312 bytes, where a
+                    // Chinese character takes 2 bytes, so 30 such characters make 60. bbCD
                     // is only set, on an exact 60.
-                    if (Encoding.Default.GetBytes(newTitle).Length == 60)
+                    if (Encoding.GetEncoding("gb2312").GetBytes(newTitle).Length == 60)
                     {
                         TitleCheckItems[i].bbCD = "是";
                     }

@@ -110,6 +110,7 @@ namespace TaobaoSEO
                 SelectedPageCount = Convert.ToInt32(tc_cb_pages.Text.Trim());
                 SalesKeyword = tc_txt_xiaolianggjc.Text.Trim();
                 MinSalesFilter = tc_cb_zuidixiaoliang.Text;
+                StopRequested = false;
                 Thread thread = new Thread(pricedeal);
                 thread.IsBackground = true;
                 thread.Start();

@@ -745,18 +745,18 @@ namespace TaobaoSEO
             }
         }
         /// <summary>
-        /// The title limit is 60 bytes under the system default encoding, not 60 characters. At 59
-        /// bytes, a character above 255 is refused because in a double-byte code page it would take
+        /// The title limit is 60 GB2312 bytes, not 60 characters. At 59
+        /// bytes, a character above 255 is refused because in GB2312 it would take
         /// two bytes and pass 60. Backspace is always allowed, even when the title is at the limit.
         /// </summary>
         private void txtName_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (System.Text.Encoding.Default.GetBytes(this.txtName.Text).Length == 59 && e.KeyChar > 255)
+            if (System.Text.Encoding.GetEncoding("gb2312").GetBytes(this.txtName.Text).Length == 59 && e.KeyChar > 255)
             {
                 e.Handled = true;
                 return;
             }
-            if (System.Text.Encoding.Default.GetBytes(this.txtName.Text).Length >= 60 && e.KeyChar != '\b')
+            if (System.Text.Encoding.GetEncoding("gb2312").GetBytes(this.txtName.Text).Length >= 60 && e.KeyChar != '\b')
             {
                 e.Handled = true;
                 return;
@@ -792,7 +792,7 @@ namespace TaobaoSEO
                 this.cachedText = this.BsGrid.Rows[BsGrid.CurrentCell.RowIndex].Cells[3].Value.ToString();
                 this.txtName.Text = this.BsGrid.Rows[BsGrid.CurrentCell.RowIndex].Cells[3].Value.ToString();
                 // The length label uses the same byte count and 60 limit as txtName_KeyPress.
-                this.TitleLengthLabel.Text = System.Text.Encoding.Default.GetBytes(this.txtName.Text).Length + "/60";
+                this.TitleLengthLabel.Text = System.Text.Encoding.GetEncoding("gb2312").GetBytes(this.txtName.Text).Length + "/60";
 
                 Thread loadThread = new Thread(new ParameterizedThreadStart(this.LoadItemAttributes));
                 // A background thread does not keep the process alive after the form closes.

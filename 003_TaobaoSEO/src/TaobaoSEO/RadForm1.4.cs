@@ -221,9 +221,9 @@ namespace TaobaoSEO
         //计算字符长度
         private void txtName_TextChanged(object sender, EventArgs e)
         {
-            // The count is in bytes of the system code page, not characters. On a GBK system each
+            // The count is in GB2312 bytes, not characters. Each
             // Chinese character takes 2 bytes, so 30 Chinese characters show as 60/60.
-            this.TitleLengthLabel.Text = Encoding.Default.GetBytes(this.txtName.Text).Length + "/60";
+            this.TitleLengthLabel.Text = Encoding.GetEncoding("gb2312").GetBytes(this.txtName.Text).Length + "/60";
         }
         //获得商品管理页面源代码
         public string GetOnSaleItemsPage(string page, bool b)
@@ -337,8 +337,8 @@ namespace TaobaoSEO
         }
         #region 获取本地已保存的数据
         /// <summary>
-        /// Status codes: 5 means loading, 6 means no local data yet, 7 means done and frees
-        /// ItemList, 8 hides the label, and 9 shows the last sync time.
+        /// Status codes: 5 means loading, 6 means no local data yet, 7 means done, 8 hides the
+        /// label, and 9 shows the last sync time. ItemList stays loaded for the shop-check views.
         /// </summary>
         private void SetLoadStatus(int int_23)
         {
@@ -348,9 +348,6 @@ namespace TaobaoSEO
                 if (int_23 == 6) StatusLabel2.Text = "您是第一次诊断，请先同步数据...";
                 if (int_23 == 7)
                 {
-                    // ItemList can be cleared here because the grid is already bound to the BDdata
-                    // copies built from it.
-                    ItemList.Clear();
                     StatusLabel2.Text = "加载完成";
                 }
                 if (int_23 == 8) StatusLabel2.Visible = false;

@@ -337,10 +337,10 @@ namespace TaobaoSEO
                         break;
                     }
                 }
-                // Encoding.Default is the system ANSI code page, so this is a byte count, not a
-                // character count. On a GBK system a Chinese character counts as 2 bytes, so fewer
+                // This is a GB2312 byte count, not a
+                // character count. A Chinese character counts as 2 bytes, so fewer
                 // than 30 CJK characters gives "否", which means the title is too short.
-                if (Encoding.Default.GetBytes(item.BBName.Trim()).Length < 60)
+                if (Encoding.GetEncoding("gb2312").GetBytes(item.BBName.Trim()).Length < 60)
                 {
                     this.TitleCheckGrid.Rows[rowIndex].Cells[4].Value = "否";
                     btjc.bbCD = "否";

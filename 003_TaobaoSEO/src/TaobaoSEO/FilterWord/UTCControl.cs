@@ -185,7 +185,7 @@ namespace TaobaoSEO.FilterWord
             {
                 return;
             }
-            // The mode becomes the string code passed to getTCData.getData. Index 1 sends "7"; any
+            // The mode becomes the period passed to getTCData.getData. Index 1 sends "7"; any
             // other index sends "1".
             string type = "1";
             if (radComboBox1.SelectedIndex == 1)
@@ -340,7 +340,7 @@ namespace TaobaoSEO.FilterWord
             try
             {
                 // The text box is read from the worker thread here.
-                DataTable dt = TaobaoSEO.business.getTCData.getData(radTextBox1.Text.Trim(), UserSession.Cookiestr, type.ToString());
+                DataTable dt = TaobaoSEO.business.getTCData.getData(radTextBox1.Text.Trim(), UserSession.Cookiestr, UserSession.IsOnlineShop.ToString().ToLower(), type.ToString());
                 Invoke(new BindDataCallback(SetContentToFrom), new object[] { dt });
             }
             catch { }

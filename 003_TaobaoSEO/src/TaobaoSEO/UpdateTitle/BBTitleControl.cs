@@ -211,10 +211,10 @@ namespace TaobaoSEO.UpdateTitle
         //小标题长度校验（textbox的keypress事件）
         private void textBox2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Title length is counted in bytes of the system default code page. At 59 bytes, one
+            // Title length is counted in GB2312 bytes. At 59 bytes, one
             // more character above U+00FF is blocked because it would need two bytes and exceed
             // 60.
-            if (Encoding.Default.GetBytes(this.textBox2.Text).Length == 59)
+            if (Encoding.GetEncoding("gb2312").GetBytes(this.textBox2.Text).Length == 59)
             {
                 if (e.KeyChar > 'ÿ')
                 {
@@ -225,7 +225,7 @@ namespace TaobaoSEO.UpdateTitle
             {
                 // At 60 bytes or more, only Backspace is let through. Pasted text is not filtered
                 // here, so radButton3_Click checks the byte length again.
-                if (Encoding.Default.GetBytes(this.textBox2.Text).Length >= 60 && e.KeyChar != '\b')
+                if (Encoding.GetEncoding("gb2312").GetBytes(this.textBox2.Text).Length >= 60 && e.KeyChar != '\b')
                 {
                     e.Handled = true;
                 }
@@ -239,7 +239,7 @@ namespace TaobaoSEO.UpdateTitle
             this.lblTitleLength.Text = this.lblTitleLength.Text.Split(new char[]
             {
                 ' '
-            })[0] + " " + Encoding.Default.GetBytes(this.textBox2.Text).Length + "/60 " + this.lblTitleLength.Text.Split(new char[]
+            })[0] + " " + Encoding.GetEncoding("gb2312").GetBytes(this.textBox2.Text).Length + "/60 " + this.lblTitleLength.Text.Split(new char[]
             {
                 ' '
             })[2];
@@ -266,7 +266,7 @@ namespace TaobaoSEO.UpdateTitle
                     else
                     {
                         // This repeats the 60-byte rule because KeyPress does not see pasted text.
-                        if (Encoding.Default.GetBytes(this.textBox2.Text).Length > 60)
+                        if (Encoding.GetEncoding("gb2312").GetBytes(this.textBox2.Text).Length > 60)
                         {
                             MessageBox.Show("标题长度不符合规定，请重新填写！！", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }

@@ -818,20 +818,20 @@ namespace TaobaoSEO.UpdateTitle
 
         /// <summary>
         /// The counter expects label_0 to hold three space-separated parts. Only the middle part is
-        /// rewritten, with the title's byte length in the default code page against 60.
+        /// rewritten, with the title's GB2312 byte length against 60.
         /// </summary>
         private void textBox2_TextChanged(object sender, EventArgs e)
         {
 
-            this.label_0.Text = this.label_0.Text.Split(' ')[0] + " " + Encoding.Default.GetBytes(this.textBox2.Text).Length + "/60 " + this.label_0.Text.Split(' ')[2];
+            this.label_0.Text = this.label_0.Text.Split(' ')[0] + " " + Encoding.GetEncoding("gb2312").GetBytes(this.textBox2.Text).Length + "/60 " + this.label_0.Text.Split(' ')[2];
         }
 
         private void textBox2_KeyPress(object sender, KeyPressEventArgs e)
         {
             // At 59 bytes a character above 255 would take two bytes and go past 60, so it is
             // refused. From 60 bytes on, only backspace (8) is let through.
-            if (Encoding.Default.GetBytes(this.textBox2.Text).Length == 59 && e.KeyChar > 255) e.Handled = true;
-            if (Encoding.Default.GetBytes(this.textBox2.Text).Length >= 60 && e.KeyChar != 8) e.Handled = true;
+            if (Encoding.GetEncoding("gb2312").GetBytes(this.textBox2.Text).Length == 59 && e.KeyChar > 255) e.Handled = true;
+            if (Encoding.GetEncoding("gb2312").GetBytes(this.textBox2.Text).Length >= 60 && e.KeyChar != 8) e.Handled = true;
         }
 
         private void method_15(TextBox textBox_1)
@@ -1351,7 +1351,7 @@ namespace TaobaoSEO.UpdateTitle
 
         private void textBox1_TextChanged(object sender, EventArgs e)
         {
-            this.label8.Text = System.Text.Encoding.Default.GetBytes(this.textBox1.Text).Length + "/60";
+            this.label8.Text = System.Text.Encoding.GetEncoding("gb2312").GetBytes(this.textBox1.Text).Length + "/60";
         }
 
         /// <summary>
@@ -1416,7 +1416,7 @@ namespace TaobaoSEO.UpdateTitle
                 for (int i = 0; i < strNs.Length; i++)
                 {
                     string st = strNs[i];
-                    int b = System.Text.Encoding.Default.GetBytes(st).Length;
+                    int b = System.Text.Encoding.GetEncoding("gb2312").GetBytes(st).Length;
                     // A phrase over 60 bytes is searched in pieces of 30 characters. Example: 75
                     // characters gives pieces 0–29 and 30–59, then the last 15.
                     if (b > 60)
@@ -1886,8 +1886,8 @@ namespace TaobaoSEO.UpdateTitle
                     string beginHtml = post_UHtml(postUrl);
                     listkey = beginHtml.Split(new string[] { url }, StringSplitOptions.None);
                     // Splitting on "query":" leaves text before the first match at index 0. The
-                    // loop therefore starts at 1, and it also skips the last piece.
-                    for (int k = 1; k < listkey.Length - 1; k++)
+                    // loop therefore starts at 1.
+                    for (int k = 1; k < listkey.Length; k++)
                     {
                         try
                         {

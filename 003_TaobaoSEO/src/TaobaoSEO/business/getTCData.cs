@@ -23,12 +23,12 @@ namespace TaobaoSEO.business
         }
 
         /// <summary>
-        /// ZY equal to "true" selects the /p/ path, and anything else selects /s/. The name must
-        /// contain a non-space character, or tmpSZ[0] throws.
+        /// ZY equal to "true" selects the /p/ path, and anything else selects /s/; days is the
+        /// period ("1" or "7"). The name must contain a non-space character, or tmpSZ[0] throws.
         /// </summary>
-        public static DataTable getData(string name, string cookie, string ZY)
+        public static DataTable getData(string name, string cookie, string ZY, string days)
         {
-            string html = ""; string geturl = ""; string s_date = ""; string f_date = ""; string days = ""; string the_type = "";
+            string html = ""; string geturl = ""; string s_date = ""; string f_date = ""; string the_type = "";
             // Each word is encoded on its own and rejoined with %20. For example, "a b" becomes
             // "a%20b", whereas encoding the whole string would give "a+b".
             string[] tmpSZ = name.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
@@ -50,7 +50,6 @@ namespace TaobaoSEO.business
             // Both ends of the range are yesterday, and days is passed as tid and dfix.
             s_date = DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd");
             f_date = DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd");
-            days = "7";
             the_type = "0";
             geturl = "http://mofang.taobao.com";
 
