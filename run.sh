@@ -5,7 +5,7 @@ set -u
 cd "$(dirname "$0")"
 port=8787
 app=003_TaobaoSEO/bin/Debug
-[ -e "$app/TaobaoSEO.exe" ] && [ -e stubs/StandIn/bin/Debug/StandIn.exe ] || \
+[ -e "$app/TaobaoSEO.exe" ] && [ -e "$app/updateData.exe" ] && [ -e stubs/StandIn/bin/Debug/StandIn.exe ] || \
   dotnet build TaobaoSEO.sln -nologo -v q -clp:ErrorsOnly || exit 1
 export MONO_IOMAP=all
 if [ -z "${DISPLAY:-}" ]; then
@@ -21,7 +21,7 @@ sleep 1
 export http_proxy=http://127.0.0.1:$port
 if [ "${1:-}" = "updateData" ]; then
   shift
-  cd 004_updateData/bin/Debug && mono updateData.exe "$@"
+  cd "$app" && mono updateData.exe "$@"
 else
   cd "$app" && mono TaobaoSEO.exe
 fi

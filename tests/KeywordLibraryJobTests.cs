@@ -163,7 +163,6 @@ public class KeywordLibraryJobTests : IDisposable
         Call(tc, "radButton1_Click");
         RadGridView grid = Field<RadGridView>(tc, "F4_sgData");
         WaitFor(() => grid.RowCount > 0, 10);
-        form.Close();
         DataRow[] rows = ((DataTable)grid.DataSource).Rows.Cast<DataRow>().ToArray();
         string[] words = rows.Select(r => r["Goods_GJC"].ToString()).OrderBy(w => w).ToArray();
         List<Dictionary<string, string>> days = StandIn.TsvFile.Read(Path.Combine(dataDir, "mofang", "keywords.tsv"));
@@ -171,6 +170,13 @@ public class KeywordLibraryJobTests : IDisposable
         Assert.Equal(expected, words);
         // 最近1天 (the default period): yesterday's searches
         Assert.Equal(days.Single(r => r["word"] == "阔腿裤" && r["daysago"] == "1")["sscs"], rows.Single(r => r["Goods_GJC"].ToString() == "阔腿裤")["Goods_SsTimes"].ToString());
+        // 删除选中行 takes out the ticked row itself
+        int ticked = Array.IndexOf(rows, rows.Single(r => r["Goods_GJC"].ToString() == "阔腿裤"));
+        grid.Rows[ticked].Cells["tcQx"].Value = true;
+        Call(tc, "radButton3_Click");
+        WaitFor(() => grid.RowCount == rows.Length - 1, 10);
+        form.Close();
+        Assert.Equal(expected.Where(w => w != "阔腿裤"), ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => r["Goods_GJC"].ToString()).OrderBy(w => w));
     }
 
     [Fact]
@@ -325,8 +331,13 @@ public class KeywordLibraryJobTests : IDisposable
             var tool = (TaobaoSEO.UpdateTitle.UDownBBControl)((TabItem)radtab3.Items[0]).ContentPanel.Controls[0];
             Assert.Equal("http://item.taobao.com/item.htm?id=520000000001", Field<Control>(tool, "radTextBox1").Text);
             Assert.Equal(lib.ToString(), Field<Control>(tool, "lblID").Tag);
-            // The title tool reports the new title; the open library of that item takes it.
-            form.GetType().GetMethod("OnTitleUpdateRequested", Any).Invoke(form, new object[] { null, new MeEventArgs(new[] { "520000000001", "纯棉短袖T恤女夏季新款" }) });
+            // The title tool pushes a new title to the shop; the open library of that item takes it.
+            Set(tool, "sqlh", db);
+            UserSession.string_8 = "seller-token";                          // the back-office form token of the log-in
+            Field<Control>(tool, "lblID").Text = "520000000001";
+            Field<Control>(tool, "lblName").Text = "2024新款韩版宽松纯棉短袖T恤女";
+            Field<Control>(tool, "textBox2").Text = "纯棉短袖T恤女夏季新款";
+            Call(tool, "radButton3_Click");                                 // 同步到后台
             Assert.Equal("纯棉短袖T恤女夏季新款", editor.ItemName);
         }
         finally { CloseMain(form); }

@@ -25,7 +25,18 @@ namespace Telerik.WinControls.UI
             grid.GridRows.Clear();
         }
 
-        public void RemoveAt(int index) => grid.GridRows.RemoveAt(index);
+        /// <summary>Removes the row; a bound row is taken out of its data (Mono's DataGridView would remove the
+        /// last row of a DataTable-bound grid and keep the data).</summary>
+        public void RemoveAt(int index)
+        {
+            object item = grid.GridRows[index].DataBoundItem;
+            if (item is System.Data.DataRowView view)
+                view.Row.Table.Rows.Remove(view.Row);
+            else if (item != null && grid.DataSource is System.Collections.IList list)
+                list.Remove(item);
+            else
+                grid.GridRows.RemoveAt(index);
+        }
     }
 
     public partial class GridViewRowInfo

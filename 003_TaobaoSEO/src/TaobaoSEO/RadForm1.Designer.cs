@@ -4753,6 +4753,7 @@ namespace TaobaoSEO
             // 
             this.reportDownloadControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.reportDownloadControl.CreateAction += this.SyncBaobeiCategory;
+            this.reportDownloadControl.UpdateBBTitleAction += this.OnTitleUpdateRequested;
             // 
             // RadForm1
             // 
