@@ -417,14 +417,18 @@ namespace StandIn
             List<KeyValuePair<DateTime, string>> visits = new List<KeyValuePair<DateTime, string>>();
             foreach (Dictionary<string, string> w in data.Words.Where(w => Arg(q, "p4p", "0") != "0" || w["engine"] != "直通车"))
             {
-                int clicks = Clicks(data, w, now.Date);
+                int clicks = Clicks(data, w, now.Date.AddDays(-7));   // a whole day of the same weekday
                 string kw = string.Concat(Encoding.GetEncoding("gb2312").GetBytes(w["keyword"]).Select(b => b < 128 && char.IsLetterOrDigit((char)b) ? ((char)b).ToString() : "%" + b.ToString("X2")));
                 string refUrl = w["engine"] == "天猫搜索"
                     ? "http://list.tmall.com/search_product.htm?type=p&q=" + kw + "&sort=" + w["sort"] + "&style=g"
                     : "http://s.taobao.com/search?initiative_id=staobaoz_" + now.ToString("yyyyMMdd") + "&q=" + kw + "&sort=" + w["sort"] + "&style=grid";
+                // today's visits at fixed times spread over the day (the word's place in the data staggers the
+                // words by seconds), those up to now
                 for (int c = 0; c < clicks; c++)
                 {
-                    DateTime at = now.Date.AddSeconds((now - now.Date).TotalSeconds * (c + 0.5) / clicks);
+                    DateTime at = now.Date.AddSeconds(86400.0 * c / clicks + data.Words.IndexOf(w));
+                    if (at > now)
+                        break;
                     visits.Add(new KeyValuePair<DateTime, string>(at,
                         ",\"is_baobei\":1,\"url_baobei_id\":\"" + w["item"] + "\",\"ref_type\":\"" + w["engine"] + "\",\"title\":\"" + Esc(Title(data, w["item"]).Replace(",", " ")) +
                         "\",\"ref\":\"" + refUrl + "\",\"log_time\":\"" + at.ToString("yyyy-MM-dd HH:mm:ss") + "\"}"));

@@ -61,6 +61,15 @@ namespace Telerik.WinControls.UI
 
         public string NullText { get; set; }
 
+        // Mono's TextBox takes back, once its handle is made, a height it noted while it was not yet multiline (the
+        // designers dock it before they set Multiline): a docked box is docked again.
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (Dock != DockStyle.None && Parent != null)
+                Parent.PerformLayout(this, "Bounds");
+        }
+
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }

@@ -103,6 +103,15 @@ namespace Telerik.WinControls.UI
 
         public event TabEventHandler TabSelected;
 
+        // The pages take the strip's size at once, also while its layout is suspended, so that the designers' anchored
+        // controls, placed after the strip is sized, keep their distances to the page's edges.
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            foreach (TabPage page in TabPages)
+                page.Bounds = DisplayRectangle;
+        }
+
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
@@ -129,6 +138,7 @@ namespace Telerik.WinControls.UI
         {
             if (!(item is TabItem tab))
                 return;
+            tab.Page.Bounds = DisplayRectangle;
             if (index >= TabPages.Count)
                 TabPages.Add(tab.Page);
             else
