@@ -2811,7 +2811,7 @@ namespace TaobaoSEO
             // 
             this.SettingsGroupBox.Dock = System.Windows.Forms.DockStyle.Top;
             this.SettingsGroupBox.Name = "SettingsGroupBox";
-            this.SettingsGroupBox.Size = new System.Drawing.Size(800, 56);
+            this.SettingsGroupBox.Size = new System.Drawing.Size(800, 76);
             this.SettingsGroupBox.Text = "查询";
             this.SettingsGroupBox.Controls.Add(this.radButton6);
             this.SettingsGroupBox.Controls.Add(this.label79);
@@ -2885,7 +2885,7 @@ namespace TaobaoSEO
             // 
             // lb_next
             // 
-            this.lb_next.Location = new System.Drawing.Point(632, 23);
+            this.lb_next.Location = new System.Drawing.Point(592, 48);
             this.lb_next.AutoSize = true;
             this.lb_next.Name = "lb_next";
             this.lb_next.Text = "";
@@ -2939,15 +2939,15 @@ namespace TaobaoSEO
             gridViewTextBoxColumn127.UniqueName = "column4";
             gridViewTextBoxColumn127.Width = 50;
             this.dgv_total.MasterGridViewTemplate.Columns.Add(gridViewTextBoxColumn127);
-            gridViewTextBoxColumn128.HeaderText = "信用";
+            gridViewTextBoxColumn128.HeaderText = "销量";
             gridViewTextBoxColumn128.UniqueName = "column5";
             gridViewTextBoxColumn128.Width = 50;
             this.dgv_total.MasterGridViewTemplate.Columns.Add(gridViewTextBoxColumn128);
-            gridViewTextBoxColumn129.HeaderText = "最新";
+            gridViewTextBoxColumn129.HeaderText = "信誉";
             gridViewTextBoxColumn129.UniqueName = "column6";
             gridViewTextBoxColumn129.Width = 50;
             this.dgv_total.MasterGridViewTemplate.Columns.Add(gridViewTextBoxColumn129);
-            gridViewTextBoxColumn130.HeaderText = "最小";
+            gridViewTextBoxColumn130.HeaderText = "最新";
             gridViewTextBoxColumn130.UniqueName = "column7";
             gridViewTextBoxColumn130.Width = 50;
             this.dgv_total.MasterGridViewTemplate.Columns.Add(gridViewTextBoxColumn130);
@@ -3099,15 +3099,15 @@ namespace TaobaoSEO
             gridViewTextBoxColumn140.UniqueName = "column4";
             gridViewTextBoxColumn140.Width = 50;
             this.dgv_analyses.MasterGridViewTemplate.Columns.Add(gridViewTextBoxColumn140);
-            gridViewTextBoxColumn141.HeaderText = "信用";
+            gridViewTextBoxColumn141.HeaderText = "销量";
             gridViewTextBoxColumn141.UniqueName = "column5";
             gridViewTextBoxColumn141.Width = 50;
             this.dgv_analyses.MasterGridViewTemplate.Columns.Add(gridViewTextBoxColumn141);
-            gridViewTextBoxColumn142.HeaderText = "最新";
+            gridViewTextBoxColumn142.HeaderText = "信誉";
             gridViewTextBoxColumn142.UniqueName = "column6";
             gridViewTextBoxColumn142.Width = 50;
             this.dgv_analyses.MasterGridViewTemplate.Columns.Add(gridViewTextBoxColumn142);
-            gridViewTextBoxColumn143.HeaderText = "最小";
+            gridViewTextBoxColumn143.HeaderText = "最新";
             gridViewTextBoxColumn143.UniqueName = "column7";
             gridViewTextBoxColumn143.Width = 50;
             this.dgv_analyses.MasterGridViewTemplate.Columns.Add(gridViewTextBoxColumn143);
@@ -3270,28 +3270,28 @@ namespace TaobaoSEO
             // 
             // lb_visitors
             // 
-            this.lb_visitors.Location = new System.Drawing.Point(386, 23);
+            this.lb_visitors.Location = new System.Drawing.Point(86, 55);
             this.lb_visitors.AutoSize = true;
             this.lb_visitors.Name = "lb_visitors";
             this.lb_visitors.Text = "";
             // 
             // lb_buyers
             // 
-            this.lb_buyers.Location = new System.Drawing.Point(426, 23);
+            this.lb_buyers.Location = new System.Drawing.Point(236, 55);
             this.lb_buyers.AutoSize = true;
             this.lb_buyers.Name = "lb_buyers";
             this.lb_buyers.Text = "";
             // 
             // lb_browsers
             // 
-            this.lb_browsers.Location = new System.Drawing.Point(466, 23);
+            this.lb_browsers.Location = new System.Drawing.Point(386, 55);
             this.lb_browsers.AutoSize = true;
             this.lb_browsers.Name = "lb_browsers";
             this.lb_browsers.Text = "";
             // 
             // lb_rate
             // 
-            this.lb_rate.Location = new System.Drawing.Point(506, 23);
+            this.lb_rate.Location = new System.Drawing.Point(536, 55);
             this.lb_rate.AutoSize = true;
             this.lb_rate.Name = "lb_rate";
             this.lb_rate.Text = "";

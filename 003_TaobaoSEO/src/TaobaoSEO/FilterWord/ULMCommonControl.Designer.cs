@@ -189,9 +189,10 @@ namespace TaobaoSEO.FilterWord
             // 
             // groupBox1
             // 
-            this.groupBox1.Location = new System.Drawing.Point(3, 216);
+            this.groupBox1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBox1.Location = new System.Drawing.Point(240, 3);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(230, 200);
+            this.groupBox1.Size = new System.Drawing.Size(810, 75);
             this.groupBox1.TabIndex = 1;
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "选择类目";
@@ -199,7 +200,7 @@ namespace TaobaoSEO.FilterWord
             // radButton1
             // 
             this.radButton1.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.radButton1.Location = new System.Drawing.Point(20, 425);
+            this.radButton1.Location = new System.Drawing.Point(20, 220);
             this.radButton1.Name = "radButton1";
             this.radButton1.Size = new System.Drawing.Size(95, 25);
             this.radButton1.TabIndex = 2;
@@ -209,7 +210,7 @@ namespace TaobaoSEO.FilterWord
             // radButton4
             // 
             this.radButton4.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.radButton4.Location = new System.Drawing.Point(120, 425);
+            this.radButton4.Location = new System.Drawing.Point(120, 220);
             this.radButton4.Name = "radButton4";
             this.radButton4.Size = new System.Drawing.Size(110, 25);
             this.radButton4.TabIndex = 3;
@@ -219,7 +220,7 @@ namespace TaobaoSEO.FilterWord
             // radButton6
             // 
             this.radButton6.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.radButton6.Location = new System.Drawing.Point(20, 425);
+            this.radButton6.Location = new System.Drawing.Point(20, 220);
             this.radButton6.Name = "radButton6";
             this.radButton6.Size = new System.Drawing.Size(95, 25);
             this.radButton6.TabIndex = 4;
@@ -230,7 +231,7 @@ namespace TaobaoSEO.FilterWord
             // radButton5
             // 
             this.radButton5.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.radButton5.Location = new System.Drawing.Point(120, 425);
+            this.radButton5.Location = new System.Drawing.Point(120, 220);
             this.radButton5.Name = "radButton5";
             this.radButton5.Size = new System.Drawing.Size(110, 25);
             this.radButton5.TabIndex = 5;
@@ -241,7 +242,7 @@ namespace TaobaoSEO.FilterWord
             // radButton2
             // 
             this.radButton2.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.radButton2.Location = new System.Drawing.Point(20, 455);
+            this.radButton2.Location = new System.Drawing.Point(20, 250);
             this.radButton2.Name = "radButton2";
             this.radButton2.Size = new System.Drawing.Size(95, 25);
             this.radButton2.TabIndex = 6;
@@ -252,7 +253,7 @@ namespace TaobaoSEO.FilterWord
             // radButton3
             // 
             this.radButton3.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.radButton3.Location = new System.Drawing.Point(120, 455);
+            this.radButton3.Location = new System.Drawing.Point(120, 250);
             this.radButton3.Name = "radButton3";
             this.radButton3.Size = new System.Drawing.Size(110, 25);
             this.radButton3.TabIndex = 7;
@@ -265,7 +266,7 @@ namespace TaobaoSEO.FilterWord
             this.radSplitButton1.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.radSplitButton1.Items.Add(this.radMenuItem1);
             this.radSplitButton1.Items.Add(this.radMenuItem2);
-            this.radSplitButton1.Location = new System.Drawing.Point(20, 485);
+            this.radSplitButton1.Location = new System.Drawing.Point(20, 280);
             this.radSplitButton1.Name = "radSplitButton1";
             this.radSplitButton1.Size = new System.Drawing.Size(210, 25);
             this.radSplitButton1.TabIndex = 8;
@@ -288,7 +289,7 @@ namespace TaobaoSEO.FilterWord
             // 
             this.checkBox1.AutoSize = true;
             this.checkBox1.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.checkBox1.Location = new System.Drawing.Point(20, 520);
+            this.checkBox1.Location = new System.Drawing.Point(20, 315);
             this.checkBox1.Name = "checkBox1";
             this.checkBox1.TabIndex = 9;
             this.checkBox1.Text = "全选/全不选";
@@ -299,7 +300,7 @@ namespace TaobaoSEO.FilterWord
             // 
             this.checkBox2.AutoSize = true;
             this.checkBox2.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.checkBox2.Location = new System.Drawing.Point(130, 520);
+            this.checkBox2.Location = new System.Drawing.Point(130, 315);
             this.checkBox2.Name = "checkBox2";
             this.checkBox2.TabIndex = 10;
             this.checkBox2.Text = "反选";
@@ -495,9 +496,9 @@ namespace TaobaoSEO.FilterWord
             this.radTabStrip1.Items.AddRange(new Telerik.WinControls.RadItem[] {
             this.tabItem1,
             this.tabItem2});
-            this.radTabStrip1.Location = new System.Drawing.Point(240, 3);
+            this.radTabStrip1.Location = new System.Drawing.Point(240, 82);
             this.radTabStrip1.Name = "radTabStrip1";
-            this.radTabStrip1.Size = new System.Drawing.Size(810, 550);
+            this.radTabStrip1.Size = new System.Drawing.Size(810, 471);
             this.radTabStrip1.TabIndex = 11;
             this.radTabStrip1.TabSelected += new Telerik.WinControls.UI.TabEventHandler(this.radTabStrip1_TabSelected);
             // 

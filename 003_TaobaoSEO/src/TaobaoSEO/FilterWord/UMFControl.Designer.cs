@@ -41,9 +41,10 @@ namespace TaobaoSEO.FilterWord
             // 
             // categoryGroupBox
             // 
-            this.categoryGroupBox.Location = new System.Drawing.Point(3, 3);
+            this.categoryGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.categoryGroupBox.Location = new System.Drawing.Point(240, 3);
             this.categoryGroupBox.Name = "categoryGroupBox";
-            this.categoryGroupBox.Size = new System.Drawing.Size(230, 200);
+            this.categoryGroupBox.Size = new System.Drawing.Size(810, 75);
             this.categoryGroupBox.TabIndex = 0;
             this.categoryGroupBox.TabStop = false;
             this.categoryGroupBox.Text = "选择类目";
@@ -51,7 +52,7 @@ namespace TaobaoSEO.FilterWord
             // radButton1
             // 
             this.radButton1.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.radButton1.Location = new System.Drawing.Point(20, 210);
+            this.radButton1.Location = new System.Drawing.Point(20, 10);
             this.radButton1.Name = "radButton1";
             this.radButton1.Size = new System.Drawing.Size(200, 25);
             this.radButton1.TabIndex = 1;
@@ -61,7 +62,7 @@ namespace TaobaoSEO.FilterWord
             // radButton2
             // 
             this.radButton2.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.radButton2.Location = new System.Drawing.Point(20, 250);
+            this.radButton2.Location = new System.Drawing.Point(20, 50);
             this.radButton2.Name = "radButton2";
             this.radButton2.Size = new System.Drawing.Size(200, 25);
             this.radButton2.TabIndex = 2;
@@ -72,7 +73,7 @@ namespace TaobaoSEO.FilterWord
             // 
             this.comboBox1.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
             this.comboBox1.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.comboBox1.Location = new System.Drawing.Point(20, 290);
+            this.comboBox1.Location = new System.Drawing.Point(20, 90);
             this.comboBox1.Name = "comboBox1";
             this.comboBox1.Size = new System.Drawing.Size(200, 22);
             this.comboBox1.TabIndex = 4;
@@ -81,7 +82,7 @@ namespace TaobaoSEO.FilterWord
             // radButton3
             // 
             this.radButton3.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.radButton3.Location = new System.Drawing.Point(20, 320);
+            this.radButton3.Location = new System.Drawing.Point(20, 120);
             this.radButton3.Name = "radButton3";
             this.radButton3.Size = new System.Drawing.Size(200, 25);
             this.radButton3.TabIndex = 5;
@@ -93,7 +94,7 @@ namespace TaobaoSEO.FilterWord
             this.radSplitButton1.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.radSplitButton1.Items.Add(this.radMenuItem1);
             this.radSplitButton1.Items.Add(this.radMenuItem3);
-            this.radSplitButton1.Location = new System.Drawing.Point(20, 350);
+            this.radSplitButton1.Location = new System.Drawing.Point(20, 150);
             this.radSplitButton1.Name = "radSplitButton1";
             this.radSplitButton1.Size = new System.Drawing.Size(200, 25);
             this.radSplitButton1.TabIndex = 6;
@@ -116,7 +117,7 @@ namespace TaobaoSEO.FilterWord
             // 
             this.checkBox1.AutoSize = true;
             this.checkBox1.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.checkBox1.Location = new System.Drawing.Point(20, 385);
+            this.checkBox1.Location = new System.Drawing.Point(20, 185);
             this.checkBox1.Name = "checkBox1";
             this.checkBox1.TabIndex = 7;
             this.checkBox1.Text = "全选/全不选";
@@ -127,7 +128,7 @@ namespace TaobaoSEO.FilterWord
             // 
             this.checkBox2.AutoSize = true;
             this.checkBox2.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.checkBox2.Location = new System.Drawing.Point(130, 385);
+            this.checkBox2.Location = new System.Drawing.Point(130, 185);
             this.checkBox2.Name = "checkBox2";
             this.checkBox2.TabIndex = 8;
             this.checkBox2.Text = "反选";
@@ -240,9 +241,9 @@ namespace TaobaoSEO.FilterWord
             this.radTabStrip2.Font = new System.Drawing.Font("微软雅黑", 10F);
             this.radTabStrip2.Items.AddRange(new Telerik.WinControls.RadItem[] {
             this.firstTabItem});
-            this.radTabStrip2.Location = new System.Drawing.Point(240, 3);
+            this.radTabStrip2.Location = new System.Drawing.Point(240, 82);
             this.radTabStrip2.Name = "radTabStrip2";
-            this.radTabStrip2.Size = new System.Drawing.Size(810, 550);
+            this.radTabStrip2.Size = new System.Drawing.Size(810, 471);
             this.radTabStrip2.TabIndex = 9;
             // 
             // UMFControl
