@@ -225,7 +225,7 @@ namespace TaobaoSEO
         /// </summary>
         private void SyncVisitRecords()
         {
-            this.ImageFolder2 = System.AppDomain.CurrentDomain.BaseDirectory + @"\image";
+            this.ImageFolder2 = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "image");
             if (!Directory.Exists(this.ImageFolder2))
             {
                 Directory.CreateDirectory(this.ImageFolder);
