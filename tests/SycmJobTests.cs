@@ -4,6 +4,7 @@ using System.Data.SQLite;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
@@ -261,6 +262,16 @@ public class SycmJobTests : IDisposable
         int sum = 0;
         for (int i = 0; i < total.RowCount - 1; i++) sum += (int)total.Rows[i].Cells[11].Value;
         Assert.Equal(sum, total.Rows[total.RowCount - 1].Cells[11].Value);
+        // One t_analyse row per keyword with its counts: kxiaol holds sort code 3, krenq code 2 (grid columns 4 and 3).
+        DataTable saved = this.db.ExecuteDataTable("select * from t_analyse", null);
+        Assert.Equal(total.RowCount - 1, saved.Rows.Count);
+        string[] columns = { "kzongh", "krenq", "kxiaol", "kxiny", "kzuix", "kjiag", "ktianm", "kleim", "ktmall" };
+        for (int i = 0; i < total.RowCount - 1; i++)
+        {
+            DataRow row = saved.Select().First(r => r["keyswords"].ToString() == total.Rows[i].Cells[1].Value.ToString());
+            Assert.Equal(((GoodsItem)goods.Rows[0].Tag).tbid, row["kitemid"]);
+            for (int c = 0; c < columns.Length; c++) Assert.Equal(total.Rows[i].Cells[c + 2].Value.ToString(), row[columns[c]]);
+        }
     }
 
     [Fact]

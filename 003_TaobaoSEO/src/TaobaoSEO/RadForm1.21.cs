@@ -361,7 +361,7 @@ namespace TaobaoSEO
                     list2.Add(itemId);
                     // Columns are filled in the order of the fildes array in SaveAnalyses. Status
                     // 3 is written before status 2 here, so kxiaol gets the status-3 count and
-                    // krenq the status-2 count, and only statuses 1 to 7 are saved.
+                    // krenq the status-2 count; statuses 8 and 9 go to kleim and ktmall.
                     list2.Add(stat.GetStatus1Count().ToString());
                     list2.Add(stat.GetStatus3Count().ToString());
                     list2.Add(stat.GetStatus2Count().ToString());
@@ -369,6 +369,8 @@ namespace TaobaoSEO
                     list2.Add(stat.GetStatus5Count().ToString());
                     list2.Add(stat.GetStatus6Count().ToString());
                     list2.Add(stat.GetStatus7Count().ToString());
+                    list2.Add(stat.GetStatus8Count().ToString());
+                    list2.Add(stat.GetStatus9Count().ToString());
                     // curtime is the date of saving, not the date picked in dateTimePicker2 that
                     // the query used.
                     list2.Add(DateTime.Now.ToShortDateString());
