@@ -14,6 +14,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace StandIn
 {
@@ -105,10 +106,15 @@ namespace StandIn
             return days;
         }
 
+        /// <summary>
+        /// The date part of a day as the program sends it: yyyy-MM-dd, or a DateTime's text in the culture's order
+        /// (read as the program reads it); the query has lost its spaces, so a time runs on after the year.
+        /// </summary>
         private static DateTime ParseDay(string text)
         {
             DateTime day;
-            return DateTime.TryParseExact(text.Trim(), new[] { "yyyy-MM-dd", "yyyy-M-d" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out day) ? day : DateTime.Today;
+            Match date = Regex.Match(text, @"\d{4}[-/.]\d{1,2}[-/.]\d{1,2}|\d{1,2}[-/.]\d{1,2}[-/.]\d{4}");
+            return DateTime.TryParse(date.Value, out day) ? day : DateTime.Today;
         }
 
         // ---- the figures ----

@@ -3216,28 +3216,28 @@ namespace TaobaoSEO
             // 
             // lb_liulan
             // 
-            this.lb_liulan.Location = new System.Drawing.Point(57, 55);
+            this.lb_liulan.Location = new System.Drawing.Point(158, 55);
             this.lb_liulan.AutoSize = true;
             this.lb_liulan.Name = "lb_liulan";
             this.lb_liulan.Text = "浏览:";
             // 
             // lb_maijia
             // 
-            this.lb_maijia.Location = new System.Drawing.Point(106, 55);
+            this.lb_maijia.Location = new System.Drawing.Point(308, 55);
             this.lb_maijia.AutoSize = true;
             this.lb_maijia.Name = "lb_maijia";
             this.lb_maijia.Text = "买家:";
             // 
             // lb_zhuhualv
             // 
-            this.lb_zhuhualv.Location = new System.Drawing.Point(155, 55);
+            this.lb_zhuhualv.Location = new System.Drawing.Point(458, 55);
             this.lb_zhuhualv.AutoSize = true;
             this.lb_zhuhualv.Name = "lb_zhuhualv";
             this.lb_zhuhualv.Text = "转化率:";
             // 
             // lb_duankou
             // 
-            this.lb_duankou.Location = new System.Drawing.Point(217, 55);
+            this.lb_duankou.Location = new System.Drawing.Point(608, 55);
             this.lb_duankou.AutoSize = true;
             this.lb_duankou.Name = "lb_duankou";
             this.lb_duankou.Text = "终端:";

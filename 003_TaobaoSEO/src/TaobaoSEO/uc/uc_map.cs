@@ -210,9 +210,9 @@ namespace TaobaoSEO.uc
                 {
                     if (str.IndexOf(date.ToString("yyyy-MM-dd")) > -1)
                     {
-                        // This always reads the first landing_pv_times value in the reply,
-                        // whichever date matched.
-                        string _data = str.Substring(str.IndexOf(substr) + substr.Length);
+                        // Reads the landing_pv_times value that follows the matched date.
+                        string _data = str.Substring(str.IndexOf(date.ToString("yyyy-MM-dd")));
+                        _data = _data.Substring(_data.IndexOf(substr) + substr.Length);
                         _data = _data.Substring(0, _data.IndexOf("}"));
                         _Landing_Pv_Times.Add(ConvertHelper.GetInteger(_data));
                     }
@@ -220,7 +220,8 @@ namespace TaobaoSEO.uc
 
                     if (str1.IndexOf(date.ToString("yyyy-MM-dd")) > -1)
                     {
-                        string _data = str1.Substring(str1.IndexOf(substr) + substr.Length);
+                        string _data = str1.Substring(str1.IndexOf(date.ToString("yyyy-MM-dd")));
+                        _data = _data.Substring(_data.IndexOf(substr) + substr.Length);
                         _data = _data.Substring(0, _data.IndexOf("}"));
                         // Adds to the entry just appended for the same day.
                         _Landing_Pv_Times[_Landing_Pv_Times.Count - 1] += ConvertHelper.GetInteger(_data);
