@@ -71,7 +71,7 @@ namespace IndexDll
                    HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(url);
                    lDownloadFile = httpWebRequest.GetResponse().ContentLength;
                    if(lStartPos>0)httpWebRequest.AddRange((int)lStartPos);
-                   pro.Maximum = (int)lDownloadFile;
+                   if (lDownloadFile > 0) pro.Maximum = (int)lDownloadFile;
                    Stream stream = httpWebRequest.GetResponse().GetResponseStream();
                    byte[] btContent = new byte[512];
                    int intSize = 0;
@@ -83,7 +83,7 @@ namespace IndexDll
                        fileStream.Write(btContent, 0, intSize);
                        intSize = stream.Read(btContent, 0, 512);
                        lCurrentPos = fileStream.Length;
-                       pro.Value = (int)len;
+                       if (lDownloadFile > 0) pro.Value = (int)len;
                        l.Text = "更新进度" + ((float)len / (float)lDownloadFile * 100).ToString("0") + "%";
                        Application.DoEvents();
 
