@@ -11,7 +11,7 @@
 //       dl = clicks/searches, zh = deals/clicks, zt = average bid)
 //   /proxy/query/1201/cid:<cid>/tid:<days>   the words of one category with named fields word, sscs, ssrs, djcs,
 //       scdjb, djl, zhl, cjbs, ztc (FilterWord/getMFData)
-//   /proxy/query/1131/r1:../r2:../tid:..dfix:../cid:<cid>   the category's searches per hour: [{"mk":hour,"f1":n},..]
+//   /proxy/query/1131/r1:../r2:../tid:../dfix:../cid:<cid>   the category's searches per hour: [{"mk":hour,"f1":n},..]
 //   /s/app/hotword?cid=<cid>[&q=<word>]   the category's hot words page (FilterWord/UHostControl, urls in erji.xml and
 //       sanji.xml): per word yesterday's searches (focus), their change on the day before in % and the rank change
 using System;
@@ -69,10 +69,10 @@ namespace StandIn
             return HttpResponse.Text(200, "application/json; charset=utf-8", text);
         }
 
-        /// <summary>The value of "name:value" among the query's segments (a segment may lack its slash, as "tid:7dfix:7").</summary>
+        /// <summary>The value of "name:value" among the query's "/"-separated segments.</summary>
         private static string Arg(string args, string name)
         {
-            Match m = Regex.Match(args, "(?:^|/|\\d)" + name + ":([^/]*)");
+            Match m = Regex.Match(args, "(?:^|/)" + name + ":([^/]*)");
             return m.Success ? m.Groups[1].Value : "";
         }
 
