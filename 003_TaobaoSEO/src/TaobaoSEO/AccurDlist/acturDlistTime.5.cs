@@ -461,9 +461,10 @@ namespace TaobaoSEO.AccurDlist
                 this.lb_BjBbTitle.Text = str2;
                 if (str4 != "")
                 {
-                    // The week drop-down index is set straight from the DayOfWeek number, so its
-                    // items must be ordered to match Sunday = 0 through Saturday = 6.
-                    this.drp_NewYhZhou.SelectedIndex = ConvertHelper.GetDateTime(str4).DayOfWeek.GetHashCode();
+                    // The week drop-down lists 星期, 周一 … 周六, 周日: Monday = 1 through Saturday = 6
+                    // match the DayOfWeek number, and Sunday (0) is the last item, 7.
+                    int dayOfWeek = ConvertHelper.GetDateTime(str4).DayOfWeek.GetHashCode();
+                    this.drp_NewYhZhou.SelectedIndex = dayOfWeek == 0 ? 7 : dayOfWeek;
                     this.dqll_NewYhTime.Value = ConvertHelper.GetDateTime(str4);
                 }
             }
@@ -475,7 +476,7 @@ namespace TaobaoSEO.AccurDlist
             {
                 MessageBox.Show("请先选择需要修改的宝贝！", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
-            else if (this.drp_NewYhZhou.SelectedIndex == 0)
+            else if (this.drp_NewYhZhou.SelectedIndex <= 0)
             {
                 MessageBox.Show("请选择所要优化的周！", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
