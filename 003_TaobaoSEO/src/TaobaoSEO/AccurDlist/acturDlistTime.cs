@@ -572,9 +572,9 @@ namespace TaobaoSEO.AccurDlist
             List<KeywordReportItem> listRqgjc = new List<KeywordReportItem>();
             for (int i = 0; i < this.bbKeywordGrid.Rows.Count; i++)
             {
-                // Calls ToString on the cell value, so every row needs a non-null value in column
-                // 14.
-                if (this.bbKeywordGrid.Rows[i].Cells[14].Value.ToString() == "True")
+                // Converts the cell value to a string, so a row with no value in column 14 counts
+                // as unselected.
+                if (Convert.ToString(this.bbKeywordGrid.Rows[i].Cells[14].Value) == "True")
                 {
                     KeywordReportItem itemlzgjc = new KeywordReportItem();
                     itemlzgjc.Keyword = this.bbKeywordGrid.Rows[i].Cells[1].Value.ToString();
