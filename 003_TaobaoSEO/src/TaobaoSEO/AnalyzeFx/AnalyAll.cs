@@ -617,6 +617,10 @@ namespace TaobaoSEO.AnalyzeFx
                                         {
                                             str24 = str23.Substring(str23.IndexOf(":") + 1, (str23.IndexOf("}") - str23.IndexOf(":")) - 1);
                                         }
+                                        else if (str23.IndexOf(",") == -1)
+                                        {
+                                            str24 = str23.Substring(str23.IndexOf(":") + 1);
+                                        }
                                         else
                                         {
                                             str24 = str23.Substring(str23.IndexOf(":") + 1, (str23.IndexOf(",") - str23.IndexOf(":")) - 1);
