@@ -183,7 +183,10 @@ namespace TaobaoSEO.AnalyzeFx
             {
                 HttpWebResponse response = (HttpWebResponse)request.GetResponse();
                 Stream stream = response.GetResponseStream();
-                bitmap = new Bitmap(stream);
+                using (Bitmap source = new Bitmap(stream))
+                {
+                    bitmap = new Bitmap(source);
+                }
                 response.Close();
             }
             catch
@@ -370,6 +373,8 @@ namespace TaobaoSEO.AnalyzeFx
 
         public void itemShopLl(object value)
         {
+            // Set once the grid is filled: a failure after that (the chart) is no failed query.
+            bool shown = false;
             try
             {
                 string range = value.ToString();
@@ -526,6 +531,7 @@ namespace TaobaoSEO.AnalyzeFx
                         {
                             this.Invoke(new DelegetGrvItemList(GrvItemList), table);
                         }
+                        shown = true;
                         string series = "";
                         for (int w = 0; w < table.Rows.Count; w++)
                         {
@@ -554,6 +560,8 @@ namespace TaobaoSEO.AnalyzeFx
             }
             catch
             {
+                if (!shown)
+                    MessageBox.Show("获取数据时出错，请稍后重试！", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             if (this.InvokeRequired)
             {
@@ -779,6 +787,8 @@ namespace TaobaoSEO.AnalyzeFx
 
         public void itemXfLl(object value)
         {
+            // Set once the grid is filled: a failure after that (the chart) is no failed query.
+            bool shown = false;
             try
             {
                 string query = value.ToString();
@@ -848,6 +858,7 @@ namespace TaobaoSEO.AnalyzeFx
                     {
                         this.Invoke(new DelegetGrvXfList(GrvXfList), table);
                     }
+                    shown = true;
                     string series = "";
                     for (int r = 0; r < table.Rows.Count; r++)
                     {
@@ -879,6 +890,8 @@ namespace TaobaoSEO.AnalyzeFx
             }
             catch
             {
+                if (!shown)
+                    MessageBox.Show("获取数据时出错，请稍后重试！", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             if (this.InvokeRequired)
             {
