@@ -884,7 +884,7 @@ namespace TaobaoSEO.AnalyzeFx
 
 
                         // Draw the bottom border of current cell
-                        if (e.RowIndex < this.grv_ShopXfLl.Rows.Count - 1 && (this.grv_ShopXfLl.Rows[e.RowIndex + 1].Cells[e.ColumnIndex].Value.ToString() != e.Value.ToString()))
+                        if (e.RowIndex < this.grv_ShopXfLl.Rows.Count - 1 && (Convert.ToString(this.grv_ShopXfLl.Rows[e.RowIndex + 1].Cells[e.ColumnIndex].Value) != Convert.ToString(e.Value)))
                             e.Graphics.DrawLine(gridLinePen, e.CellBounds.Left, e.CellBounds.Bottom - 1,
                                                 e.CellBounds.Right - 1, e.CellBounds.Bottom - 1);
 
