@@ -332,7 +332,7 @@ namespace TaobaoSEO.FilterWord
                     else
                     {
                         HtmlNode htmlNode11 = docNode.SelectSingleNode("//table[@class='propTable']");
-                        HtmlNodeCollection htmlNodeCollection3 = htmlNode11.SelectNodes("//td");
+                        HtmlNodeCollection htmlNodeCollection3 = htmlNode11.SelectNodes(".//td");
                         // Cells are read in name/value pairs, and i is advanced past each value
                         // cell. The first empty name cell ends the scan. A "品牌" pair is skipped
                         // whole.
@@ -662,7 +662,7 @@ namespace TaobaoSEO.FilterWord
                         }
                     }
                 }
-                UGetWordControl userControl = new UGetWordControl(stringBuilder.ToString().Replace("\n", "\r\n"), TitleLabel.Tag.ToString());
+                UGetWordControl userControl = new UGetWordControl(stringBuilder.ToString().Replace("\r\n", "\n").Replace("\n", "\r\n"), TitleLabel.Tag.ToString());
                 Control parent= Parent;
                 // The editor is docked over the parent's whole area. Its close handlers remove it
                 // again.
