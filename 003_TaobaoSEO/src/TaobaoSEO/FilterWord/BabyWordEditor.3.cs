@@ -172,7 +172,7 @@ namespace TaobaoSEO.FilterWord
                                 str24 = "无效参数";
                             else if (str24.IndexOf("穷大") > -1)
                                 str24 = "1000";
-                            string str25 = Math.Round((double)int.Parse(recordCount) / ConvertHelper.GetDouble((object)this.resultGrid.Rows[2 * index + 1].Cells[3].Value), 4).ToString();
+                            string str25 = Math.Round(ParseCount(recordCount) / ConvertHelper.GetDouble((object)this.resultGrid.Rows[2 * index + 1].Cells[3].Value), 4).ToString();
                             if (str25.IndexOf("穷大") > -1)
                                 str25 = "无效参数";
                             int integer = ConvertHelper.GetInteger((object)this.resultGrid.Rows[2 * index + 1].Cells[15].Value);
@@ -234,7 +234,7 @@ namespace TaobaoSEO.FilterWord
                             grid.Rows[rowIndex].Cells[8].Value = (object)"1000";
                         else
                             grid.Rows[rowIndex].Cells[8].Value = (object)str;
-                        num = Math.Round((double)int.Parse(recordCount) / ConvertHelper.GetDouble((object)grid.Rows[rowIndex].Cells[3].Value), 4);
+                        num = Math.Round(ParseCount(recordCount) / ConvertHelper.GetDouble((object)grid.Rows[rowIndex].Cells[3].Value), 4);
                         string str2 = num.ToString();
                         if (str2.IndexOf("穷大") > -1)
                             grid.Rows[rowIndex].Cells[9].Value = (object)"无效参数";
@@ -252,6 +252,11 @@ namespace TaobaoSEO.FilterWord
                 if (lockTaken)
                     Monitor.Exit(obj);
             }
+        }
+
+        private static double ParseCount(string text)
+        {
+            return ConvertHelper.GetDouble((object)Regex.Match((text ?? "").Replace(",", ""), @"\d+(\.\d+)?").Value);
         }
 
         private double AverageOf(List<double> strCJCD)
@@ -450,7 +455,7 @@ namespace TaobaoSEO.FilterWord
                                 str24 = "无效参数";
                             else if (str24.IndexOf("穷大") > -1)
                                 str24 = "1000";
-                            string str25 = Math.Round((double)int.Parse(recordCount) / ConvertHelper.GetDouble((object)this.resultGrid.Rows[2 * index].Cells[3].Value), 4).ToString();
+                            string str25 = Math.Round(ParseCount(recordCount) / ConvertHelper.GetDouble((object)this.resultGrid.Rows[2 * index].Cells[3].Value), 4).ToString();
                             if (str25.IndexOf("穷大") > -1)
                                 str25 = "无效参数";
                             int integer2 = ConvertHelper.GetInteger((object)this.resultGrid.Rows[2 * index].Cells[15].Value);
