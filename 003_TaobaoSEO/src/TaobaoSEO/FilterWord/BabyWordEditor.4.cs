@@ -61,7 +61,7 @@ namespace TaobaoSEO.FilterWord
 								item.YXLM = IndustryLookup.LookupCategory(item.KeyWords);
 							}
 						}
-						else
+						if (!item.YXLM.Equals(""))
 						{
 							this.KeywordDatabase.updateYXLMByKeyName(item);
 							base.Invoke(new BabyWordEditor.CategoryCellSetter(this.SetCategoryCell), new object[]
