@@ -29,13 +29,14 @@ namespace TaobaoSEO.FilterWord
         SQLiteDBHelper sqlite_helper = new SQLiteDBHelper(Application.StartupPath + @"\DB\pagedata130722.db;Pooling=true;FailIfMissing=false");
         private void radButton1_Click(object sender, EventArgs e)
         {
-            panel1.Controls.Clear();
+            ClearTiles();
             if (radTextBox1.Text.Trim() == "")
             {
                 // Empty search text means show every word, so the full list is reloaded off the UI
                 // thread instead of querying.
                 Thread t = new Thread(LoadData);
                 t.IsBackground = true;
+                loadThread = t;
                 t.Start();
                 return;
             }
@@ -60,6 +61,7 @@ namespace TaobaoSEO.FilterWord
             dt = sqlite_helper.ExecuteDataTable(sql, sqlitepara);
             Thread th = new Thread(new ParameterizedThreadStart(fillList));
             th.IsBackground = true;
+            loadThread = th;
             th.Start(dt);
         }
 
@@ -97,9 +99,10 @@ namespace TaobaoSEO.FilterWord
 
           
             MessageBox.Show("插入成功", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            this.panel1.Controls.Clear();
+            ClearTiles();
             Thread th = new Thread(LoadData);
             th.IsBackground = true;
+            loadThread = th;
             th.Start();
             
         }
@@ -150,9 +153,10 @@ namespace TaobaoSEO.FilterWord
             if (dele)
             {
                 MessageBox.Show("删除成功", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.panel1.Controls.Clear();
+                ClearTiles();
                 Thread th = new Thread(LoadData);
                 th.IsBackground = true;
+                loadThread = th;
                 th.Start();
    
             }
@@ -167,11 +171,13 @@ namespace TaobaoSEO.FilterWord
         {
             Thread th = new Thread(LoadData);
             th.IsBackground = true;
+            loadThread = th;
             th.Start();
 
         }
 
         delegate void AddControlDelegate(UserControl uc);
+        private Thread loadThread;
         private void LoadData()
         {
             // Short pause before querying, giving the caller time to finish clearing panel1 first.
@@ -190,32 +196,52 @@ namespace TaobaoSEO.FilterWord
             UserControl MachineInfo = null;
             MachineInfo = new userWords(title, id);
             ((userWords)MachineInfo).ClickDele += new userWords.BtnClickHandle(machineList_ClickDele);
-            int count = panel1.Controls.Count;
-            int X = 0;
-            int Y = 0;
-            if (this.panel1.Controls.Count != 0)
+            Thread loader = Thread.CurrentThread;
+            // Position is computed and the tile added on the UI thread, so the Controls list read
+            // here is up to date.
+            this.Invoke((MethodInvoker)delegate
             {
-                // Tiles flow left to right, 10 px apart, starting from the last tile added.
-                X = panel1.Controls[count - 1].Right + 10;
-                Y = panel1.Controls[count - 1].Top;
-                // Wraps to a new row 60 px lower when the tile plus a 25 px margin would pass the
-                // panel width, e.g. right edge 800 + width 30 + 25 > 846.
-                if (X + MachineInfo.Width + 25 > this.panel1.Width)
+                if (loader != loadThread)
                 {
-                    Y += 60;
-                    X = 0;
+                    MachineInfo.Dispose();
+                    return;
                 }
-            }
-            MachineInfo.Location = new Point(X, Y);
-            AddControlDelegate D = new AddControlDelegate(AddControl);
-            // Invoke blocks until the tile is added, so the next tile's position reads an
-            // up-to-date Controls list.
-            this.Invoke(D, new object[] { MachineInfo });
-            MachineInfo.Select();
+                int count = panel1.Controls.Count;
+                int X = 0;
+                int Y = 0;
+                if (this.panel1.Controls.Count != 0)
+                {
+                    // Tiles flow left to right, 10 px apart, starting from the last tile added.
+                    X = panel1.Controls[count - 1].Right + 10;
+                    Y = panel1.Controls[count - 1].Top;
+                    // Wraps to a new row 60 px lower when the tile plus a 25 px margin would pass the
+                    // panel width, e.g. right edge 800 + width 30 + 25 > 846.
+                    if (X + MachineInfo.Width + 25 > this.panel1.Width)
+                    {
+                        Y += 60;
+                        X = 0;
+                    }
+                }
+                MachineInfo.Location = new Point(X, Y);
+                AddControl(MachineInfo);
+                MachineInfo.Select();
+            });
         }
         void AddControl(UserControl userControl)
         {
             this.panel1.Controls.Add(userControl);
+        }
+
+        private void ClearTiles()
+        {
+            Control[] tiles = new Control[panel1.Controls.Count];
+            panel1.Controls.CopyTo(tiles, 0);
+            panel1.Controls.Clear();
+            this.BeginInvoke((MethodInvoker)delegate
+            {
+                foreach (Control c in tiles)
+                    c.Dispose();
+            });
         }
 
         void machineList_ClickDele(object sender, MEventArgs e)
@@ -223,9 +249,10 @@ namespace TaobaoSEO.FilterWord
             sqlite_helper.ExecuteNonQuery("delete from commonck where id=@id", new System.Data.SQLite.SQLiteParameter[] { new System.Data.SQLite.SQLiteParameter("@id", e.arg) });
             // After deleting one tile's row the whole list is rebuilt so the flow layout closes
             // the gap.
-            this.panel1.Controls.Clear();
+            ClearTiles();
             Thread th = new Thread(LoadData);
             th.IsBackground = true;
+            loadThread = th;
             th.Start();
         }
         /// <summary>
@@ -248,9 +275,10 @@ namespace TaobaoSEO.FilterWord
             // panel is left alone.
             if (this.panel1.Controls.Count != 0)
             {
-                this.panel1.Controls.Clear();
+                ClearTiles();
                 Thread th = new Thread(LoadData);
                 th.IsBackground = true;
+                loadThread = th;
                 th.Start();
             }
         }
