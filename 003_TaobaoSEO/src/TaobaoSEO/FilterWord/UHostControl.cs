@@ -291,15 +291,15 @@ namespace TaobaoSEO.FilterWord
 
                 }
 
-                // The button text is reset only when the fetch runs to its end; an exception
-                // caught below leaves it at "推荐中...", and radButton5_Click then does nothing until
-                // the control is reloaded.
+                // The button text is reset when the fetch runs to its end; the catch below resets
+                // it as well, so radButton5_Click can start again after a failed fetch.
                 ResetButtonCallback d1 = new ResetButtonCallback(ForBeigin);
                 this.Invoke(d1);
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                this.Invoke(new ResetButtonCallback(ForBeigin));
             }
         }
 
