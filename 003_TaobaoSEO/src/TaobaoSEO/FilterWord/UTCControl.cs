@@ -98,6 +98,10 @@ namespace TaobaoSEO.FilterWord
         private void radButton1_Click(object sender, EventArgs e)
         {
             #region 参数和点击处理
+            if (radButton1.Text != "查 询")
+            {
+                return;
+            }
             if (radTextBox1.Text.Trim() == "")
             {
                 MessageBox.Show("请输入关键词", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -680,7 +684,7 @@ namespace TaobaoSEO.FilterWord
             {
                 // Flips each mark by its text. A value that is not exactly "True" becomes "True".
                 // The loop uses RowCount, the same row set as Rows.Count here.
-                dgv.Rows[i].Cells["tcQx"].Value = (dgv.Rows[i].Cells["tcQx"].Value.ToString() == "True" ? "False" : "True");
+                dgv.Rows[i].Cells["tcQx"].Value = (Convert.ToString(dgv.Rows[i].Cells["tcQx"].Value) == "True" ? "False" : "True");
             }
         }
         //
@@ -715,7 +719,7 @@ namespace TaobaoSEO.FilterWord
             RemoveRowCallback b = new RemoveRowCallback(RemoveRow);
             for (int i = 0; i < dgv.RowCount; i++)
             {
-                if (dgv.Rows[i].Cells["tcQx"].Value.ToString().ToLower() == "true")
+                if (Convert.ToString(dgv.Rows[i].Cells["tcQx"].Value).ToLower() == "true")
                 {
                     // The short pause between removals spaces out the Invoke calls on the UI
                     // thread.
@@ -835,7 +839,7 @@ namespace TaobaoSEO.FilterWord
                 for (int i = 0; i < dgv.RowCount; i++)
                 {
                     // A row counts as marked unless its mark reads "" or "False".
-                    if (dgv.Rows[i].Cells["tcQx"].Value.ToString() != "" && dgv.Rows[i].Cells["tcQx"].Value.ToString() != "False")
+                    if (Convert.ToString(dgv.Rows[i].Cells["tcQx"].Value) != "" && Convert.ToString(dgv.Rows[i].Cells["tcQx"].Value) != "False")
                     {
                         // Quotes are doubled because DataTable.Select treats the keyword as a
                         // quoted string literal. For example, it's becomes it''s.
@@ -870,7 +874,10 @@ namespace TaobaoSEO.FilterWord
                         MessageBox.Show("词库中已经存在相同的关键词！", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
 
             // This is true on the worker thread, so the caption reset is marshalled. It also runs
             // after a swallowed exception.
@@ -937,7 +944,7 @@ namespace TaobaoSEO.FilterWord
             for (int i = 0; i < dgv.RowCount; i++)
             {
                 // Matching is case-insensitive on the mark text, so "true" and "True" both pass.
-                if (dgv.Rows[i].Cells["tcQx"].Value.ToString().ToLower() == "true" && existDsWord.Select("word='" + dgv.Rows[i].Cells["tcXgc"].Value.ToString().Replace("'", "''") + "'").Length == 0)
+                if (Convert.ToString(dgv.Rows[i].Cells["tcQx"].Value).ToLower() == "true" && existDsWord.Select("word='" + dgv.Rows[i].Cells["tcXgc"].Value.ToString().Replace("'", "''") + "'").Length == 0)
                 {
                     l = new List<string>();
                     l.Add(dgv.Rows[i].Cells["tcXgc"].Value.ToString());
@@ -984,7 +991,7 @@ namespace TaobaoSEO.FilterWord
                 {
                     for (int j = 0; j < dgv.RowCount; j++)
                     {
-                        if (dgv.Rows[j].Cells["tcQx"].Value.ToString().ToLower() == "true")
+                        if (Convert.ToString(dgv.Rows[j].Cells["tcQx"].Value).ToLower() == "true")
                         {
                             System.Data.DataRow newRow = dt.NewRow();
                             newRow["wl_GJC"] = dgv.Rows[j].Cells["tcXgc"].Value.ToString();
