@@ -374,7 +374,7 @@ namespace TaobaoSEO.FilterWord
             {
                 // Every row's tick is flipped on each change of the box, whether it becomes
                 // checked or unchecked.
-                dgv_HjGjc.Rows[j].Cells[1].Value = (dgv_HjGjc.Rows[j].Cells[1].Value.ToString() == "True" ? "False" : "True");
+                dgv_HjGjc.Rows[j].Cells[1].Value = (ConvertHelper.GetString(dgv_HjGjc.Rows[j].Cells[1].Value) == "True" ? "False" : "True");
             }
         }
 
@@ -442,13 +442,16 @@ namespace TaobaoSEO.FilterWord
                     iResult += sqliteDBHelper.ExecuteNonQuery(sqlAll, parameter);
                 }
                 // iResult sums the affected-row counts. The message appears only if at least one
-                // row was updated; an exception ends the loop silently.
+                // row was updated; an exception ends the loop and its message is shown.
                 if (iResult > 0)
                 {
                     MessageBox.Show("保存成功！", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
-            catch { }
+            catch (System.Exception ex)
+            {
+                MessageBox.Show(ex.Message, "错误提示");
+            }
             // The buttons are reset even after a failure, marshalled onto the UI thread.
             if (this.InvokeRequired)
                 this.Invoke(new ResetButtonsHandler(insertSaveOnly));
