@@ -177,7 +177,7 @@ namespace TaobaoSEO.FilterWord
 
         /// <summary>
         /// While Shift is held, every row between the start row and the new current row, both ends
-        /// included, has its tick flipped in either direction.
+        /// included, is ticked in either direction.
         /// </summary>
         private void dgv_CurrentCellChanged(object sender, CurrentCellChangedEventArgs e)
         {
@@ -188,14 +188,14 @@ namespace TaobaoSEO.FilterWord
                 {
                     for (int i = shiftStartRow; i <= currentRow; i++)
                     {
-                        this.dgv.Rows[i].Cells[5].Value = Convert.ToString(this.dgv.Rows[i].Cells[5].Value) != "True" ? "True" : "False";
+                        this.dgv.Rows[i].Cells[5].Value = "True";
                     }
                 }
                 else
                 {
                     for (int i = shiftStartRow; i >= currentRow; i--)
                     {
-                        this.dgv.Rows[i].Cells[5].Value = Convert.ToString(this.dgv.Rows[i].Cells[5].Value) != "True" ? "True" : "False";
+                        this.dgv.Rows[i].Cells[5].Value = "True";
                     }
                 }
             }
