@@ -159,8 +159,8 @@ namespace TaobaoSEO.FilterWord
                                     if (node3 != null)
                                     {
                                         // The result-info text keeps any surrounding text other
-                                        // than 件宝贝. UpdateRowData later parses this value with
-                                        // int.Parse.
+                                        // than 件宝贝. UpdateRowData later reads the number from
+                                        // this value.
                                         searchNum = node3.InnerText.Replace("件宝贝", "");
                                     }
                                     else
@@ -275,7 +275,7 @@ namespace TaobaoSEO.FilterWord
                                                 strCJCD.Add(ConvertHelper.GetDouble(str8));
                                             }
                                         }
-                                        // An empty list gives 0/0, which is NaN.
+                                        // An empty list gives an average of 0.
                                         pinjun = GetAverage(strCJCD);
                                         strCJCD.Sort();
                                         if (strCJCD.Count != 0)
@@ -377,10 +377,14 @@ namespace TaobaoSEO.FilterWord
     }
         /// <summary>
         /// Mean rounded to 2 decimals. For example, 100, 250 and 301 give 217. An empty list gives
-        /// NaN.
+        /// 0.
         /// </summary>
         private double GetAverage(List<double> strCJCD)
         {
+            if (strCJCD.Count == 0)
+            {
+                return 0.0;
+            }
             double num = 0.0;
             for (int i = 0; i < strCJCD.Count; i++)
             {
@@ -659,9 +663,9 @@ namespace TaobaoSEO.FilterWord
                             grid.Rows[rowIndex].Cells[8].Value = str;
                         }
                         // Cell 9 holds the listing count divided by cell 3. For example, 35000 /
-                        // 500 gives 70. int.Parse throws on a count with separators or decimals,
-                        // such as "35000.5", and the box below reports it.
-                        num = Math.Round((double) (int.Parse(searchCount) / ConvertHelper.GetDouble(grid.Rows[rowIndex].Cells[3].Value)), 4);
+                        // 500 gives 70. The first number in the count is used, with separators
+                        // removed.
+                        num = Math.Round((double) (ConvertHelper.GetDouble(Regex.Match(searchCount.Replace(",", ""), @"\d+(\.\d+)?").Value) / ConvertHelper.GetDouble(grid.Rows[rowIndex].Cells[3].Value)), 4);
                         string str2 = num.ToString();
                         if (str2.IndexOf("穷大") > -1)
                         {
