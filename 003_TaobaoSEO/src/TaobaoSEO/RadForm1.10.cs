@@ -297,15 +297,22 @@ namespace TaobaoSEO
             checkUser.Service udd = new TaobaoSEO.checkUser.Service();
             checkUser1.Service udd1 = new TaobaoSEO.checkUser1.Service();
             DataSet ds = null;
-            // If the first service throws, the second is asked instead. A failure there is not
-            // caught and ends this background thread.
+            // If the first service throws, the second is asked instead. A failure there leaves
+            // the result empty.
             try
             {
                 ds = udd.getTSVer(1);
             }
             catch
             {
-                ds = udd1.getTSVer(1);
+                try
+                {
+                    ds = udd1.getTSVer(1);
+                }
+                catch
+                {
+                    ds = null;
+                }
             }
 
             XmlDocument doc = new XmlDocument();
