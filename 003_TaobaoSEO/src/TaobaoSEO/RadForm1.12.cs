@@ -90,10 +90,11 @@ namespace TaobaoSEO
                             string[] shtmlx = sHTML.Split(new string[] { "\"originalImage\":\"" }, StringSplitOptions.None);
                             for (int mm = 1; mm < shtmlx.Length; mm++)
                             {
+                                try
+                                {
                                 string simgg = shtmlx[mm].Substring(0, shtmlx[mm].IndexOf("\","));
                                 // Indexing [1] throws if an item has no fullTitle, itemId or nick.
-                                // There is no per-item catch here, so one bad item ends the whole
-                                // search.
+                                // Such an item is skipped, and the rest of the page continues.
                                 string stitle = shtmlx[mm].Split(new string[] { "\"fullTitle\":\"" }, StringSplitOptions.None)[1];
                                 stitle = stitle.Substring(0, stitle.IndexOf("\","));
                                 string sitemid = shtmlx[mm].Split(new string[] { "\"itemId\":\"" }, StringSplitOptions.None)[1];
@@ -124,6 +125,11 @@ namespace TaobaoSEO
                                     {
                                         this.Invoke(new AppendRowDelegate(this.AppendListRow), new object[] { stitle, gjc, i + 1, mm, simgg, sitemid });
                                     }
+                                }
+                                }
+                                catch
+                                {
+                                    continue;
                                 }
                             }
                         }
