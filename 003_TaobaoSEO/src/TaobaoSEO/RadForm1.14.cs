@@ -48,7 +48,7 @@ namespace TaobaoSEO
                 // The document is reloaded with the redirected HTML when there was one, or with
                 // the same HTML otherwise.
                 doc.LoadHtml(sHTML);
-                return DOM;
+                return doc.DocumentNode;
             }
             catch
             {
@@ -369,7 +369,7 @@ namespace TaobaoSEO
                 {
                     string url = geturl(tc_txt_Goodsdetail.Text.Trim(), this.baseUrl, j);//网址
                     HtmlAgilityPack.HtmlNode doc = GetDOM(url);//获得网页DOM
-                    HtmlAgilityPack.HtmlNodeCollection hnc = doc.SelectNodes("//div[@class='col item icon-datalink']");//定位到宝贝集合
+                    HtmlAgilityPack.HtmlNodeCollection hnc = doc == null ? null : doc.SelectNodes("//div[@class='col item icon-datalink']");//定位到宝贝集合
                     if (hnc != null)
                     {
                         for (int i = 0; i < hnc.Count; i++)
@@ -505,7 +505,7 @@ namespace TaobaoSEO
             // The query string is appended without URL encoding.
             string url = "http://s.taobao.com/search?q=" + tc_txt_change_moren.Text.Trim() + "&style=grid&initiative_id = staobaoz_" + GetDateKey();
             HtmlAgilityPack.HtmlNode doc = GetDOM(url);
-            HtmlAgilityPack.HtmlNodeCollection hnc = doc.SelectNodes("//h3[@class='summary']");
+            HtmlAgilityPack.HtmlNodeCollection hnc = doc == null ? null : doc.SelectNodes("//h3[@class='summary']");
             if (hnc != null)
             {
                 for (int i = 0; i < hnc.Count; i++)
