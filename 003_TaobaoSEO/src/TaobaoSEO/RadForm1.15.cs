@@ -554,6 +554,7 @@ namespace TaobaoSEO
             if (tx1 != null && tx1.InnerText != "")
             {
                 HtmlNodeCollection leimu = tx1.SelectNodes("//div[@class='item-title']");
+                if (leimu == null) return;
                 // The XPath starts at the document root, so it matches item titles anywhere on the
                 // page, not only inside list-items.
                 for (int i = 0; i < leimu.Count; i++)
@@ -599,6 +600,7 @@ namespace TaobaoSEO
                 SelectedPageCount = Convert.ToInt32(tc_cb_pages.Text.Trim());
                 SalesKeyword = tc_txt_xiaolianggjc.Text.Trim();
                 MinSalesFilter = tc_cb_zuidixiaoliang.Text;
+                this.StopRequested = false;
 
                 Thread thr = new Thread(new ThreadStart(pricedeal));
                 thr.IsBackground = true;
