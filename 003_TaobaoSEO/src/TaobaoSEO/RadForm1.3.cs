@@ -779,9 +779,9 @@ namespace TaobaoSEO
                 cn.Show(this);
                 cn.WindowState = FormWindowState.Maximized;
                WebBrowser swhopd = (System.Windows.Forms.WebBrowser)cn.Controls["webBrowser1"];
-                // Here the item id is read through CurrentRow's view index, while the id for
-                // txtBBid came from CurrentCell's row index.
-                swhopd.Navigate("http://upload.tmall.com/auction/publish/edit.htm?spm=a220z.1000880.0.47.fr00iQ&item_num_id=" + this.BsGrid.Rows[BsGrid.CurrentRow.ViewInfo.CurrentIndex].Cells[2].Value.ToString().Trim() + "&auto=false");
+                // Here the item id is read from CurrentRow itself, while the id for txtBBid came
+                // from CurrentCell's row index.
+                swhopd.Navigate("http://upload.tmall.com/auction/publish/edit.htm?spm=a220z.1000880.0.47.fr00iQ&item_num_id=" + this.BsGrid.CurrentRow.Cells[2].Value.ToString().Trim() + "&auto=false");
             }
 
             else
