@@ -111,7 +111,8 @@ namespace TaobaoSEO
                                 // ChildNodes[0] is CurTitle, because SyncDoubleTitles appends
                                 // CurTitle before NewTile. Only the current title is overwritten,
                                 // and the stored big title is kept.
-                                lastest.ChildNodes[0].InnerText = str;
+                                if (lastest != null)
+                                    lastest.ChildNodes[0].InnerText = str;
                                 xmlDoc.Save(AppDomain.CurrentDomain.BaseDirectory + UserSession.DataFolder + "\\DoubleTitle.xml");
                             }
                             MessageBox.Show("宝贝标题修改成功", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -514,7 +515,7 @@ namespace TaobaoSEO
         {
             try
             {
-                if (e.Cancelled)
+                if (e.Cancelled || e.Error != null)
                 {
                     Invoke(new ReportFailure(SetSyncButtonText), "同步店铺数据");
                     this.lblprocess.Visible = false;
