@@ -730,8 +730,8 @@ namespace TaobaoSEO
                             PauseEvent.WaitOne();
                             string str7 = "http://api.linezing.com/=/view/itemsell/type/percent?days=" + str4 + ".." + str3 + "&dtype=w&sort=alipay_auction_num&dir=desc&limit=125&offset=" + num9 + "&item=&_s=" + UserSession.SearchSessionKey + "&_c=OR.C%5B10%5D";
                             // The offset grows in steps of 125 to match limit=125. The while loop
-                            // runs until num9 is set to the sentinel 1 on a short response, which
-                            // a sum of 125s can never equal.
+                            // runs until num9 is set to the sentinel 1 on a short, itemless or
+                            // failed response, which a sum of 125s can never equal.
                             num9 += 125;
                             agent.Url = str7;
                             agent.Cookie = UserSession.SessionCookie;
@@ -752,6 +752,10 @@ namespace TaobaoSEO
                                 {
                                     str8 = Encoding.UTF8.GetString(data);
                                     string[] strArray = str8.Split(new string[] { "aucid\":" }, StringSplitOptions.None);
+                                    if (strArray.Length < 2)
+                                    {
+                                        num9 = 1;
+                                    }
                                     for (int j = 1; j < strArray.Length; j++)
                                     {
                                         string str9 = strArray[j].Split(new string[] { "," }, StringSplitOptions.None)[0].Trim();
@@ -831,6 +835,7 @@ namespace TaobaoSEO
                             catch (Exception exception)
                             {
                                 MessageBox.Show(exception.StackTrace + exception.Message);
+                                num9 = 1;
                             }
                         }
                     }
@@ -918,7 +923,8 @@ namespace TaobaoSEO
                             string url = "http://api.linezing.com/=/view/itemflow/type/percent?days=" + str14 + ".." + str13 + "&offset=" + offset + "&limit=125&item=&sort=pv&dir=desc&_s=" + UserSession.SearchSessionKey + "&_c=OR.C%5B10%5D";
                             // Advances by 125, the same number as the limit parameter, so each
                             // request asks for the next block of rows. The loop ends only when
-                            // offset is set to the sentinel 1, after a short response; an offset
+                            // offset is set to the sentinel 1, after a short response or a failed
+                            // request; an offset
                             // of 1 can never come from adding 125 to 0.
                             offset += 0x7d;
                             HttpWebAgent agent2 = new HttpWebAgent();
@@ -1066,6 +1072,7 @@ namespace TaobaoSEO
                             catch (Exception exception3)
                             {
                                 MessageBox.Show(exception3.StackTrace + exception3.Message);
+                                offset = 1;
                             }
                         }
                     }
