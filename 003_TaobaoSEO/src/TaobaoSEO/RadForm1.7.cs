@@ -614,9 +614,11 @@ namespace TaobaoSEO
 						{
 							// The stream is closed right after the image is read from it. The file
 							// is opened with FileMode.Open and the default share mode.
-							FileStream fileStream = File.Open(text + bb[i].bbID + ".jpg", FileMode.Open);
-							image = Image.FromStream(fileStream);
-							fileStream.Close();
+							using (FileStream fileStream = File.Open(text + bb[i].bbID + ".jpg", FileMode.Open))
+							using (Image image2 = Image.FromStream(fileStream))
+							{
+								image = new Bitmap(image2);
+							}
 						}
 						// CZ is the item's 1-based position in the list minus the position held in
 						// tag. Example: at i = 2 (position 3) with tag "5", CZ = 3 - 5 = -2, which
