@@ -281,10 +281,13 @@ namespace TaobaoSEO
 				0
 			});
             int count = this.ItemList.Count;
-            // These collections are cleared on the worker thread, and TitleCheckItems is not
+            // These collections are cleared on the UI thread through Invoke, and TitleCheckItems is not
             // guarded against a filter click running at the same time.
-            this.TitleCheckItems.Clear();
-            this.TitleCheckGrid.Rows.Clear();
+            this.Invoke(new MethodInvoker(delegate
+            {
+                this.TitleCheckItems.Clear();
+                this.TitleCheckGrid.Rows.Clear();
+            }));
             for (int i = 0; i < count; i++)
             {
                 RadForm1.BaobeiHandler addRow = new RadForm1.BaobeiHandler(this.AddTitleCheckRow);
@@ -323,7 +326,10 @@ namespace TaobaoSEO
                 if (File.Exists(this.ImageFolder + item.BBId + ".jpg"))
                 {
                     FileStream fileStream = File.Open(this.ImageFolder + item.BBId + ".jpg", FileMode.Open);
-                    this.TitleCheckGrid.Rows[rowIndex].Cells[1].Value = Image.FromStream(fileStream);
+                    using (Image image = Image.FromStream(fileStream))
+                    {
+                        this.TitleCheckGrid.Rows[rowIndex].Cells[1].Value = new Bitmap(image);
+                    }
                     fileStream.Close();
                 }
                 // When the title matches an earlier row, only the first earlier matching row is
@@ -425,7 +431,10 @@ namespace TaobaoSEO
                                 if (File.Exists(this.ImageFolder + this.TitleCheckItems[i].bbid + ".jpg"))
                                 {
                                     FileStream fileStream = File.Open(this.ImageFolder + this.TitleCheckItems[i].bbid + ".jpg", FileMode.Open);
-                                    this.TitleCheckGrid.Rows[rowIndex].Cells[1].Value = Image.FromStream(fileStream);
+                                    using (Image image = Image.FromStream(fileStream))
+                                    {
+                                        this.TitleCheckGrid.Rows[rowIndex].Cells[1].Value = new Bitmap(image);
+                                    }
                                     fileStream.Close();
                                 }
                                 this.TitleCheckGrid.Rows[rowIndex].Cells[5].Value = this.TitleCheckItems[i].bbYK;
@@ -559,8 +568,11 @@ namespace TaobaoSEO
 				0
 			});
             int count = this.ItemList.Count;
-            this.NewListingItems.Clear();
-            this.AttributeCheckGrid.Rows.Clear();
+            this.Invoke(new MethodInvoker(delegate
+            {
+                this.NewListingItems.Clear();
+                this.AttributeCheckGrid.Rows.Clear();
+            }));
             for (int i = 0; i < count; i++)
             {
                 RadForm1.BaobeiItemHandler addRow = new RadForm1.BaobeiItemHandler(this.AddNewListingRow);
