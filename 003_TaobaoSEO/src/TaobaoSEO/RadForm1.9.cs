@@ -48,7 +48,8 @@ namespace TaobaoSEO
               if (File.Exists(this.ImageFolder + this.NewListingItems[index].bbID + ".jpg"))
               {
                 FileStream fileStream = File.Open(this.ImageFolder + this.NewListingItems[index].bbID + ".jpg", FileMode.Open);
-                this.AttributeCheckGrid.Rows[rowCount].Cells[1].Value = Image.FromStream(fileStream);
+                using (Image image = Image.FromStream(fileStream))
+                  this.AttributeCheckGrid.Rows[rowCount].Cells[1].Value = new Bitmap(image);
                 fileStream.Close();
               }
               this.AttributeCheckGrid.Rows[rowCount].Cells[0].Value = rowCount + 1;
@@ -91,7 +92,8 @@ namespace TaobaoSEO
             if (File.Exists(path + this.ItemList[index].BBId + ".jpg"))
             {
               FileStream fileStream = File.Open(path + this.ItemList[index].BBId + ".jpg", FileMode.Open);
-              this.dgv_ling.Rows[rowCount].Cells[1].Value = Image.FromStream(fileStream);
+              using (Image image = Image.FromStream(fileStream))
+                this.dgv_ling.Rows[rowCount].Cells[1].Value = new Bitmap(image);
               fileStream.Close();
             }
             this.dgv_ling.Rows[rowCount].Cells[2].Value = this.ItemList[index].BBId;
@@ -304,7 +306,8 @@ namespace TaobaoSEO
           if (File.Exists(this.ImageFolder + bbx[index].BBId + ".jpg"))
           {
             FileStream fileStream = File.Open(this.ImageFolder + bbx[index].BBId + ".jpg", FileMode.Open);
-            this.GroupedItemGrid.Rows[rowCount].Cells[1].Value = Image.FromStream(fileStream);
+            using (Image image = Image.FromStream(fileStream))
+              this.GroupedItemGrid.Rows[rowCount].Cells[1].Value = new Bitmap(image);
             fileStream.Close();
           }
           this.GroupedItemGrid.Rows[rowCount].Cells[2].Value = bbx[index].BBName;
