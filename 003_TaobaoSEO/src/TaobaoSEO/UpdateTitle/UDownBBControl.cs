@@ -454,9 +454,9 @@ namespace TaobaoSEO.UpdateTitle
                         }
                         catch
                         {
-                            // If the category cannot be found either way, the whole load stops
-                            // here. The button text is then never reset and nothing is saved.
-                            return;
+                            // If the category cannot be found either way, it is left empty and
+                            // the load goes on.
+                            this.Invoke(method, new object[] { this.textBox_0, "" });
                         }
                     }
                     try
@@ -592,11 +592,11 @@ namespace TaobaoSEO.UpdateTitle
                     else
                     {
                         HtmlNode node144 = documentNode.SelectSingleNode("//table[@class='propTable']");   //属性table节点
-                        HtmlNodeCollection node145 = node144.SelectNodes("//td");
+                        HtmlNodeCollection node145 = node144 == null ? null : node144.SelectNodes(".//td");
                         // The cells alternate between a name and a value, so i also steps over the
                         // value cell. An empty name cell ends the table, and the brand row is
                         // skipped whole.
-                        for (int i = 0; i < node145.Count; i++)
+                        for (int i = 0; node145 != null && i < node145.Count; i++)
                         {
                             if (node145[i].InnerText.Trim().Equals(""))
                                 break;
@@ -744,9 +744,8 @@ namespace TaobaoSEO.UpdateTitle
             catch
             {
                 this.Invoke(method, new object[] { this.radButton1, "获取宝贝信息" });
-                // The button text is restored first, then the exception is rethrown. The thread
-                // ends here.
-                throw;
+                // The button text is restored, and the thread ends here.
+                return;
             }
 
         }
@@ -1519,9 +1518,9 @@ namespace TaobaoSEO.UpdateTitle
                         for (int i = 0; i < garr.Length; i++)
                         {
                             // A leftover piece is skipped when an existing word already contains
-                            // it. Once one piece is matched, flag stays set for the rest of the
-                            // pieces.
+                            // it. Each piece is checked on its own.
                             if (garr[i] == "") continue;
+                            flag = false;
                             for (int d = 0; d < listst.Count; d++)
                             {
                                 if (listst[d].Contains(garr[i]))
@@ -1581,6 +1580,7 @@ namespace TaobaoSEO.UpdateTitle
                                     for (int j = 0; j < garr.Length; j++)
                                     {
                                         if (garr[j] == "") continue;
+                                        flag = false;
                                         for (int d = 0; d < listst.Count; d++)
                                         {
                                             if (listst[d].Contains(garr[j]))
@@ -1826,15 +1826,17 @@ namespace TaobaoSEO.UpdateTitle
                         this.keyListl = new List<string>();
                         this.keyListc = new List<string>();
                         this.radButton1.Text = "获取中...";
+                        Thread thread = new Thread(new ParameterizedThreadStart(method_34));
+                        thread.Start(idsttid);
                     }
                     catch
                     {
                         MessageBox.Show("请输入正确的宝贝地址", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
-                    Thread thread_0 = new Thread(new ParameterizedThreadStart(method_8));
-                    thread_0.IsBackground = true;
-                    thread_0.Start();
+                    this.thread_0 = new Thread(new ParameterizedThreadStart(method_8));
+                    this.thread_0.IsBackground = true;
+                    this.thread_0.Start();
                 }
             }
         }
