@@ -54,7 +54,7 @@ namespace TaobaoSEO.seedkeys
                     goods.tbid = dt.Rows[i]["tbid"].ToString();
                     this.dgv_tbgoods.Rows[rowcontent].Cells[0].Value = i + 1;
                     this.dgv_tbgoods.Rows[rowcontent].Height = 70;
-                    Image image1 = Image.FromFile(this.imageFolder + @"\" + goods.tbid + ".jpg");
+                    Image image1 = File.Exists(this.imageFolder + @"\" + goods.tbid + ".jpg") ? Image.FromFile(this.imageFolder + @"\" + goods.tbid + ".jpg") : null;
                     this.dgv_tbgoods.Rows[rowcontent].Cells[1].Value = image1;
                     this.dgv_tbgoods.Rows[rowcontent].Cells[2].Value = dt.Rows[i]["tbnum"].ToString();
                     goods.num = ConvertHelper.GetInteger(dt.Rows[i]["tbnum"].ToString());
@@ -239,7 +239,7 @@ namespace TaobaoSEO.seedkeys
                 // case, decide the comparison.
                 string s = HttpUtility.UrlDecode(str.ToUpper(), utf8);
                 string str3 = HttpUtility.UrlEncode(s, utf8).ToUpper();
-                if (str == str3)
+                if (str.ToUpper() == str3)
                 {
                     encoding = System.Text.Encoding.UTF8;
                 }
@@ -295,10 +295,11 @@ namespace TaobaoSEO.seedkeys
                             {
                                 for (int j = 0; j < strArray2.Length; j++)
                                 {
-                                    // Only a parameter that starts with "q=" is taken here, while
-                                    // the branch without a sort uses Contains, which also matches
-                                    // keys ending in "q" such as "xq=".
-                                    if (strArray2[j].StartsWith("q="))
+                                    // Only a parameter that starts with "q=", or that follows the
+                                    // "?" of the path, is taken here, while the branch without a
+                                    // sort uses Contains, which also matches keys ending in "q"
+                                    // such as "xq=".
+                                    if (strArray2[j].StartsWith("q=") || strArray2[j].Contains("?q="))
                                     {
                                         pageRecord.SetSourceTag(MyUrlDeCode(strArray2[j].Split(new char[] { '=' })[1], null));
                                         // If the guessed decoding produced one of these
@@ -743,12 +744,14 @@ namespace TaobaoSEO.seedkeys
 
         private void timer_Tick(object sender, EventArgs e)
         {
+            if (ConvertHelper.GetInteger(this.txttime.Text) <= 0)
+                return;
             this.elapsedSeconds++;
             // The countdown is the interval in minutes times 60 minus the elapsed seconds, e.g. an
             // interval of 30 after 75 ticks shows 28 minutes 45 seconds.
             this.lb_next.Text = "温馨提示：距下次统计时间还有" + ((((ConvertHelper.GetInteger(this.txttime.Text) * 60) - this.elapsedSeconds) / 60)).ToString() + "分" + ((((ConvertHelper.GetInteger(this.txttime.Text) * 60) - this.elapsedSeconds) % 60)).ToString() +"秒,上次统计时间："+ time.ToString("yyyy-MM-dd: HH:mm:ss");
             // A sync starts each time the elapsed seconds reach a multiple of the interval; an
-            // interval of 0 makes this a modulo by zero, which throws.
+            // interval of 0 or less returns before this point.
             if ((this.elapsedSeconds % (ConvertHelper.GetInteger(this.txttime.Text) * 60)) == 0)
             {
                 this.radButton1.Text = "暂停";
