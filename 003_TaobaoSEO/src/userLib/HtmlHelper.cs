@@ -124,11 +124,11 @@ namespace userLib
                         result[key] = value;
                     }
 
-                    // A trailing '&' resets the last key to "" rather than null; for "a=1&" key
-                    // "a" ends up "".
-                    if ((i == (count - 1)) && (queryString[i] == '&'))
+                    // A trailing '&' resets the last key to "" rather than null when that key has
+                    // no '='.
+                    if ((index < 0) && (i == (count - 1)) && (queryString[i] == '&'))
                     {
-                        result[key] = string.Empty;
+                        result[isEncoded ? MyUrlDeCode(key, encoding) : key] = string.Empty;
                     }
                 }
             }
@@ -150,7 +150,7 @@ namespace userLib
                 string code = HttpUtility.UrlDecode(str.ToUpper(), utf8);
                 //将已经解码的字符再次进行编码.
                 string encode = HttpUtility.UrlEncode(code, utf8).ToUpper();
-                if (str == encode)
+                if (str.ToUpper() == encode)
                     encoding = Encoding.UTF8;
                 else
                     encoding = Encoding.GetEncoding("gb2312");
