@@ -9,7 +9,15 @@ namespace userLib
     public class NetPerSec
     {
         [DllImport("wininet.dll ", EntryPoint = "InternetGetConnectedState")]
-        public extern static bool InternetGetConnectedState(out long lpdwFlags, long dwReserved);
+        private extern static bool NativeInternetGetConnectedState(out int lpdwFlags, int dwReserved);
+
+        public static bool InternetGetConnectedState(out long lpdwFlags, long dwReserved)
+        {
+            int flags;
+            bool connected = NativeInternetGetConnectedState(out flags, (int)dwReserved);
+            lpdwFlags = flags;
+            return connected;
+        }
 
         /// <summary>
         /// Returns a message for display, not a number or speed. The connection flags are ignored.
