@@ -591,7 +591,9 @@ namespace userLib
             // Each block below checks sqlite_master for one table and builds its objects only when
             // that table is absent. Running UpdateDB twice therefore leaves existing data alone.
             DataTable dt = this.ExecuteDataTable(sql, null);
-            if (dt == null || dt.Rows.Count <= 0)
+            if (dt == null)
+                return;
+            if (dt.Rows.Count <= 0)
             {
                 str.Remove(0, str.Length);
                 str = "Drop table If Exists MAIN.[t_word_property]; Create  TABLE MAIN.[t_word_property]([id] INTEGER PRIMARY KEY ,[state] int,[wid] int,[leve] int,[remark] varchar )";
@@ -613,7 +615,7 @@ namespace userLib
             //淘宝网 关键词搜索使用 No.2
             sql = "select * from sqlite_master where type='table' and name='t_tbgoods'";
             dt = this.ExecuteDataTable(sql, null);
-            if (dt == null || dt.Rows.Count <= 0)
+            if (dt != null && dt.Rows.Count <= 0)
             {
                 str.Remove(0, str.Length);
                 str = " Drop table If Exists MAIN.[t_tbgoods]; Create  TABLE MAIN.[t_tbgoods]([id] integer PRIMARY KEY,[title] varchar,[imgurl] varchar,[pcvisitor] int,[pcviews] int,[pcmoney] decimal,[pcbuyer] int,[pcrate] decimal,[itemid] varchar,[remark1] int,[reamrk2] decimal,[remark3] varchar);";
@@ -664,6 +666,10 @@ namespace userLib
                     this.ExecuteNonQuery(str, null);
 
 
+                    // Dropping words also dropped its delete trigger, so it is created again here.
+                    str = "Drop Trigger If Exists MAIN.[tigger_words];Create  Trigger MAIN.[tigger_words] AFTER DELETE On [words] FOR EACH ROW begin  delete from t_word_property where wid=old.id;end";
+                    this.ExecuteNonQuery(str, null);
+
                     // The order of these names must match the order in which the ticket values are
                     // added below, because InsertMore binds them by position.
                     string[] wordefeilds = new string[] { "word", "ssrs", "bbsl", "pjcj", "zgcj", "zdcj", "dgl", "zhulujzd", "yxlm", "bbkuid", "doufuk" };
@@ -687,13 +693,18 @@ namespace userLib
                         ticketlist.Add(ticket);
                     }
                     // The rows get new id values. The table has just been dropped and recreated,
-                    // and if this insert fails it returns 0 without an error, leaving an empty
+                    // and if this insert fails an exception is thrown, leaving an empty
                     // words table.
-                    this.InsertMore(asql, ticketlist, wordefeilds);
+                    if (this.InsertMore(asql, ticketlist, wordefeilds) == 0)
+                        throw new Exception("Reinserting the old words rows failed.");
                 }
                 else 
                 {
                     str = "Drop table If Exists MAIN.[words];Create  TABLE MAIN.[words]([id] INTEGER PRIMARY KEY,[word] NVARCHAR(30),[ssrs] NVARCHAR,[bbsl] NVARCHAR(15),[pjcj] NVARCHAR(15),[zgcj] NVARCHAR(15),[zdcj] NVARCHAR(15),[dgl] NVARCHAR(15),[zhulujzd] NVARCHAR(15),[yxlm] NVARCHAR(100),[bbkuid] INTEGER,[doufuk] nvarchar(15),[remark1] varchar(200));";
+                    this.ExecuteNonQuery(str, null);
+
+                    // Dropping words also dropped its delete trigger, so it is created again here.
+                    str = "Drop Trigger If Exists MAIN.[tigger_words];Create  Trigger MAIN.[tigger_words] AFTER DELETE On [words] FOR EACH ROW begin  delete from t_word_property where wid=old.id;end";
                     this.ExecuteNonQuery(str, null);
                 }
             }
