@@ -186,7 +186,8 @@ namespace TaobaoSEO
 					if (File.Exists(this.ImageFolder + this.ItemList[i].BBId + ".jpg"))
 					{
 						FileStream stream = File.Open(this.ImageFolder + this.ItemList[i].BBId + ".jpg", FileMode.Open);
-						this.dgvDouble.Rows[rowIndex].Cells[0].Value = Image.FromStream(stream);
+						using (Image image = Image.FromStream(stream))
+							this.dgvDouble.Rows[rowIndex].Cells[0].Value = new Bitmap(image);
 						stream.Close();
 					}
 					this.dgvDouble.Rows[rowIndex].Cells[4].Value = this.ItemList[i].SYdate;
@@ -262,7 +263,8 @@ namespace TaobaoSEO
 							if (File.Exists(this.ImageFolder + this.ItemList[i].BBId + ".jpg"))
 							{
 								FileStream stream = File.Open(this.ImageFolder + this.ItemList[i].BBId + ".jpg", FileMode.Open);
-								this.dgvDouble.Rows[rowIndex].Cells[0].Value = Image.FromStream(stream);
+								using (Image image = Image.FromStream(stream))
+									this.dgvDouble.Rows[rowIndex].Cells[0].Value = new Bitmap(image);
 								stream.Close();
 							}
 							this.dgvDouble.Rows[rowIndex].Cells[4].Value = this.ItemList[i].SYdate;
@@ -326,7 +328,8 @@ namespace TaobaoSEO
 						if (File.Exists(this.ImageFolder + this.ItemList[j].BBId + ".jpg"))
 						{
 							FileStream stream = File.Open(this.ImageFolder + this.ItemList[j].BBId + ".jpg", FileMode.Open);
-							this.dgvDouble.Rows[rowIndex].Cells[0].Value = Image.FromStream(stream);
+							using (Image image = Image.FromStream(stream))
+								this.dgvDouble.Rows[rowIndex].Cells[0].Value = new Bitmap(image);
 							stream.Close();
 						}
 						this.dgvDouble.Rows[rowIndex].Cells[1].Value = list[i].NewTile;

@@ -504,9 +504,10 @@ namespace TaobaoSEO
                             this.BsGrid.Rows[rowIndex].Cells[2].Value = text;
                             if (File.Exists(str + text + ".jpg"))
                             {
-                                // The file stream is closed right after the Image is read from it.
+                                // The Image read from the file is copied into a Bitmap, so the file stream can be closed.
                                 FileStream fileStream = File.Open(str + text + ".jpg", FileMode.Open);
-                                this.BsGrid.Rows[rowIndex].Cells[1].Value = Image.FromStream(fileStream);
+                                using (Image image = Image.FromStream(fileStream))
+                                    this.BsGrid.Rows[rowIndex].Cells[1].Value = new Bitmap(image);
                                 fileStream.Close();
                             }
                             this.BsGrid.Rows[rowIndex].Cells[3].Value = this.TitleCheckItems[num].bbName;
@@ -575,7 +576,8 @@ namespace TaobaoSEO
                             if (File.Exists(str + text + ".jpg"))
                             {
                                 FileStream fileStream = File.Open(str + text + ".jpg", FileMode.Open);
-                                this.BsGrid.Rows[rowIndex].Cells[1].Value = Image.FromStream(fileStream);
+                                using (Image image = Image.FromStream(fileStream))
+                                    this.BsGrid.Rows[rowIndex].Cells[1].Value = new Bitmap(image);
                                 fileStream.Close();
                             }
                             this.BsGrid.Rows[rowIndex].Cells[3].Value = this.TitleCheckItems[num].bbName;
@@ -614,7 +616,8 @@ namespace TaobaoSEO
                             if (File.Exists(str + text + ".jpg"))
                             {
                                 FileStream fileStream = File.Open(str + text + ".jpg", FileMode.Open);
-                                this.BsGrid.Rows[rowIndex].Cells[1].Value = Image.FromStream(fileStream);
+                                using (Image image = Image.FromStream(fileStream))
+                                    this.BsGrid.Rows[rowIndex].Cells[1].Value = new Bitmap(image);
                                 fileStream.Close();
                             }
                             this.BsGrid.Rows[rowIndex].Cells[3].Value = this.TitleCheckItems[num].bbName;
@@ -631,7 +634,8 @@ namespace TaobaoSEO
                                     if (File.Exists(str + text2 + ".jpg"))
                                     {
                                         FileStream fileStream = File.Open(str + text2 + ".jpg", FileMode.Open);
-                                        this.BsGrid.Rows[rowIndex2].Cells[1].Value = Image.FromStream(fileStream);
+                                        using (Image image = Image.FromStream(fileStream))
+                                            this.BsGrid.Rows[rowIndex2].Cells[1].Value = new Bitmap(image);
                                         fileStream.Close();
                                     }
                                     this.BsGrid.Rows[rowIndex2].Cells[3].Value = this.TitleCheckItems[i].bbName;
@@ -687,7 +691,8 @@ namespace TaobaoSEO
                             if (File.Exists(str + text + ".jpg"))
                             {
                                 FileStream fileStream = File.Open(str + text + ".jpg", FileMode.Open);
-                                this.BsGrid.Rows[rowIndex].Cells[1].Value = Image.FromStream(fileStream);
+                                using (Image image = Image.FromStream(fileStream))
+                                    this.BsGrid.Rows[rowIndex].Cells[1].Value = new Bitmap(image);
                                 fileStream.Close();
                             }
                             this.BsGrid.Rows[rowIndex].Cells[4].Value = this.NewListingItems[num].SXWZ;
@@ -712,7 +717,8 @@ namespace TaobaoSEO
                     if (File.Exists(str + this.ItemList[num].BBId + ".jpg"))
                     {
                         FileStream fileStream = File.Open(str + this.ItemList[num].BBId + ".jpg", FileMode.Open);
-                        this.BsGrid.Rows[rowIndex].Cells[1].Value = Image.FromStream(fileStream);
+                        using (Image image = Image.FromStream(fileStream))
+                            this.BsGrid.Rows[rowIndex].Cells[1].Value = new Bitmap(image);
                         fileStream.Close();
                     }
                     this.BsGrid.Rows[rowIndex].Cells[5].Value = "修改";

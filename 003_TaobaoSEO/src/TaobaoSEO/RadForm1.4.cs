@@ -376,7 +376,8 @@ namespace TaobaoSEO
                         if (System.IO.File.Exists(imgPathfail + ItemList[i].BBId + ".jpg"))
                         {
                             System.IO.FileStream fs = System.IO.File.Open(imgPathfail + ItemList[i].BBId + ".jpg", FileMode.Open);
-                            img = System.Drawing.Image.FromStream(fs);
+                            using (System.Drawing.Image image = System.Drawing.Image.FromStream(fs))
+                                img = new Bitmap(image);
                             fs.Close();
                         }
                         // The row number is i+1 after getNativeData has sorted ItemList by sales
@@ -688,7 +689,8 @@ namespace TaobaoSEO
                     if (System.IO.File.Exists(imgPath + mode[i].BBId + ".jpg"))
                     {
                         System.IO.FileStream fs = System.IO.File.Open(imgPath + mode[i].BBId + ".jpg", FileMode.Open);
-                        img = System.Drawing.Image.FromStream(fs);
+                        using (System.Drawing.Image image = System.Drawing.Image.FromStream(fs))
+                            img = new Bitmap(image);
                         fs.Close();
                     }
                     BDdata model = new BDdata(i + 1, img, mode[i].BBName, ConvertHelper.GetInteger(mode[i].SaleNum), ConvertHelper.GetDouble(mode[i].ZHlv), mode[i].TLdate, mode[i].SYdate, mode[i].BBId, mode[i].url);

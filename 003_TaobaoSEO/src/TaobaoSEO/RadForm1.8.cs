@@ -466,7 +466,8 @@ namespace TaobaoSEO
                                     if (File.Exists(this.ImageFolder + this.TitleCheckItems[i].bbid + ".jpg"))
                                     {
                                         FileStream fileStream = File.Open(this.ImageFolder + this.TitleCheckItems[i].bbid + ".jpg", FileMode.Open);
-                                        this.TitleCheckGrid.Rows[rowIndex].Cells[1].Value = Image.FromStream(fileStream);
+                                        using (Image image = Image.FromStream(fileStream))
+                                            this.TitleCheckGrid.Rows[rowIndex].Cells[1].Value = new Bitmap(image);
                                         fileStream.Close();
                                     }
                                     this.TitleCheckGrid.Rows[rowIndex].Cells[5].Value = this.TitleCheckItems[i].bbYK;
@@ -494,7 +495,8 @@ namespace TaobaoSEO
                                         if (File.Exists(this.ImageFolder + this.TitleCheckItems[i].bbid + ".jpg"))
                                         {
                                             FileStream fileStream = File.Open(this.ImageFolder + this.TitleCheckItems[i].bbid + ".jpg", FileMode.Open);
-                                            this.TitleCheckGrid.Rows[rowIndex].Cells[1].Value = Image.FromStream(fileStream);
+                                            using (Image image = Image.FromStream(fileStream))
+                                                this.TitleCheckGrid.Rows[rowIndex].Cells[1].Value = new Bitmap(image);
                                             fileStream.Close();
                                         }
                                         this.TitleCheckGrid.Rows[rowIndex].Cells[5].Value = this.TitleCheckItems[i].bbYK;
@@ -521,7 +523,8 @@ namespace TaobaoSEO
                                         if (File.Exists(this.ImageFolder + this.TitleCheckItems[i].bbid + ".jpg"))
                                         {
                                             FileStream fileStream = File.Open(this.ImageFolder + this.TitleCheckItems[i].bbid + ".jpg", FileMode.Open);
-                                            this.TitleCheckGrid.Rows[rowIndex].Cells[1].Value = Image.FromStream(fileStream);
+                                            using (Image image = Image.FromStream(fileStream))
+                                                this.TitleCheckGrid.Rows[rowIndex].Cells[1].Value = new Bitmap(image);
                                             fileStream.Close();
                                         }
                                         this.TitleCheckGrid.Rows[rowIndex].Cells[5].Value = this.TitleCheckItems[i].bbYK;
@@ -618,7 +621,8 @@ namespace TaobaoSEO
                 if (File.Exists(this.ImageFolder + item.BBId + ".jpg"))
                 {
                     FileStream fileStream = File.Open(this.ImageFolder + item.BBId + ".jpg", FileMode.Open);
-                    this.AttributeCheckGrid.Rows[rowIndex].Cells[1].Value = Image.FromStream(fileStream);
+                    using (Image image = Image.FromStream(fileStream))
+                        this.AttributeCheckGrid.Rows[rowIndex].Cells[1].Value = new Bitmap(image);
                     fileStream.Close();
                 }
                 this.AttributeCheckGrid.Rows[rowIndex].Cells[5].Value = item.Extra;

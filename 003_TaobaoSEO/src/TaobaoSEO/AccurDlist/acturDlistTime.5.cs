@@ -239,7 +239,8 @@ namespace TaobaoSEO.AccurDlist
             {
                 HttpWebResponse response = (HttpWebResponse)request.GetResponse();
                 Stream stream = response.GetResponseStream();
-                image = new Bitmap(stream);
+                using (Bitmap source = new Bitmap(stream))
+                    image = new Bitmap(source);
                 response.Close();
             }
             catch
