@@ -64,6 +64,8 @@ namespace Telerik.WinControls.UI
             set { Row.Height = value; }
         }
 
+        public int Index => Row.Index;
+
         public bool IsVisible => Row.Visible;
 
         public bool IsSelected

@@ -358,7 +358,7 @@ namespace TaobaoSEO
 
 		private void dgvDouble_CommandCellClick(object sender, EventArgs e)
 		{
-			int num = this.dgvDouble.CurrentRow.ViewInfo.CurrentIndex;
+			int num = this.dgvDouble.CurrentRow.Index;
 			if (num == -1)
 			{
 				return;
