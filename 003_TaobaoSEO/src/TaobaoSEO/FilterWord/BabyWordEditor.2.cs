@@ -51,7 +51,7 @@ namespace TaobaoSEO.FilterWord
         }
         /// <summary>
         /// Every control change goes through Invoke, so this method can run off the UI thread.
-        /// Exceptions from parsing or saving reset the button text and are rethrown.
+        /// Exceptions from parsing or saving reset the button text and end the load.
         /// </summary>
         private void LoadItemDetails(string url)
         {
@@ -146,9 +146,9 @@ namespace TaobaoSEO.FilterWord
                         }
                         catch
                         {
-                            // If neither category source parses, nothing is stored and the button
-                            // text is left as it was.
-                            return;
+                            // If neither category source parses, the category is left empty and
+                            // the load goes on.
+                            Invoke(d, CategoryTextBox, "");
                         }
                     }
                     try
@@ -332,11 +332,11 @@ namespace TaobaoSEO.FilterWord
                     else
                     {
                         HtmlNode htmlNode11 = docNode.SelectSingleNode("//table[@class='propTable']");
-                        HtmlNodeCollection htmlNodeCollection3 = htmlNode11.SelectNodes(".//td");
+                        HtmlNodeCollection htmlNodeCollection3 = htmlNode11 == null ? null : htmlNode11.SelectNodes(".//td");
                         // Cells are read in name/value pairs, and i is advanced past each value
                         // cell. The first empty name cell ends the scan. A "品牌" pair is skipped
                         // whole.
-                        for (int i = 0; i < htmlNodeCollection3.Count; i++)
+                        for (int i = 0; htmlNodeCollection3 != null && i < htmlNodeCollection3.Count; i++)
                         {
                             if (htmlNodeCollection3[i].InnerText.Trim().Equals(""))
                             {
@@ -513,7 +513,7 @@ namespace TaobaoSEO.FilterWord
             catch
             {
                 Invoke(d, radButton5, "获取此宝贝信息");
-                throw;
+                return;
             }
         }
         private void SetControlEnabled(Control control, bool value)
