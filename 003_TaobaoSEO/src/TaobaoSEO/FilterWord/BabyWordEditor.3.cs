@@ -261,6 +261,8 @@ namespace TaobaoSEO.FilterWord
 
         private double AverageOf(List<double> strCJCD)
         {
+            if (strCJCD.Count == 0)
+                return 0.0;
             double d = 0.0;
             for (int index = 0; index < strCJCD.Count; ++index)
                 d += strCJCD[index];

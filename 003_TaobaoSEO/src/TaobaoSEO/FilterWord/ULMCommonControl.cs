@@ -732,7 +732,7 @@ namespace TaobaoSEO.FilterWord
                                 strCJB = "无效参数";
                             else if (strCJB.IndexOf("穷大") > -1)
                                 strCJB = "1000";
-                            string strshzb = Math.Round(int.Parse(sscs) / ConvertHelper.GetDouble(dgv_HjGjc.Rows[row].Cells[3].Value), 4).ToString();
+                            string strshzb = Math.Round(ConvertHelper.GetDouble(Regex.Match(sscs.Replace(",", ""), @"\d+(\.\d+)?").Value) / ConvertHelper.GetDouble(dgv_HjGjc.Rows[row].Cells[3].Value), 4).ToString();
                             if (strshzb.IndexOf("穷大") > -1)
                                 strshzb = "无效参数";
                             int id = ConvertHelper.GetInteger(dgv_HjGjc.Rows[row].Cells[14].Value);
@@ -825,7 +825,7 @@ namespace TaobaoSEO.FilterWord
                         else
                             dgv_hjc.Rows[i].Cells[8].Value = strNum;
 
-                        num = Math.Round(int.Parse(shuliang) / ConvertHelper.GetDouble(dgv_hjc.Rows[i].Cells[3].Value), 4);
+                        num = Math.Round(ConvertHelper.GetDouble(Regex.Match(shuliang.Replace(",", ""), @"\d+(\.\d+)?").Value) / ConvertHelper.GetDouble(dgv_hjc.Rows[i].Cells[3].Value), 4);
                         strNum = num.ToString();
                         if (strNum.IndexOf("穷大") > -1)
                             dgv_hjc.Rows[i].Cells[9].Value = "无效参数";
@@ -842,6 +842,10 @@ namespace TaobaoSEO.FilterWord
 
         private double Average(List<double> strCJCD)
         {
+            if (strCJCD.Count == 0)
+            {
+                return 0.0;
+            }
             double sum = 0;
             for (int i = 0; i < strCJCD.Count; i++)
             {
@@ -999,7 +1003,7 @@ namespace TaobaoSEO.FilterWord
                                 strCJB = "无效参数";
                             else if (strCJB.IndexOf("穷大") > -1)
                                 strCJB = "1000";
-                            string strshzb = Math.Round(int.Parse(sscs) / ConvertHelper.GetDouble(dgv_HjGjc.Rows[row].Cells[3].Value), 4).ToString();
+                            string strshzb = Math.Round(ConvertHelper.GetDouble(Regex.Match(sscs.Replace(",", ""), @"\d+(\.\d+)?").Value) / ConvertHelper.GetDouble(dgv_HjGjc.Rows[row].Cells[3].Value), 4).ToString();
                             if (strshzb.IndexOf("穷大") > -1)
                                 strshzb = "无效参数";
                             int id = ConvertHelper.GetInteger(dgv_HjGjc.Rows[row].Cells[14].Value);
@@ -1470,7 +1474,7 @@ namespace TaobaoSEO.FilterWord
                                 NavigateAndWait(" http://subway.simba.taobao.com/#!/tools/insight-old/queryresult?kws=" + UserSession.smethod_3(item.KeyWords) + "&tab=tabs-category", webBrowser1);
                                 item.YXLM = GetPreferredCategory(dgv_HjGjc.Rows[i].Cells[2].Value.ToString());
                             }
-                            else
+                            if (!item.YXLM.Equals(""))
                             {
                                 CategoryCellHandler delegate2 = new CategoryCellHandler(this.SetCategoryCell);
                                 base.Invoke(delegate2, new object[] { i, item.YXLM });

@@ -297,7 +297,7 @@ namespace TaobaoSEO.FilterWord
 
                                     }
                                     // The average is taken before sorting. With no samples,
-                                    // GetAverage returns NaN and max/min stay 0.
+                                    // GetAverage returns 0 and max/min stay 0.
                                     pinjun = GetAverage(dcxl);
                                     dcxl.Sort();
                                     if (dcxl.Count != 0)
@@ -361,11 +361,15 @@ namespace TaobaoSEO.FilterWord
 
 
         /// <summary>
-        /// Mean rounded to 2 decimals. Example: [10, 20, 25] gives 18.33. An empty list divides 0
-        /// by 0 and returns NaN.
+        /// Mean rounded to 2 decimals. Example: [10, 20, 25] gives 18.33. An empty list gives an
+        /// average of 0.
         /// </summary>
         private double GetAverage(List<double> strCJCD)
         {
+            if (strCJCD.Count == 0)
+            {
+                return 0.0;
+            }
             double num = 0;
             for (int i = 0; i < strCJCD.Count; i++)
             {
@@ -434,9 +438,9 @@ namespace TaobaoSEO.FilterWord
                         {
                             grid.Rows[rowIndex].Cells[8].Value = str4;
                         }
-                        // Cell 9 = item count / cell 3. Example: 15000 / 500 = 30. itemCount must
-                        // be an integer string, so int.Parse throws on text such as "1.5E+5".
-                        num2 = Math.Round(int.Parse(itemCount) / YingLuo.Common.ConvertHelper.GetDouble(grid.Rows[rowIndex].Cells[3].Value), 4);
+                        // Cell 9 = item count / cell 3. Example: 15000 / 500 = 30. The first
+                        // number in itemCount is used, with separators removed.
+                        num2 = Math.Round(YingLuo.Common.ConvertHelper.GetDouble(Regex.Match(itemCount.Replace(",", ""), @"\d+(\.\d+)?").Value) / YingLuo.Common.ConvertHelper.GetDouble(grid.Rows[rowIndex].Cells[3].Value), 4);
                         string s = num2.ToString();
                         if (s.IndexOf("穷大") > -1)
                         {
