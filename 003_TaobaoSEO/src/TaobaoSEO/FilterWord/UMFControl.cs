@@ -637,8 +637,9 @@ namespace TaobaoSEO.FilterWord
 					}
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.Message, "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			// Resets the import button on the UI thread whether or not the import succeeded.
 			bool invokeRequired = this.InvokeRequired;
