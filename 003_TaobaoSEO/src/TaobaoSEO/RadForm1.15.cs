@@ -416,6 +416,7 @@ namespace TaobaoSEO
         {
             string qiWurl = "http://s.taobao.com/search?q=" + tc_txt_change_renqi.Text.Trim() + "&style=grid&initiative_id = staobaoz_" + GetDateKey() + "&sort=renqi-desc";
             HtmlNode tx = GetDOM(qiWurl);
+            if (tx == null) return;
             HtmlNodeCollection qiW = tx.SelectNodes("//h3[@class='summary']");//标题
             if (qiW != null)
             {
@@ -484,6 +485,7 @@ namespace TaobaoSEO
         {
             string tianMurl = "http://s.taobao.com/search?q=" + tc_txt_change_tianmao.Text.Trim() + "&style=grid&initiative_id=tbindexz_" + GetDateKey() + "&tab=mall";//天猫
             HtmlNode tx = GetDOM(tianMurl);
+            if (tx == null) return;
             HtmlNodeCollection tianM = tx.SelectNodes("//h3[@class='summary']");//标题
 
             if (tianM !=null)
@@ -550,6 +552,7 @@ namespace TaobaoSEO
         {
             string leimuurl = tc_txt_change_leimu.Text.Trim();
             HtmlNode tx = GetDOM(leimuurl);
+            if (tx == null) return;
             HtmlNode tx1 = tx.SelectSingleNode("//div[@id='list-items']");
             if (tx1 != null && tx1.InnerText != "")
             {
