@@ -38,7 +38,7 @@ namespace TaobaoSEO.AccurDlist
                 {
                     // Column 3 is the selection check box, and its value is compared as text, so
                     // only a value whose string form is exactly "True" counts as selected.
-                    if (keywordSelectGrid.Rows[i].Cells[3].Value.ToString() == "True")
+                    if (Convert.ToString(keywordSelectGrid.Rows[i].Cells[3].Value) == "True")
                     {
                         // This check runs when a sixth selected row is found. The whole action is
                         // then abandoned, and the target grid is left as it was.
