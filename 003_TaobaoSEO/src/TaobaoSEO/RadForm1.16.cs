@@ -50,7 +50,7 @@ namespace TaobaoSEO
                 for (int i = 0; i < dgvDouble.RowCount; i++)
                 {
                     upDouTitle p = null;
-                    if (dgvDouble.Rows[i].Cells[5].Value.ToString() == "True")
+                    if (Convert.ToString(dgvDouble.Rows[i].Cells[5].Value) == "True")
                     {
                         upNo++;
 
@@ -169,7 +169,7 @@ namespace TaobaoSEO
                 List<int> NO_UP = new List<int>();
                 for (int i = 0; i < dgvDouble.RowCount; i++)
                 {
-                    if (dgvDouble.Rows[i].Cells[5].Value.ToString() == "True")
+                    if (Convert.ToString(dgvDouble.Rows[i].Cells[5].Value) == "True")
                     {
                         upNo++;
 
@@ -517,7 +517,7 @@ namespace TaobaoSEO
             int pn = 0;
             downloadActive = 1;
             // pn set to 1 marks the end. Otherwise the offset grows by 100 per request, so the
-            // loop only ends on a short reply or a cancel.
+            // loop only ends on a short or recordless reply, a failed request or a cancel.
             while (pn != 1)
             {
                 string url = "http://api.linezing.com/=/view/recent/~/~?p4p=0&limit=100&offset=" + pn + "&_s=" + UserSession.SearchSessionKey + "&_c=OR.C%5B9%5D";
@@ -542,6 +542,10 @@ namespace TaobaoSEO
                     // Records are split on {"im". Piece 0 is what comes before the first record,
                     // so it is skipped.
                     string[] strarr = httpStr.Split(new string[] { "{\"im\"" }, StringSplitOptions.RemoveEmptyEntries);
+                    if (strarr.Length < 2)
+                    {
+                        pn = 1;
+                    }
                     for (int i = 1; i < strarr.Length; i++)
                     {
                         if (downloadActive == 0)
@@ -567,6 +571,7 @@ namespace TaobaoSEO
                 }
                 catch
                 {
+                    pn = 1;
                 }
 
             }

@@ -923,8 +923,8 @@ namespace TaobaoSEO
                             string url = "http://api.linezing.com/=/view/itemflow/type/percent?days=" + str14 + ".." + str13 + "&offset=" + offset + "&limit=125&item=&sort=pv&dir=desc&_s=" + UserSession.SearchSessionKey + "&_c=OR.C%5B10%5D";
                             // Advances by 125, the same number as the limit parameter, so each
                             // request asks for the next block of rows. The loop ends only when
-                            // offset is set to the sentinel 1, after a short response or a failed
-                            // request; an offset
+                            // offset is set to the sentinel 1, after a short or itemless response
+                            // or a failed request; an offset
                             // of 1 can never come from adding 125 to 0.
                             offset += 0x7d;
                             HttpWebAgent agent2 = new HttpWebAgent();
@@ -947,6 +947,10 @@ namespace TaobaoSEO
                                 if (result.IndexOf("Error") != -1)
                                 {
                                     break;
+                                }
+                                if (strArray2.Length < 2)
+                                {
+                                    offset = 1;
                                 }
                                 for (int j = 1; j < strArray2.Length; j++)
                                 {
