@@ -431,7 +431,7 @@ namespace TaobaoSEO
             this.dgv_goods.RowCount++;
             int rowIndex = this.dgv_goods.RowCount - 1;
             this.dgv_goods.Rows[rowIndex].Cells[0].Value = rowIndex + 1;
-            Image value = Image.FromFile(this.ImageFolder2 + Path.DirectorySeparatorChar + goods.itemid + ".jpg");
+            Image value = File.Exists(this.ImageFolder2 + Path.DirectorySeparatorChar + goods.itemid + ".jpg") ? Image.FromFile(this.ImageFolder2 + Path.DirectorySeparatorChar + goods.itemid + ".jpg") : null;
             this.dgv_goods.Rows[rowIndex].Height = 70;
             this.dgv_goods.Rows[rowIndex].Cells[1].Value = value;
             this.dgv_goods.Rows[rowIndex].Cells[2].Value = goods.title;

@@ -74,6 +74,7 @@ namespace TaobaoSEO
 
         private void timer_10_Tick(object sender, EventArgs e)
         {
+            if (YingLuo.Common.ConvertHelper.GetInteger(this.txttime.Text) <= 0) return;
             this.ProcessedPageCount++;
             if ((this.ProcessedPageCount % (YingLuo.Common.ConvertHelper.GetInteger(this.txttime.Text) * 60)) == 0)
             {
@@ -452,7 +453,7 @@ namespace TaobaoSEO
                             if (strArray2.Length > 0)
                             {
                                 int j = 0;
-                                while ((j < strArray2.Length) && !strArray2[j].StartsWith("q=", StringComparison.Ordinal))
+                                while ((j < strArray2.Length) && !(strArray2[j].StartsWith("q=", StringComparison.Ordinal) || strArray2[j].Contains("?q=")))
                                 {
                                     j++;
                                 }

@@ -83,9 +83,10 @@ namespace TaobaoSEO
         /// </summary>
         private void timer_11_Tick(object sender, EventArgs e)
         {
+            if (ConvertHelper.GetInteger(radTextBox4.Text) <= 0) return;
             ElapsedSeconds++;
-            // The interval text is read again on every tick. If it converts to zero, the modulo
-            // divisor is zero and the expression throws DivideByZeroException.
+            // The interval text is read again on every tick. If it converts to zero or less, the
+            // tick returns above, so the modulo divisor is never zero.
             if (ElapsedSeconds % (ConvertHelper.GetInteger(radTextBox4.Text) * 60) == 0)
             {
                 PauseButton.Text = "暂停";

@@ -281,7 +281,7 @@ namespace TaobaoSEO.seedkeys
             currentLocationImage = c.imgurl;
             int i = dgv_goods.RowCount++;
             this.dgv_goods.Rows[i].Cells[0].Value = i + 1;
-            Image img = Image.FromFile(imageSaveDr + "\\" + c.itemid + ".jpg");
+            Image img = File.Exists(imageSaveDr + "\\" + c.itemid + ".jpg") ? Image.FromFile(imageSaveDr + "\\" + c.itemid + ".jpg") : null;
             this.dgv_goods.Rows[i].Height = 70;
             this.dgv_goods.Rows[i].Cells[1].Value = img;
             this.dgv_goods.Rows[i].Cells[2].Value = c.title;
@@ -589,6 +589,7 @@ namespace TaobaoSEO.seedkeys
 
         private void timer1_Tick(object sender, EventArgs e)
         {
+            if (ConvertHelper.GetInteger(this.txttime.Text) <= 0) return;
             sumTime++;
             this.lb_next.Text = "温馨提示：距下次统计时间还有" + (ConvertHelper.GetInteger(this.txttime.Text) * 60 - this.sumTime)/60 + "分" + (ConvertHelper.GetInteger(this.txttime.Text) * 60 - this.sumTime)%60 + "秒,上次统计时间："+this.lastTime.ToString("yyyy-MM-dd: HH:mm:ss");
             if ((this.sumTime % (ConvertHelper.GetInteger(this.txttime.Text) * 60)) == 0)
@@ -630,7 +631,7 @@ namespace TaobaoSEO.seedkeys
                 int index = this.dgv_goods.RowCount++;
                 currentLocationImage= dt.Rows[i]["imgurl"].ToString();
                 this.dgv_goods.Rows[index].Cells[0].Value = index + 1;
-                Image img = Image.FromFile(imageSaveDr + "\\" + dt.Rows[i]["itemid"].ToString() + ".jpg");
+                Image img = File.Exists(imageSaveDr + "\\" + dt.Rows[i]["itemid"].ToString() + ".jpg") ? Image.FromFile(imageSaveDr + "\\" + dt.Rows[i]["itemid"].ToString() + ".jpg") : null;
                 this.dgv_goods.Rows[index].Height = 70;
                 this.dgv_goods.Rows[index].Cells[1].Value = img;
                 this.dgv_goods.Rows[index].Cells[2].Value = dt.Rows[i]["title"].ToString();

@@ -785,9 +785,8 @@ namespace TaobaoSEO.seedkeys
                 goods.tbid = table.Rows[i]["tbid"].ToString();
                 this.dgv_tbgoods.Rows[rowcontent].Cells[0].Value = i + 1;
                 this.dgv_tbgoods.Rows[rowcontent].Height = 70;
-                // Image.FromFile throws when the item's picture was never saved to the image
-                // folder, which stops the rest of the list from loading.
-                Image image1 = Image.FromFile(this.imageFolder + @"\" + goods.tbid + ".jpg");
+                // An item whose picture was never saved to the image folder gets no image.
+                Image image1 = File.Exists(this.imageFolder + @"\" + goods.tbid + ".jpg") ? Image.FromFile(this.imageFolder + @"\" + goods.tbid + ".jpg") : null;
                 this.dgv_tbgoods.Rows[rowcontent].Cells[1].Value = image1;
                 this.dgv_tbgoods.Rows[rowcontent].Cells[2].Value = table.Rows[i]["tbnum"].ToString();
                 goods.num = ConvertHelper.GetInteger(table.Rows[i]["tbnum"].ToString());
