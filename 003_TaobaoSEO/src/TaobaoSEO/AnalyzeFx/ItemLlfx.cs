@@ -830,6 +830,10 @@ namespace TaobaoSEO.AnalyzeFx
                             {
                                 pv = pvPart.Substring(pvPart.IndexOf(":") + 1, pvPart.IndexOf("}") - (pvPart.IndexOf(":") + 1));
                             }
+                            else if (pvPart.IndexOf(",") == -1)
+                            {
+                                pv = pvPart.Substring(pvPart.IndexOf(":") + 1);
+                            }
                             else
                             {
                                 pv = pvPart.Substring(pvPart.IndexOf(":") + 1, pvPart.IndexOf(",") - (pvPart.IndexOf(":") + 1));
