@@ -15,8 +15,11 @@ using Xunit;
 
 public class IndexDllTests
 {
-    [Fact]
-    public void DownloadFile_UnpacksArchiveAndRunsSqlOfType1()
+    // A server that sends no length (chunked) gives ContentLength -1: the download goes on without a bar maximum.
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void DownloadFile_UnpacksArchiveAndRunsSqlOfType1(bool chunked)
     {
         string dir = Path.Combine(Path.GetTempPath(), "IndexDllTests" + Guid.NewGuid().ToString("N"));
         string files = Path.Combine(dir, "files");
@@ -50,7 +53,8 @@ public class IndexDllTests
                 {
                     HttpListenerContext context = server.GetContext();
                     byte[] body = File.ReadAllBytes(Path.Combine(files, context.Request.Url.AbsolutePath.TrimStart('/')));
-                    context.Response.ContentLength64 = body.Length;
+                    if (chunked) context.Response.SendChunked = true;
+                    else context.Response.ContentLength64 = body.Length;
                     context.Response.OutputStream.Write(body, 0, body.Length);
                     context.Response.Close();
                 }
@@ -75,9 +79,12 @@ public class IndexDllTests
             server.Stop();
         }
 
-        Assert.Equal("更新进度100%", label.Text);
-        Assert.Equal(zipLength, bar.Maximum);
-        Assert.Equal(bar.Maximum, bar.Value);
+        if (!chunked)
+        {
+            Assert.Equal("更新进度100%", label.Text);
+            Assert.Equal(zipLength, bar.Maximum);
+            Assert.Equal(bar.Maximum, bar.Value);
+        }
         Assert.False(File.Exists(Path.Combine(dir, "update.zip")));
         Assert.Equal("Lesson 1", File.ReadAllText(Path.Combine(dir, "unpacked", "lesson1.txt")));
         using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + db))

@@ -298,6 +298,11 @@ public class SearchJobTests : IDisposable
         Pump(200);
         for (int g = 1; g <= 4; g++)
             Assert.InRange(Convert.ToInt32(Get<RadGridView>("RankGrid" + g).Rows[1].Cells[1].Value), 2, 8);
+        // A category page with no items holds no item titles: its tick logs nothing.
+        int logged = Get<RadGridView>("RankGrid4").RowCount;
+        Get<RadTextBox>("tc_txt_change_leimu").Text = "http://list.taobao.com/itemlist/default.htm?cat=1";
+        Call("timer_5_Tick", null, EventArgs.Empty);
+        Assert.Equal(logged, Get<RadGridView>("RankGrid4").RowCount);
         foreach (string b in buttons) { Press(Get<RadButton>(b)); Assert.Equal("开始", Get<RadButton>(b).Text); }
     }
 

@@ -155,6 +155,10 @@ public class SycmJobTests : IDisposable
         Assert.True(File.Exists(Path.Combine(this.imageDir, saved.Rows[0]["itemid"] + ".jpg")));
         Assert.Equal("查询完毕，总共查询数据：" + grid.RowCount + "条！", Get<Label>(this.form, "lb_messages").Text);
         Assert.True(Get<Timer>(this.form, "intervalTimer").Enabled);
+        // With the interval box cleared (its key handler clears it) a tick waits and reruns nothing.
+        Get<RadTextBox>(this.form, "txttime").Text = "";
+        Call(this.form, "timer_10_Tick", null, EventArgs.Empty);
+        Assert.Equal("开始查询", Get<RadButton>(this.form, "radButton7").Text);
         // The timer's tick at the end of the txttime interval reruns the search.
         Get<RadTextBox>(this.form, "txttime").Text = "1";
         typeof(RadForm1).GetField("ProcessedPageCount", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(this.form, 59);

@@ -481,6 +481,9 @@ public class TitleJobTests : IDisposable
         Assert.Contains(this.dialogs.Seen, t => t.Contains("加入成功"));
         Assert.Contains("520000000002", File.ReadAllText(Path.Combine(this.dataDir, "zll", "planitems.tsv")));
 
+        // The plan's other item was put in on a Sunday.
+        string planItems = Path.Combine(this.dataDir, "zll", "planitems.tsv");
+        File.WriteAllText(planItems, File.ReadAllText(planItems).Replace("2024-03-04 20:15:00", "2024-03-10 20:15:00"));
         RadButton list = Find<RadButton>(w, "radBtn_CxDjZll");
         Invoke(w, "radBtn_CxDjZll_Click", null, EventArgs.Empty);
         WaitFor(() => list.Text == "查询对接到逐流量的宝贝");
@@ -490,6 +493,9 @@ public class TitleJobTests : IDisposable
         int row = Array.IndexOf(ids, "520000000002");
         Assert.StartsWith("周三20:08", grid.Rows[row].Cells[5].Value.ToString());
         Assert.Equal("未优化", grid.Rows[row].Cells[6].Value);
+        // Clicking a row presets the week list (星期, 周一 … 周日) from its plan time.
+        Invoke(w, "dgv_BbZll_CellClick", grid, new GridViewCellEventArgs(Array.IndexOf(ids, "520000000001"), 1));
+        Assert.Equal("周日", Find<RadComboBox>(w, "drp_NewYhZhou").Text);
     }
 
     // ---------------------------------------------------------------- main window (RadForm1)
