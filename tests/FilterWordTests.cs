@@ -111,6 +111,12 @@ public class FilterWordTests
         box.Text = "正品@新款";
         Call(common, "radButton2_Click");
         Pump(1500);
+        // Two searches with an empty box, the second while the first still loads: one tile a word.
+        box.Text = "";
+        Call(common, "radButton1_Click");
+        Call(common, "radButton1_Click");
+        Pump(1500);
+        Assert.Equal(3, ((Panel)Get(common, "panel1")).Controls.Count);
         t.Stop();
         form.Close();
         DataTable dt = db.ExecuteDataTable("select keyWord from commonCK where userName='shop1' order by id", null);
