@@ -36,9 +36,9 @@ public class KeywordLibraryJobTests : IDisposable
         UserSession.DataFolder = "";
         UserSession.SessionKey = "key";                      // what the log-in sets
         UserSession.RootCategories = new List<string> { "16@&@女装/女士精品", "30@&@男装" };
-        UserSession.string_27 = "tracknick=%E9%98%B3%E5%85%89%E5%B0%8F%E9%93%BA; cookie2=seller";
+        UserSession.BackOfficeCookie = "tracknick=%E9%98%B3%E5%85%89%E5%B0%8F%E9%93%BA; cookie2=seller";
         UserSession.Cookiestr = "cookie2=mofang";
-        UserSession.dianpuXX_0.DPLX = "C店";
+        UserSession.ShopInfo.DPLX = "C店";
         boxes = new Timer { Interval = 150 };
         boxes.Tick += (s, e) =>
         {
@@ -333,7 +333,7 @@ public class KeywordLibraryJobTests : IDisposable
             Assert.Equal(lib.ToString(), Field<Control>(tool, "lblID").Tag);
             // The title tool pushes a new title to the shop; the open library of that item takes it.
             Set(tool, "sqlh", db);
-            UserSession.string_8 = "seller-token";                          // the back-office form token of the log-in
+            UserSession.BackOfficeToken = "seller-token";                          // the back-office form token of the log-in
             Field<Control>(tool, "lblID").Text = "520000000001";
             Field<Control>(tool, "lblName").Text = "2024新款韩版宽松纯棉短袖T恤女";
             Field<Control>(tool, "textBox2").Text = "纯棉短袖T恤女夏季新款";

@@ -48,7 +48,7 @@ public class MainFormTests
         RadForm1 form = OpenMainWindow();
         try
         {
-            Assert.Same(form, UserSession.radForm1_0);
+            Assert.Same(form, UserSession.MainWindow);
             RadTabStrip radtab4 = Find<RadTabStrip>(form, "radtab4");
             // Load selects the keyword-download page of the rank tools.
             Assert.Same(radtab4.Items[2], radtab4.SelectedTab);

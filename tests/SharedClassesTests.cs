@@ -146,7 +146,7 @@ namespace Tests
         [Fact]
         public void UrlEncode_EncodesUtf8()
         {
-            Assert.Equal("%e5%a5%b3%e8%a3%85+a%26b", TaobaoSEO.UserSession.smethod_3("女装 a&b"));
+            Assert.Equal("%e5%a5%b3%e8%a3%85+a%26b", TaobaoSEO.UserSession.UrlEncode("女装 a&b"));
         }
 
         [Fact]

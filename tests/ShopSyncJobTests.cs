@@ -62,9 +62,9 @@ public class ShopSyncJobTests : IDisposable
         Directory.Delete(dataDir, true);
         ClearShopFolder();
         UserSession.DataFolder = "";
-        UserSession.string_27 = "";
-        UserSession.string_8 = "";
-        UserSession.dianpuXX_0 = new dianpuXX();
+        UserSession.BackOfficeCookie = "";
+        UserSession.BackOfficeToken = "";
+        UserSession.ShopInfo = new dianpuXX();
     }
 
     // What the log-in sets: the shop nick (also the data folder), the back-office cookie and form token.
@@ -73,8 +73,8 @@ public class ShopSyncJobTests : IDisposable
         ClearShopFolder();
         nick = shopNick;
         UserSession.DataFolder = shopNick;
-        UserSession.string_27 = "_nk_=" + Uri.EscapeDataString(shopNick) + "; cookie2=standin";
-        UserSession.string_8 = "standin-token";
+        UserSession.BackOfficeCookie = "_nk_=" + Uri.EscapeDataString(shopNick) + "; cookie2=standin";
+        UserSession.BackOfficeToken = "standin-token";
         File.WriteAllText(Path.Combine(dataDir, "backoffice", "account.tsv"), "nick\trecommendMax\n" + shopNick + "\t10\n", new UTF8Encoding(false));
         ClearShopFolder();
     }
@@ -208,12 +208,12 @@ public class ShopSyncJobTests : IDisposable
             }
             List<Dictionary<string, string>> items = ShopItems();
             Assert.Equal(24, items.Count); // two on-sale pages of 20
-            Assert.Equal("C店", UserSession.dianpuXX_0.DPLX);
-            Assert.Equal(items.Count.ToString(), UserSession.dianpuXX_0.BBNum);
-            Assert.Equal("80000001", UserSession.dianpuXX_0.DPID);
-            Assert.Equal("10", UserSession.dianpuXX_0.CCNum);
+            Assert.Equal("C店", UserSession.ShopInfo.DPLX);
+            Assert.Equal(items.Count.ToString(), UserSession.ShopInfo.BBNum);
+            Assert.Equal("80000001", UserSession.ShopInfo.DPID);
+            Assert.Equal("10", UserSession.ShopInfo.CCNum);
             int recommended = StandIn.TsvFile.Read(Path.Combine(dataDir, "backoffice", "items.tsv")).Count(r => r["recommend"] == "1" && items.Any(i => i["id"] == r["id"]));
-            Assert.Equal(recommended.ToString(), UserSession.dianpuXX_0.TJNum);
+            Assert.Equal(recommended.ToString(), UserSession.ShopInfo.TJNum);
             Assert.Equal(items.Count, Find<RadGridView>(form, "BbxGrid").RowCount);
             foreach (ItemInfo item in Items(form))
             {
@@ -235,7 +235,7 @@ public class ShopSyncJobTests : IDisposable
     [Fact]
     public void Sync_without_a_login_cookie_asks_to_log_in_again_and_stops()
     {
-        UserSession.string_27 = "";
+        UserSession.BackOfficeCookie = "";
         RadForm1 form = Open();
         try
         {
@@ -390,7 +390,7 @@ public class ShopSyncJobTests : IDisposable
         RadForm1 form = Synced(true);
         try
         {
-            Assert.Equal("商城", UserSession.dianpuXX_0.DPLX);
+            Assert.Equal("商城", UserSession.ShopInfo.DPLX);
             RadGridView grid = Find<RadGridView>(form, "AttributeCheckGrid");
             Assert.Equal(ShopItems().Count, grid.RowCount);
             int row = Enumerable.Range(0, grid.RowCount).Single(i => Cell(grid, i, 7) == "520000000111");

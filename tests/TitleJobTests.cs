@@ -37,10 +37,10 @@ public class TitleJobTests : IDisposable
         WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + this.server.Port);
         // What the log-in sets: the shop nick, the back-office cookie and form token, the statistics session.
         UserSession.DataFolder = "testshop";
-        UserSession.string_27 = "_tb_token_=tok1; cookie2=c2";
-        UserSession.string_8 = "tok1";
+        UserSession.BackOfficeCookie = "_tb_token_=tok1; cookie2=c2";
+        UserSession.BackOfficeToken = "tok1";
         UserSession.SearchSessionKey = "s1";
-        UserSession.dianpuXX_0.DPLX = "";
+        UserSession.ShopInfo.DPLX = "";
     }
 
     public void Dispose()
@@ -157,24 +157,24 @@ public class TitleJobTests : IDisposable
     public void J14_J15_item_is_loaded_for_optimisation_with_its_keywords_of_the_last_days()
     {
         UserSession.DataFolder = Shop;
-        UserSession.string_34 = "";
+        UserSession.ItemKeywordLines = "";
         UDownBBControl ud = Host(new UDownBBControl());
         SQLiteDBHelper db = UseFreshDatabase(ud, "sqlh");
         Find<RadTextBox>(ud, "radTextBox1").Text = ItemUrl;
         RadButton load = Find<RadButton>(ud, "radButton1");
         load.PerformClick();
-        WaitFor(() => load.Text == "获取宝贝信息" && UserSession.string_34 != "");
+        WaitFor(() => load.Text == "获取宝贝信息" && UserSession.ItemKeywordLines != "");
         Assert.Equal("女装/女士精品>>T恤", Find<TextBox>(ud, "textBox_0").Text);
         Assert.Equal("2024新款韩版宽松纯棉短袖T恤女", db.ExecuteScalar("select bbName from bbCK where bbId='520000000001'", null).ToString());
         // J15: the top keywords of the last 7 days, as "word(N次)", shown as tags.
-        Assert.Contains("短袖t恤女(", UserSession.string_34);
-        Assert.Equal("520000000001", UserSession.list_5[0]);
+        Assert.Contains("短袖t恤女(", UserSession.ItemKeywordLines);
+        Assert.Equal("520000000001", UserSession.ItemHotKeywords[0]);
         ud.chushihua();
-        Assert.Equal(UserSession.string_34.Split(new[] { '\r' }, StringSplitOptions.RemoveEmptyEntries).Length, Find<Panel>(ud, "panel5").Controls.OfType<UWord>().Count());
+        Assert.Equal(UserSession.ItemKeywordLines.Split(new[] { '\r' }, StringSplitOptions.RemoveEmptyEntries).Length, Find<Panel>(ud, "panel5").Controls.OfType<UWord>().Count());
         // each day's keyword with the fewest clicks counts too: all four of 520000000003's
         Invoke(ud, "method_34", "520000000003");
-        Assert.Equal(4, UserSession.string_34.Split(new[] { '\r' }, StringSplitOptions.RemoveEmptyEntries).Length);
-        Assert.Contains("皮鞋男真皮(", UserSession.string_34);
+        Assert.Equal(4, UserSession.ItemKeywordLines.Split(new[] { '\r' }, StringSplitOptions.RemoveEmptyEntries).Length);
+        Assert.Contains("皮鞋男真皮(", UserSession.ItemKeywordLines);
     }
 
     [Fact]
@@ -199,7 +199,7 @@ public class TitleJobTests : IDisposable
     public void J17_a_failed_push_leaves_the_title_and_offers_to_retry()
     {
         UserSession.DataFolder = Shop;
-        UserSession.string_27 = "";                                          // the log-in has expired
+        UserSession.BackOfficeCookie = "";                                          // the log-in has expired
         UDownBBControl ud = Host(new UDownBBControl());
         UseFreshDatabase(ud, "sqlh");
         Label lblID = Find<Label>(ud, "lblID");

@@ -54,7 +54,7 @@ namespace TaobaoSEO
                 this.rcmb_Tmall.SelectedIndex = 0;
                 this.radCmbSpan.SelectedIndex = 0;
                 this.radbtnload.Left = this.radComboBox2.Width + this.radComboBox2.Left + 5;
-                if (UserSession.dianpuXX_0.DPLX == "C店")
+                if (UserSession.ShopInfo.DPLX == "C店")
                 {
                     this.DownloadButton.Enabled = false;
                 }

@@ -30,7 +30,7 @@ namespace TaobaoSEO
         private PVandGJ currentQuery = null;
         private string cachedText = "";
         private List<ItemInfo> ItemList = new List<ItemInfo>();
-        private dianpuXX ShopInfo { get { return UserSession.dianpuXX_0; } set { UserSession.dianpuXX_0 = value; } }
+        private dianpuXX ShopInfo { get { return UserSession.ShopInfo; } set { UserSession.ShopInfo = value; } }
         private List<input> CategoryList = new List<input>();
         private int SourceMode = 0;
         private List<ListingPosition> NewListingItems = new List<ListingPosition>();
@@ -105,7 +105,7 @@ namespace TaobaoSEO
         public RadForm1(string[] strRF)
         {
             this.StrRF = strRF;
-            UserSession.radForm1_0 = this;
+            UserSession.MainWindow = this;
             this.InitializeComponent();
             radTop = base.Top;
             radLeft = base.Left;

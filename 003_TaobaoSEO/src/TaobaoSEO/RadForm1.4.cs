@@ -160,13 +160,13 @@ namespace TaobaoSEO
                     HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
                     // The mall form sends no old title and uses type=b with a bucket id. The shop
                     // form at the other branch sends oldtext and uses type=c.
-                    string plainStr = "newItemTitleStr=" + UserSession.smethod_3(newstr) + "&id=" + bbid + "&_tb_token_=" + UserSession.string_8 + "&bucket_id=19&type=b";
+                    string plainStr = "newItemTitleStr=" + UserSession.UrlEncode(newstr) + "&id=" + bbid + "&_tb_token_=" + UserSession.BackOfficeToken + "&bucket_id=19&type=b";
                     // ASCII encoding of the body relies on every value in it already being
                     // URL-encoded or plain ASCII.
                     byte[] data = Encoding.ASCII.GetBytes(plainStr);
                     request.Method = "POST";
                     request.ContentType = "application/x-www-form-urlencoded";
-                    request.Headers.Add("cookie:" + UserSession.string_27);
+                    request.Headers.Add("cookie:" + UserSession.BackOfficeCookie);
                     request.Referer = "http://sell.tmall.com/auction/goods/goods_on_sale.htm";
                     request.UserAgent = "Mozilla/5.0 (Windows NT 5.1) AppleWebKit/537.1 (KHTML, like Gecko) Chrome/21.0.1180.89 Safari/537.1";
                     request.ContentLength = data.Length;
@@ -186,11 +186,11 @@ namespace TaobaoSEO
                 {
                     url = "http://sell.taobao.com/auction/goods/goods_title.htm?_input_charset=utf-8";
                     HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
-                    string plainStr = "oldtext=" + UserSession.smethod_3(oldstr) + "&newItemTitleStr=" + UserSession.smethod_3(newstr) + "&id=" + bbid + "&_tb_token_=" + UserSession.string_8 + "&type=c";
+                    string plainStr = "oldtext=" + UserSession.UrlEncode(oldstr) + "&newItemTitleStr=" + UserSession.UrlEncode(newstr) + "&id=" + bbid + "&_tb_token_=" + UserSession.BackOfficeToken + "&type=c";
                     byte[] data = Encoding.ASCII.GetBytes(plainStr);
                     request.Method = "POST";
                     request.ContentType = "application/x-www-form-urlencoded";
-                    request.Headers.Add("cookie:" + UserSession.string_27);
+                    request.Headers.Add("cookie:" + UserSession.BackOfficeCookie);
                     request.Referer = "http://sell.taobao.com/auction/goods/goods_on_sale.htm";
                     request.UserAgent = "Mozilla/5.0 (Windows NT 5.1) AppleWebKit/537.1 (KHTML, like Gecko) Chrome/21.0.1180.89 Safari/537.1";
                    
@@ -240,10 +240,10 @@ namespace TaobaoSEO
                 {
                     url = "http://sell.taobao.com/auction/goods/goods_on_sale.htm";
                 }
-                string cookie = UserSession.string_27;
+                string cookie = UserSession.BackOfficeCookie;
                 HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
                 req.Timeout = 20000;
-                string plainStr = "page=" + page + "&_tb_token_=" + UserSession.string_8 + "&pageName=goodsOnSale&banner=&orderField=3&isFirstLogin=false&action=ViewPersonalSaleItemAction";
+                string plainStr = "page=" + page + "&_tb_token_=" + UserSession.BackOfficeToken + "&pageName=goodsOnSale&banner=&orderField=3&isFirstLogin=false&action=ViewPersonalSaleItemAction";
                 byte[] data = Encoding.ASCII.GetBytes(plainStr);
                 req.Method = "POST";
                 req.UserAgent = "Mozilla/4.0 (compatible; MSIE 8.0; Windows NT 5.1; Trident/4.0; .NET CLR 2.0.50727; .NET CLR 3.0.04506.648; .NET CLR 3.5.21022; .NET4.0C; .NET4.0E)";

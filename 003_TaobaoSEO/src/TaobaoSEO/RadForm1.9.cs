@@ -157,12 +157,12 @@ namespace TaobaoSEO
         HtmlNode htmlNode = null;
         // The cached category file is used only when it exists and SkipCategoryCache is not set. A
         // load failure leaves htmlNode null, so the comparison falls back to SSLM.
-        if (File.Exists(UserSession.string_15 + UserSession.DataFolder + "\\" + UserSession.DataFolder + "_类目.xml") && !this.SkipCategoryCache)
+        if (File.Exists(UserSession.ShopFolderRoot + UserSession.DataFolder + "\\" + UserSession.DataFolder + "_类目.xml") && !this.SkipCategoryCache)
         {
           try
           {
             HtmlAgilityPack.HtmlDocument htmlDocument = new HtmlAgilityPack.HtmlDocument();
-            htmlDocument.Load(UserSession.string_15 + UserSession.DataFolder + "\\" + UserSession.DataFolder + "_类目.xml", Encoding.UTF8);
+            htmlDocument.Load(UserSession.ShopFolderRoot + UserSession.DataFolder + "\\" + UserSession.DataFolder + "_类目.xml", Encoding.UTF8);
             htmlNode = htmlDocument.DocumentNode;
           }
           catch

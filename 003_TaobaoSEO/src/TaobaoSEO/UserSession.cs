@@ -28,10 +28,10 @@ namespace TaobaoSEO
         public static List<string> RootCategories = new List<string>();
 
         /// <summary>Seller back-office cookie (item edit pages, title updates, goods on sale).</summary>
-        public static string string_27 = "";
+        public static string BackOfficeCookie = "";
 
         /// <summary>The back office form token "_tb_token_".</summary>
-        public static string string_8 = "";
+        public static string BackOfficeToken = "";
 
         /// <summary>Cookie sent to the market data pages (mofang).</summary>
         public static string Cookiestr = "";
@@ -49,25 +49,25 @@ namespace TaobaoSEO
         public static bool IsOnlineShop = false;
 
         /// <summary>Shop info (DPLX "商城" or "C店"); the main form's ShopInfo is this object.</summary>
-        public static dianpuXX dianpuXX_0 = new dianpuXX();
+        public static dianpuXX ShopInfo = new dianpuXX();
 
         /// <summary>The main window, for Invoke from worker threads.</summary>
-        public static RadForm1 radForm1_0;
+        public static RadForm1 MainWindow;
 
         /// <summary>Prefix of the per-shop data folders (the program folder).</summary>
-        public static string string_15 = AppDomain.CurrentDomain.BaseDirectory;
+        public static string ShopFolderRoot = AppDomain.CurrentDomain.BaseDirectory;
 
         /// <summary>Folder of the "配置文档" close-action file.</summary>
         public static string ConfigFolder = AppDomain.CurrentDomain.BaseDirectory;
 
         /// <summary>Connection string of the program database.</summary>
-        public static string string_3 = "Data Source=" + AppDomain.CurrentDomain.BaseDirectory + "DB\\pagedata130722.db";
+        public static string DbConnectionString = "Data Source=" + AppDomain.CurrentDomain.BaseDirectory + "DB\\pagedata130722.db";
 
         /// <summary>Hot keywords of the last looked-at item: [0] item id, then "word(n次)".</summary>
-        public static List<string> list_5;
+        public static List<string> ItemHotKeywords;
 
         /// <summary>Keyword lines of the last looked-at item, "\r"-separated.</summary>
-        public static string string_34 = "";
+        public static string ItemKeywordLines = "";
 
         /// <summary>Null-safe ToString: null and DBNull give "".</summary>
         public static string ToText(object obj)
@@ -82,7 +82,7 @@ namespace TaobaoSEO
         }
 
         /// <summary>URL-encodes text as UTF-8.</summary>
-        public static string smethod_3(string text)
+        public static string UrlEncode(string text)
         {
             return HttpUtility.UrlEncode(text ?? "", Encoding.UTF8);
         }

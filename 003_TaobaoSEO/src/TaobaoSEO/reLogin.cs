@@ -14,8 +14,8 @@ namespace TaobaoSEO
         private reLogin()
         {
             InitializeComponent();
-            this.txtCookie.Text = UserSession.string_27;
-            this.txtToken.Text = UserSession.string_8;
+            this.txtCookie.Text = UserSession.BackOfficeCookie;
+            this.txtToken.Text = UserSession.BackOfficeToken;
         }
 
         public static reLogin CreateInstance()
@@ -36,9 +36,9 @@ namespace TaobaoSEO
                 MessageBox.Show("请填写登录后的cookie！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            UserSession.string_27 = this.txtCookie.Text.Trim();
-            UserSession.CookieText = UserSession.string_27;
-            UserSession.string_8 = this.txtToken.Text.Trim();
+            UserSession.BackOfficeCookie = this.txtCookie.Text.Trim();
+            UserSession.CookieText = UserSession.BackOfficeCookie;
+            UserSession.BackOfficeToken = this.txtToken.Text.Trim();
             this.Close();
         }
 

@@ -63,7 +63,7 @@ namespace TaobaoSEO.FilterWord
                 string html = "";
                 try
                 {
-                    html = GetString(url, UserSession.string_27);
+                    html = GetString(url, UserSession.BackOfficeCookie);
                     // The page must carry one of these markers. The third marker identifies the
                     // other page layout, which is handled in the else branch below.
                     if (html.IndexOf("宝贝基本信息") == -1 && html.IndexOf("商品基本信息") == -1 && !(html.IndexOf("下一步，请填写商品信息") > -1))
@@ -89,7 +89,7 @@ namespace TaobaoSEO.FilterWord
                     if (string.IsNullOrEmpty(html))
                     {
                         System.Threading.Thread.Sleep(20);
-                        html = GetString(url, UserSession.string_27);
+                        html = GetString(url, UserSession.BackOfficeCookie);
                     }
                 }
                 catch
@@ -99,7 +99,7 @@ namespace TaobaoSEO.FilterWord
                     System.Threading.Thread.Sleep(20);
                     try
                     {
-                        html = GetString(url, UserSession.string_27);
+                        html = GetString(url, UserSession.BackOfficeCookie);
                     }
                     catch
                     {
@@ -224,9 +224,9 @@ namespace TaobaoSEO.FilterWord
                     {
                     }
                 }
-                // The attribute markup differs by UserSession.dianpuXX_0.DPLX, so mall shops and
+                // The attribute markup differs by UserSession.ShopInfo.DPLX, so mall shops and
                 // other shops are parsed with different paths.
-                if (UserSession.dianpuXX_0.DPLX == "商城")
+                if (UserSession.ShopInfo.DPLX == "商城")
                 {
                     if (html.IndexOf("下一步，请填写商品信息") == -1)
                     {

@@ -504,7 +504,7 @@ namespace TaobaoSEO.FilterWord
         {
             HttpWebAgent httpWebAgent = new HttpWebAgent();
             httpWebAgent.Method = "POST";
-            keyword = UserSession.smethod_3(keyword);
+            keyword = UserSession.UrlEncode(keyword);
             httpWebAgent.Url = "http://new.subway.simba.taobao.com/insight/loadRelCat.htm?bidword=" + keyword;
             httpWebAgent.Header = "Content-Type:application/x-www-form-urlencoded; charset=UTF-8";
             httpWebAgent.Cookie = ztccookies;

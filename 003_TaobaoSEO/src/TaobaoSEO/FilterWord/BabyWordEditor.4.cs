@@ -54,7 +54,7 @@ namespace TaobaoSEO.FilterWord
 						item.YXLM = IndustryLookup.LookupCategory(item.KeyWords);
 						if (item.YXLM.Equals(""))
 						{
-							this.NavigateAndWait(" http://subway.simba.taobao.com/#!/tools/insight-old/queryresult?kws=" + UserSession.smethod_3(item.KeyWords) + "&tab=tabs-category", this.webBrowser1);
+							this.NavigateAndWait(" http://subway.simba.taobao.com/#!/tools/insight-old/queryresult?kws=" + UserSession.UrlEncode(item.KeyWords) + "&tab=tabs-category", this.webBrowser1);
 							item.YXLM = this.ParseCategories(row.Cells[2].Value.ToString());
 							if (item.YXLM.Equals(""))
 							{

@@ -276,7 +276,7 @@ namespace TaobaoSEO.FilterWord
             string str = "";
             // Stores of type "商城" are edited on the tmall host and all others on the taobao host.
             // The item id is read from the label.
-            if (UserSession.dianpuXX_0.DPLX == "商城")
+            if (UserSession.ShopInfo.DPLX == "商城")
             {
                 str = "http://upload.tmall.com/auction/publish/edit.htm?item_num_id=" + this.ItemIdLabel.Text + "&auto=false";
             }

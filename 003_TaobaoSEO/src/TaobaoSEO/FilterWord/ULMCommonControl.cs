@@ -1371,7 +1371,7 @@ namespace TaobaoSEO.FilterWord
         {
             HttpWebAgent httpWebAgent = new HttpWebAgent();
             httpWebAgent.Method = "POST";
-            Keywords = UserSession.smethod_3(Keywords); //关键词编码
+            Keywords = UserSession.UrlEncode(Keywords); //关键词编码
             httpWebAgent.Url = "http://new.subway.simba.taobao.com/insight/loadRelCat.htm?bidword=" + Keywords;
             httpWebAgent.Header = "Content-Type:application/x-www-form-urlencoded; charset=UTF-8";
             httpWebAgent.Cookie = ztcCookie;
@@ -1471,7 +1471,7 @@ namespace TaobaoSEO.FilterWord
                             item.YXLM = this.GetPreferredCategory(dgv_HjGjc.Rows[i].Cells[2].Value.ToString());
                             if (item.YXLM.Equals(""))// 重新加载WEB
                             {
-                                NavigateAndWait(" http://subway.simba.taobao.com/#!/tools/insight-old/queryresult?kws=" + UserSession.smethod_3(item.KeyWords) + "&tab=tabs-category", webBrowser1);
+                                NavigateAndWait(" http://subway.simba.taobao.com/#!/tools/insight-old/queryresult?kws=" + UserSession.UrlEncode(item.KeyWords) + "&tab=tabs-category", webBrowser1);
                                 item.YXLM = GetPreferredCategory(dgv_HjGjc.Rows[i].Cells[2].Value.ToString());
                             }
                             if (!item.YXLM.Equals(""))

@@ -413,7 +413,7 @@ namespace TaobaoSEO.UpdateTitle
         private void FetchItemInfo()
         {
             string text = "";
-            if (UserSession.dianpuXX_0.DPLX == "商城")
+            if (UserSession.ShopInfo.DPLX == "商城")
             {
                 text = "http://upload.tmall.com/auction/publish/edit.htm?item_num_id=" + this.lblID.Text + "&auto=false";
             }
@@ -556,11 +556,11 @@ namespace TaobaoSEO.UpdateTitle
                 {
                     // The edit page needs the session cookie. One quick retry is made on an empty
                     // reply and one on an exception before giving up.
-                    source = this.GetString(editUrl, UserSession.string_27, true);
+                    source = this.GetString(editUrl, UserSession.BackOfficeCookie, true);
                     if(string.IsNullOrEmpty(source))
                     {
                         Thread.Sleep(20);
-                        source = this.GetString(editUrl, UserSession.string_27, true);
+                        source = this.GetString(editUrl, UserSession.BackOfficeCookie, true);
                     }
                 }
                 catch
@@ -568,7 +568,7 @@ namespace TaobaoSEO.UpdateTitle
                     Thread.Sleep(20);
                     try
                     {
-                        source = this.GetString(editUrl, UserSession.string_27, true);
+                        source = this.GetString(editUrl, UserSession.BackOfficeCookie, true);
                     }
                     catch
                     {
@@ -624,7 +624,7 @@ namespace TaobaoSEO.UpdateTitle
                 catch
                 {
                 }
-                if (UserSession.dianpuXX_0.DPLX == "商城")
+                if (UserSession.ShopInfo.DPLX == "商城")
                 {
                     try
                     {
@@ -1177,28 +1177,28 @@ namespace TaobaoSEO.UpdateTitle
                 HttpWebRequest webRequest;
                 string postData;
                 string referer;
-                if (UserSession.dianpuXX_0.DPLX == "商城")
+                if (UserSession.ShopInfo.DPLX == "商城")
                 {
                     postUrl = "http://sell.tmall.com/auction/goods/goods_title.htm?_input_charset=utf-8";
                     webRequest = (HttpWebRequest)WebRequest.Create(postUrl);
                     // The mall form sends no old title and uses type=b. The other form sends
-                    // oldtext and type=c. Both need the form token from UserSession.string_8.
-                    postData = "newItemTitleStr=" + UserSession.smethod_3(newstr) + "&id=" + bbid + "&_tb_token_=" + UserSession.string_8 + "&bucket_id=19&type=b";
+                    // oldtext and type=c. Both need the form token from UserSession.BackOfficeToken.
+                    postData = "newItemTitleStr=" + UserSession.UrlEncode(newstr) + "&id=" + bbid + "&_tb_token_=" + UserSession.BackOfficeToken + "&bucket_id=19&type=b";
                     referer = "http://sell.tmall.com/auction/goods/goods_on_sale.htm";
                 }
                 else
                 {
                     postUrl = "http://sell.taobao.com/auction/goods/goods_title.htm?_input_charset=utf-8";
                     webRequest = (HttpWebRequest)WebRequest.Create(postUrl);
-                    postData = "oldtext=" + UserSession.smethod_3(oldstr) + "&newItemTitleStr=" + UserSession.smethod_3(newstr) + "&id=" + bbid + "&_tb_token_=" + UserSession.string_8 + "&type=c";
+                    postData = "oldtext=" + UserSession.UrlEncode(oldstr) + "&newItemTitleStr=" + UserSession.UrlEncode(newstr) + "&id=" + bbid + "&_tb_token_=" + UserSession.BackOfficeToken + "&type=c";
                     referer = "http://sell.taobao.com/auction/goods/goods_on_sale.htm";
                 }
-                // ASCII encoding is used on the assumption that smethod_3 has already escaped the
+                // ASCII encoding is used on the assumption that UrlEncode has already escaped the
                 // titles. Any character outside ASCII would be sent as '?'.
                 byte[] bytes = Encoding.ASCII.GetBytes(postData);
                 webRequest.Method = "POST";
                 webRequest.ContentType = "application/x-www-form-urlencoded";
-                webRequest.Headers.Add("cookie:" + UserSession.string_27);
+                webRequest.Headers.Add("cookie:" + UserSession.BackOfficeCookie);
                 webRequest.Referer = referer;
                 webRequest.UserAgent = "Mozilla/5.0 (Windows NT 5.1) AppleWebKit/537.1 (KHTML, like Gecko) Chrome/21.0.1180.89 Safari/537.1";
                 webRequest.ContentLength = (long)bytes.Length;

@@ -353,7 +353,7 @@ namespace TaobaoSEO.UpdateTitle
         private void method_8(object object_0)
         {
             string txt = "";
-            if (UserSession.dianpuXX_0.DPLX == "商城")
+            if (UserSession.ShopInfo.DPLX == "商城")
                 txt = "http://upload.tmall.com/auction/publish/edit.htm?item_num_id=" + this.lblID.Text + "&auto=false";
             else
                 txt = "http://upload.taobao.com/auction/publish/edit.htm?item_num_id=" + this.lblID.Text + "&auto=false";
@@ -372,7 +372,7 @@ namespace TaobaoSEO.UpdateTitle
                 string html = "";
                 try
                 {
-                    html = this.GetString(string_0, UserSession.string_27);
+                    html = this.GetString(string_0, UserSession.BackOfficeCookie);
                     // The page counts as an item edit page only if one of these three markers is
                     // present. Otherwise the link or the login cookie is assumed bad, and the
                     // input is reset.
@@ -398,7 +398,7 @@ namespace TaobaoSEO.UpdateTitle
                     if (string.IsNullOrEmpty(html))
                     {
                         Thread.Sleep(20);
-                        html = this.GetString(string_0, UserSession.string_27);
+                        html = this.GetString(string_0, UserSession.BackOfficeCookie);
                     }
                 }
                 catch
@@ -406,7 +406,7 @@ namespace TaobaoSEO.UpdateTitle
                     Thread.Sleep(20);
                     try
                     {
-                        html = this.GetString(string_0, UserSession.string_27);
+                        html = this.GetString(string_0, UserSession.BackOfficeCookie);
                     }
                     catch
                     {
@@ -500,7 +500,7 @@ namespace TaobaoSEO.UpdateTitle
                     }
                     catch { }
                 }
-                if (UserSession.dianpuXX_0.DPLX == "商城")
+                if (UserSession.ShopInfo.DPLX == "商城")
                 {
                     if (html.IndexOf("下一步，请填写商品信息") == -1)
                     {
@@ -967,18 +967,18 @@ namespace TaobaoSEO.UpdateTitle
             {
                 #region
                 string url1 = "";
-                if (UserSession.dianpuXX_0.DPLX == "商城")
+                if (UserSession.ShopInfo.DPLX == "商城")
                 {
                     url1 = "http://sell.tmall.com/auction/goods/goods_title.htm?_input_charset=utf-8";
                     HttpWebRequest Request1 = (HttpWebRequest)WebRequest.Create(url1);
-                    string datatemp1 = "newItemTitleStr=" + UserSession.smethod_3(newstr) + "&id=" + bbid + "&_tb_token_=" + UserSession.string_8 +
+                    string datatemp1 = "newItemTitleStr=" + UserSession.UrlEncode(newstr) + "&id=" + bbid + "&_tb_token_=" + UserSession.BackOfficeToken +
        "&bucket_id=19&type=b";
-                    // ASCII encoding is enough only if smethod_3 has already made the title text
+                    // ASCII encoding is enough only if UrlEncode has already made the title text
                     // ASCII-safe.
                     byte[] bs = Encoding.ASCII.GetBytes(datatemp1);
                     Request1.Method = "POST";
                     Request1.ContentType = "application/x-www-form-urlencoded";
-                    Request1.Headers.Add("cookie:" + UserSession.string_27);
+                    Request1.Headers.Add("cookie:" + UserSession.BackOfficeCookie);
                     Request1.Referer = "http://sell.tmall.com/auction/goods/goods_on_sale.htm";
                     Request1.UserAgent = "Mozilla/5.0 (Windows NT 5.1) AppleWebKit/537.1 (KHTML, like Gecko) Chrome/21.0.1180.89 Safari/537.1";
                     Request1.ContentLength = bs.Length;
@@ -997,12 +997,12 @@ namespace TaobaoSEO.UpdateTitle
                 url1 = "http://sell.taobao.com/auction/goods/goods_title.htm?_input_charset=utf-8";
                 HttpWebRequest Request = (HttpWebRequest)WebRequest.Create(url1);
                 {
-                    string datatemp1 = "oldtext=" + UserSession.smethod_3(oldstr) + "&newItemTitleStr=" + UserSession.smethod_3(newstr) + "&id=" + bbid + "&_tb_token_=" + UserSession.string_8 +
+                    string datatemp1 = "oldtext=" + UserSession.UrlEncode(oldstr) + "&newItemTitleStr=" + UserSession.UrlEncode(newstr) + "&id=" + bbid + "&_tb_token_=" + UserSession.BackOfficeToken +
                "&type=c";
                     byte[] bs = Encoding.ASCII.GetBytes(datatemp1);
                     Request.Method = "POST";
                     Request.ContentType = "application/x-www-form-urlencoded";
-                    Request.Headers.Add("cookie:" + UserSession.string_27);
+                    Request.Headers.Add("cookie:" + UserSession.BackOfficeCookie);
                     Request.Referer = "http://sell.taobao.com/auction/goods/goods_on_sale.htm";
                     Request.UserAgent = "Mozilla/5.0 (Windows NT 5.1) AppleWebKit/537.1 (KHTML, like Gecko) Chrome/21.0.1180.89 Safari/537.1";
                     Request.ContentLength = bs.Length;
@@ -1141,7 +1141,7 @@ namespace TaobaoSEO.UpdateTitle
         {
             // The title panel is moved only while the main form is not minimised, since a
             // minimised form reports a collapsed size.
-            if (UserSession.radForm1_0 != null && UserSession.radForm1_0.WindowState != FormWindowState.Minimized)
+            if (UserSession.MainWindow != null && UserSession.MainWindow.WindowState != FormWindowState.Minimized)
                 this.plTitle.Top = this.lplUpdate.Top - this.plTitle.Height;
         }
 
@@ -1649,15 +1649,15 @@ namespace TaobaoSEO.UpdateTitle
             this.chushihua();
         }
         /// <summary>
-        /// Shows the top five seven-day keywords from string_34 as red tags. The three-day buttons
-        /// are shown only when list_5 holds this item's id and at least one keyword, and each extra
+        /// Shows the top five seven-day keywords from ItemKeywordLines as red tags. The three-day buttons
+        /// are shown only when ItemHotKeywords holds this item's id and at least one keyword, and each extra
         /// keyword shows one more button, up to five.
         /// </summary>
         public void chushihua()
         {
             panel5.Visible = true;
             this.panel5.Controls.Clear();
-            this.panel5.Tag = UserSession.string_34.Split(new string[2] { "\r", "\n" }, StringSplitOptions.RemoveEmptyEntries);
+            this.panel5.Tag = UserSession.ItemKeywordLines.Split(new string[2] { "\r", "\n" }, StringSplitOptions.RemoveEmptyEntries);
             foreach (string temp in (string[])this.panel5.Tag)
             {
                 UWord uw = new UWord(temp, Color.Red);
@@ -1682,7 +1682,7 @@ namespace TaobaoSEO.UpdateTitle
                     uw.Location = new Point(left, top);
                 }
             }
-            if (UserSession.list_5 == null || UserSession.list_5.Count == 0 || UserSession.list_5.Count == 1 || lblID.Text.ToString() != UserSession.list_5[0])
+            if (UserSession.ItemHotKeywords == null || UserSession.ItemHotKeywords.Count == 0 || UserSession.ItemHotKeywords.Count == 1 || lblID.Text.ToString() != UserSession.ItemHotKeywords[0])
             {
                 this.button1.Visible = false;
                 this.button2.Visible = false;
@@ -1697,25 +1697,25 @@ namespace TaobaoSEO.UpdateTitle
                 this.button3.Visible = false;
                 this.button4.Visible = false;
                 this.button5.Visible = false;
-                int in1 = UserSession.list_5.Count - 1;
+                int in1 = UserSession.ItemHotKeywords.Count - 1;
                 this.button1.Visible = true;
-                this.button1.Text = UserSession.list_5[1];
+                this.button1.Text = UserSession.ItemHotKeywords[1];
                 if (in1 != 1)
                 {
                     this.button2.Visible = true;
-                    this.button2.Text = UserSession.list_5[2];
+                    this.button2.Text = UserSession.ItemHotKeywords[2];
                     if (in1 != 2)
                     {
                         this.button3.Visible = true;
-                        this.button3.Text = UserSession.list_5[3];
+                        this.button3.Text = UserSession.ItemHotKeywords[3];
                         if (in1 != 3)
                         {
                             this.button4.Visible = true;
-                            this.button4.Text = UserSession.list_5[4];
+                            this.button4.Text = UserSession.ItemHotKeywords[4];
                             if (in1 != 4)
                             {
                                 this.button5.Visible = true;
-                                this.button5.Text = UserSession.list_5[5];
+                                this.button5.Text = UserSession.ItemHotKeywords[5];
                             }
                         }
                     }
@@ -1855,8 +1855,8 @@ namespace TaobaoSEO.UpdateTitle
         }
         /// <summary>
         /// Runs on its own thread, started when item info is fetched. It sums the item's search
-        /// keywords over the previous seven days. The results go into UserSession.list_5 and
-        /// UserSession.string_34, which chushihua later reads.
+        /// keywords over the previous seven days. The results go into UserSession.ItemHotKeywords and
+        /// UserSession.ItemKeywordLines, which chushihua later reads.
         /// </summary>
         private void method_34(object object_0)
         {
@@ -1933,10 +1933,10 @@ namespace TaobaoSEO.UpdateTitle
                     if (i == 3)
                     {
                         int falut = 0;
-                        UserSession.list_5 = new List<string>();
-                        // list_5[0] holds the item id. chushihua compares it with lblID before it
+                        UserSession.ItemHotKeywords = new List<string>();
+                        // ItemHotKeywords[0] holds the item id. chushihua compares it with lblID before it
                         // shows the buttons, so entries from another item are never shown.
-                        UserSession.list_5.Add(itemid);
+                        UserSession.ItemHotKeywords.Add(itemid);
                         for (int k = 0; k < dt.Rows.Count; k++)
                         {
                             if (dt.Rows[k]["santian"].ToString() == "3")
@@ -1949,7 +1949,7 @@ namespace TaobaoSEO.UpdateTitle
                                 if (falut <= 4)
                                 {
                                     ++falut;
-                                    UserSession.list_5.Add(dt.Rows[k]["Name"].ToString() + "(" + dt.Rows[k]["santianClick"] + "次)");
+                                    UserSession.ItemHotKeywords.Add(dt.Rows[k]["Name"].ToString() + "(" + dt.Rows[k]["santianClick"] + "次)");
                                 }
                             }
                         }
@@ -1961,11 +1961,11 @@ namespace TaobaoSEO.UpdateTitle
             // the sorted order the row order.
             dt.DefaultView.Sort = "count DESC";
             dt = dt.DefaultView.ToTable();
-            UserSession.string_34 = "";
+            UserSession.ItemKeywordLines = "";
             for (int j = 0; j < dt.Rows.Count; j++)
             {
-                UserSession.string_34 = UserSession.string_34 + dt.Rows[j]["Name"].ToString() + "(" + dt.Rows[j]["count"] + "次)" + "\r";
-                // Stops after j == 4, so string_34 keeps at most the top five keywords. Each is
+                UserSession.ItemKeywordLines = UserSession.ItemKeywordLines + dt.Rows[j]["Name"].ToString() + "(" + dt.Rows[j]["count"] + "次)" + "\r";
+                // Stops after j == 4, so ItemKeywordLines keeps at most the top five keywords. Each is
                 // written as "name(N次)" and ends with "\r".
                 if (j == 4) break;
             }

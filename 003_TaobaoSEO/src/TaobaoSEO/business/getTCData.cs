@@ -80,7 +80,7 @@ namespace TaobaoSEO.business
                 ReloginDelegate method = new ReloginDelegate(getTCData.ShowRelogin);
                 // Invoke runs ShowRelogin on the thread that owns the main form, so the window is
                 // created there whatever thread calls getData.
-                UserSession.radForm1_0.Invoke(method);
+                UserSession.MainWindow.Invoke(method);
                 return null;
             }
             if (html != "")

@@ -378,13 +378,13 @@ namespace TaobaoSEO.seedkeys
             string str = "Select *From UserTB Where UserName=@UserName";
             List<SQLiteParameter> selectParameters = new List<SQLiteParameter>();
             selectParameters.Add(new SQLiteParameter("@UserName", UserSession.DataFolder));
-            DataTable list = SQLiteHelper.GetList(str, selectParameters, UserSession.string_3);
+            DataTable list = SQLiteHelper.GetList(str, selectParameters, UserSession.DbConnectionString);
             if (list.Rows.Count == 0)
             {
                 string str2 = "Insert Into UserTB  (UserName) Values (@UserName)";
                 List<SQLiteParameter> insertParameters = new List<SQLiteParameter>();
                 insertParameters.Add(new SQLiteParameter("@UserName", UserSession.DataFolder));
-                SQLiteHelper.ExecuteNonQuery(str2, insertParameters, UserSession.string_3);
+                SQLiteHelper.ExecuteNonQuery(str2, insertParameters, UserSession.DbConnectionString);
             }
         }
 
