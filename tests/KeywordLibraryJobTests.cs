@@ -1,4 +1,4 @@
-// The keyword-library jobs (FilterWord, issue 12) through the program's own controls, with the stand-in server
+// The keyword-library jobs (FilterWord) through the program's own controls, with the stand-in server
 // (stubs/StandIn) running in-process on a free port over a temp copy of its data; the program's requests reach it
 // through WebRequest.DefaultWebProxy. Each control gets a fresh copy of the database. Needs DISPLAY (Xvfb).
 using System;

@@ -16,7 +16,7 @@ using Telerik.WinControls.UI;
 using userLib;
 using Xunit;
 
-// The shop sync and the shop-check views of the main window (issue 10) against the stand-in seller back office
+// The shop sync and the shop-check views of the main window against the stand-in seller back office
 // (stubs/StandIn, in-process on a free port with a copy of its data; the program's requests reach it as their proxy).
 // Each test starts behind the log-in: it sets the shop nick, cookie and form token the log-in would set, then runs the
 // sync through the button's handler, answering its message boxes. Needs DISPLAY (Xvfb).
@@ -185,7 +185,6 @@ public class ShopSyncJobTests : IDisposable
 
     static string Cell(RadGridView grid, int row, int col) { return UserSession.ToText(grid.Rows[row].Cells[col].Value); }
 
-    // ---- J8 ----
 
     [Fact]
     public void Sync_with_pause_and_continue_reads_every_page_of_the_shop_on_sale_list()
@@ -254,7 +253,6 @@ public class ShopSyncJobTests : IDisposable
         }
     }
 
-    // ---- J9, J10 ----
 
     [Fact]
     public void The_last_synced_data_is_shown_when_the_window_opens_again()
@@ -278,7 +276,6 @@ public class ShopSyncJobTests : IDisposable
         finally { form.Dispose(); }
     }
 
-    // ---- J11 ----
 
     [Fact]
     public void Hidden_demotion_ranks_the_items_by_sales_against_their_place_in_the_shop_list()
@@ -303,7 +300,6 @@ public class ShopSyncJobTests : IDisposable
         finally { form.Dispose(); }
     }
 
-    // ---- J12 ----
 
     [Fact]
     public void Shop_ratings_compare_the_shop_with_its_industry()
@@ -328,7 +324,6 @@ public class ShopSyncJobTests : IDisposable
         finally { form.Dispose(); }
     }
 
-    // ---- J13 ----
 
     [Fact]
     public void Relist_hours_count_the_items_by_hour_and_weekday()
@@ -355,7 +350,6 @@ public class ShopSyncJobTests : IDisposable
         finally { form.Dispose(); }
     }
 
-    // ---- J14 ----
 
     [Fact]
     public void Title_check_marks_short_single_word_titles_and_filters_them()
@@ -381,7 +375,6 @@ public class ShopSyncJobTests : IDisposable
         finally { form.Dispose(); }
     }
 
-    // ---- J15 ----
 
     [Fact]
     public void Listing_check_of_a_mall_shop_shows_missing_attributes_and_the_14_day_items()
@@ -409,7 +402,6 @@ public class ShopSyncJobTests : IDisposable
         finally { form.Dispose(); }
     }
 
-    // ---- J16 ----
 
     [Fact]
     public void Zero_sales_items_are_listed()
@@ -429,7 +421,6 @@ public class ShopSyncJobTests : IDisposable
         finally { form.Dispose(); }
     }
 
-    // ---- J17 ----
 
     [Fact]
     public void Internal_competition_groups_items_relisting_close_together_with_close_sales()
@@ -458,7 +449,6 @@ public class ShopSyncJobTests : IDisposable
         finally { form.Dispose(); }
     }
 
-    // ---- J18 ----
 
     [Fact]
     public void Title_optimisation_applies_a_new_title_through_the_back_office()
@@ -493,7 +483,6 @@ public class ShopSyncJobTests : IDisposable
         finally { form.Dispose(); }
     }
 
-    // ---- J19 ----
 
     [Fact]
     public void Double_titles_save_a_big_title_for_an_item()
@@ -521,7 +510,7 @@ public class ShopSyncJobTests : IDisposable
         finally { form.Dispose(); }
     }
 
-    // ---- mainform-part2 J13: applying the big title of an item due for a swap ----
+    // ---- applying the big title of an item due for a swap ----
 
     [Fact]
     public void Due_double_titles_are_applied_through_the_back_office()
@@ -554,7 +543,7 @@ public class ShopSyncJobTests : IDisposable
         finally { form.Dispose(); }
     }
 
-    // ---- mainform-part2 J14: the dwell-time and conversion columns of the item list ----
+    // ---- the dwell-time and conversion columns of the item list ----
 
     [Fact]
     public void Dwell_time_and_conversion_columns_show_the_synced_statistics()
@@ -577,7 +566,6 @@ public class ShopSyncJobTests : IDisposable
         finally { form.Dispose(); }
     }
 
-    // ---- J25 ----
 
     [Fact]
     public void Goods_detail_export_writes_the_grid_as_csv()

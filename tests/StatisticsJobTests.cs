@@ -343,7 +343,7 @@ public class StatisticsJobTests : IDisposable
             Assert.True(search >= 0);
             Assert.Contains("淘宝搜索由（180）到（270）增加了90", Convert.ToString(grv2.Rows[search].Cells[2].Value));
 
-            // The keyword drill-down of that item (J7).
+            // The keyword drill-down of that item.
             Call(all, "grv2_CellClick", grv2, new GridViewCellEventArgs(search, 3));
             RadButton close = Find<RadButton>(all, "rbtn_ItemGjcClose");
             WaitFor(() => close.Text == "关 闭");

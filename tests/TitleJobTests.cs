@@ -55,7 +55,7 @@ public class TitleJobTests : IDisposable
     // ---------------------------------------------------------------- main title (BBTitleControl)
 
     [Fact]
-    public void J9_alternative_words_from_the_editor_become_word_boxes_once_each()
+    public void Alternative_words_from_the_editor_become_word_boxes_once_each()
     {
         BBTitleControl bb = Host(new BBTitleControl());
         Find<Label>(bb, "lblID").Text = "520000000001";
@@ -73,7 +73,7 @@ public class TitleJobTests : IDisposable
     }
 
     [Fact]
-    public void J13_a_spare_small_title_is_listed_used_and_deleted()
+    public void A_spare_small_title_is_listed_used_and_deleted()
     {
         BBTitleControl bb = Host(new BBTitleControl());
         SQLiteDBHelper db = UseFreshDatabase(bb, "dbHelper");
@@ -103,7 +103,7 @@ public class TitleJobTests : IDisposable
     }
 
     [Fact]
-    public void J8_own_item_is_loaded_checked_for_sales_and_saved_with_its_category()
+    public void Own_item_is_loaded_checked_for_sales_and_saved_with_its_category()
     {
         UserSession.DataFolder = Shop;
         BBTitleControl bb = Host(new BBTitleControl());
@@ -123,7 +123,7 @@ public class TitleJobTests : IDisposable
     }
 
     [Fact]
-    public void J8_an_address_without_an_item_id_is_refused()
+    public void An_address_without_an_item_id_is_refused()
     {
         BBTitleControl bb = Host(new BBTitleControl());
         Find<RadTextBox>(bb, "radTextBox1").Text = "http://item.taobao.com/item.htm";
@@ -133,7 +133,7 @@ public class TitleJobTests : IDisposable
     }
 
     [Fact]
-    public void J11_the_new_main_title_is_pushed_to_the_shop_and_both_titles_are_kept()
+    public void The_new_main_title_is_pushed_to_the_shop_and_both_titles_are_kept()
     {
         UserSession.DataFolder = Shop;
         BBTitleControl bb = Host(new BBTitleControl());
@@ -154,7 +154,7 @@ public class TitleJobTests : IDisposable
     }
 
     [Fact]
-    public void J14_J15_item_is_loaded_for_optimisation_with_its_keywords_of_the_last_days()
+    public void Item_is_loaded_for_optimisation_with_its_keywords_of_the_last_days()
     {
         UserSession.DataFolder = Shop;
         UserSession.ItemKeywordLines = "";
@@ -166,7 +166,7 @@ public class TitleJobTests : IDisposable
         WaitFor(() => load.Text == "获取宝贝信息" && UserSession.ItemKeywordLines != "");
         Assert.Equal("女装/女士精品>>T恤", Find<TextBox>(ud, "textBox_0").Text);
         Assert.Equal("2024新款韩版宽松纯棉短袖T恤女", db.ExecuteScalar("select bbName from bbCK where bbId='520000000001'", null).ToString());
-        // J15: the top keywords of the last 7 days, as "word(N次)", shown as tags.
+        // The top keywords of the last 7 days, as "word(N次)", shown as tags.
         Assert.Contains("短袖t恤女(", UserSession.ItemKeywordLines);
         Assert.Equal("520000000001", UserSession.ItemHotKeywords[0]);
         ud.chushihua();
@@ -178,7 +178,7 @@ public class TitleJobTests : IDisposable
     }
 
     [Fact]
-    public void J17_the_optimised_title_is_pushed_and_the_old_one_kept_as_spare()
+    public void The_optimised_title_is_pushed_and_the_old_one_kept_as_spare()
     {
         UserSession.DataFolder = Shop;
         UDownBBControl ud = Host(new UDownBBControl());
@@ -196,7 +196,7 @@ public class TitleJobTests : IDisposable
     }
 
     [Fact]
-    public void J17_a_failed_push_leaves_the_title_and_offers_to_retry()
+    public void A_failed_push_leaves_the_title_and_offers_to_retry()
     {
         UserSession.DataFolder = Shop;
         UserSession.BackOfficeCookie = "";                                          // the log-in has expired
@@ -214,7 +214,7 @@ public class TitleJobTests : IDisposable
     }
 
     [Fact]
-    public void J19_top_keywords_of_the_last_seven_days_are_listed_with_their_clicks()
+    public void Top_keywords_of_the_last_seven_days_are_listed_with_their_clicks()
     {
         UDownBBControl ud = Host(new UDownBBControl());
         Find<Label>(ud, "lblID").Text = "520000000001";
@@ -238,7 +238,7 @@ public class TitleJobTests : IDisposable
     }
 
     [Fact]
-    public void J12_items_far_from_delisting_whose_page_shows_their_main_title_are_offered_for_a_small_title_swap()
+    public void Items_far_from_delisting_whose_page_shows_their_main_title_are_offered_for_a_small_title_swap()
     {
         UserSession.DataFolder = Shop;
         ListedAt("520000000001", DateTime.Now.AddDays(-7).AddHours(2));   // delists in two hours
@@ -261,7 +261,7 @@ public class TitleJobTests : IDisposable
     }
 
     [Fact]
-    public void J20_long_tail_words_are_split_into_the_words_the_search_marks()
+    public void Long_tail_words_are_split_into_the_words_the_search_marks()
     {
         UDownBBControl ud = Host(new UDownBBControl());
         RadTextBox words = Find<RadTextBox>(ud, "radTextBox5");
@@ -298,7 +298,7 @@ public class TitleJobTests : IDisposable
     }
 
     [Fact]
-    public void J23_item_keywords_come_from_the_statistics_of_the_latest_day_with_data()
+    public void Item_keywords_come_from_the_statistics_of_the_latest_day_with_data()
     {
         acturDlistTime w = Wizard();
         Find<RadTextBox>(w, "radtxt_BbUrl").Text = ItemUrl;
@@ -314,7 +314,7 @@ public class TitleJobTests : IDisposable
     }
 
     [Fact]
-    public void J24_popularity_rank_of_the_item_is_found_per_keyword()
+    public void Popularity_rank_of_the_item_is_found_per_keyword()
     {
         acturDlistTime w = Wizard();
         w.puBbNum = "520000000001";
@@ -330,7 +330,7 @@ public class TitleJobTests : IDisposable
     }
 
     [Fact]
-    public void J25_competitor_lists_show_each_hits_seller_and_delist_time()
+    public void Competitor_lists_show_each_hits_seller_and_delist_time()
     {
         acturDlistTime w = Wizard();
         w.puBbNum = "520000000001";
@@ -354,7 +354,7 @@ public class TitleJobTests : IDisposable
     }
 
     [Fact]
-    public void J26_category_peak_hours_are_read_from_mofang_per_hour()
+    public void Category_peak_hours_are_read_from_mofang_per_hour()
     {
         UserSession.DataFolder = "peakshop";
         string sessionKey = UserSession.SessionKey;
@@ -382,7 +382,7 @@ public class TitleJobTests : IDisposable
     }
 
     [Fact]
-    public void J27_empty_delist_slots_count_the_competitors_per_weekday_and_quarter_hour()
+    public void Empty_delist_slots_count_the_competitors_per_weekday_and_quarter_hour()
     {
         acturDlistTime w = Wizard();
         CompetitorTab(w, "纯棉T恤", "周二", "2024-03-05 20:05:00", "周二", "2024-03-12 20:10:00", "周五", "2024-03-08 20:40:00", "周三", "2024-03-06 09:00:00");
@@ -403,7 +403,7 @@ public class TitleJobTests : IDisposable
     }
 
     [Fact]
-    public void J27_slot_scan_without_a_chosen_keyword_asks_for_one()
+    public void Slot_scan_without_a_chosen_keyword_asks_for_one()
     {
         acturDlistTime w = Wizard();
         Invoke(w, "radBtn_GjcKwSj_Click", null, EventArgs.Empty);
@@ -412,7 +412,7 @@ public class TitleJobTests : IDisposable
     }
 
     [Fact]
-    public void J28_best_delist_times_pick_empty_slots_after_the_items_own_time_and_export_them()
+    public void Best_delist_times_pick_empty_slots_after_the_items_own_time_and_export_them()
     {
         acturDlistTime w = Wizard();
         CompetitorTab(w, "纯棉T恤", "周二", "2024-03-05 19:20:00");
@@ -446,7 +446,7 @@ public class TitleJobTests : IDisposable
     }
 
     [Fact]
-    public void J29_plan_service_answers_not_subscribed_by_default()
+    public void Plan_service_answers_not_subscribed_by_default()
     {
         acturDlistTime w = Wizard();
         w.puBbNum = "520000000002";
@@ -461,7 +461,7 @@ public class TitleJobTests : IDisposable
     }
 
     [Fact]
-    public void J29_a_subscribed_user_puts_the_item_into_a_plan_at_the_best_time_and_lists_it()
+    public void A_subscribed_user_puts_the_item_into_a_plan_at_the_best_time_and_lists_it()
     {
         File.WriteAllText(Path.Combine(this.dataDir, "zll", "subscribers.tsv"), "userName\tuserId\ntestshop\t1\n", new UTF8Encoding(false));
         acturDlistTime w = Wizard();
@@ -501,7 +501,7 @@ public class TitleJobTests : IDisposable
     // ---------------------------------------------------------------- main window (RadForm1)
 
     [Fact]
-    public void MainForm_J13_checked_double_titles_are_pushed_and_the_titles_swapped_in_the_files()
+    public void MainForm_checked_double_titles_are_pushed_and_the_titles_swapped_in_the_files()
     {
         UserSession.DataFolder = Shop;
         string config = UserSession.ConfigFolder;

@@ -35,7 +35,7 @@ public class UpdateDataJobTests : IDisposable
     }
 
     [Fact]
-    public void J45_the_queued_terms_refresh_the_words_of_the_library()
+    public void The_queued_terms_refresh_the_words_of_the_library()
     {
         // The test's own keyword data: per day 100 search people for 连衣裙, 30 for 阔腿裤女, over the last 10 days.
         StringBuilder tsv = new StringBuilder("word\tcid\tdaysago\tssrs\tsscs\tdjcs\tcjbs\tbbs\tztc\n");
