@@ -160,8 +160,8 @@ public class AnalysisTests
             while (words.Controls.Count < 2 && DateTime.Now < end) Application.DoEvents();
             Assert.Equal(2, words.Controls.Count);
             Assert.Single(Find<Panel>(ud, "panel6").Controls);
-            ud.GetType().GetMethod("method_26", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ud, new object[] { words.Controls[1], "夏季" });
-            ud.GetType().GetMethod("method_26", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ud, new object[] { words.Controls[0], "连衣裙" });
+            ud.GetType().GetMethod("AppendWordToDraft", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ud, new object[] { words.Controls[1], "夏季" });
+            ud.GetType().GetMethod("AppendWordToDraft", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ud, new object[] { words.Controls[0], "连衣裙" });
             TextBox draft = Find<TextBox>(ud, "textBox1");
             Assert.Equal("夏季连衣裙", draft.Text);
             Assert.Equal("10/60", Find<Label>(ud, "label8").Text);
@@ -182,7 +182,7 @@ public class AnalysisTests
             grid.Name = "DGV";
             RadGridView dgv = (RadGridView)grid.Controls[4];
             Assert.Same(dgv, grid.Controls["dgv"]);
-            ud.GetType().GetMethod("method_7", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ud, new object[] { grid });
+            ud.GetType().GetMethod("AddKeywordGrid", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ud, new object[] { grid });
             dgv.MasterGridViewTemplate.AllowAddNewRow = false;
             dgv.RowCount = 2;
             dgv.Rows[0].Cells[0].Value = "棉麻";

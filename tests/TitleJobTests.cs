@@ -164,7 +164,7 @@ public class TitleJobTests : IDisposable
         RadButton load = Find<RadButton>(ud, "radButton1");
         load.PerformClick();
         WaitFor(() => load.Text == "获取宝贝信息" && UserSession.ItemKeywordLines != "");
-        Assert.Equal("女装/女士精品>>T恤", Find<TextBox>(ud, "textBox_0").Text);
+        Assert.Equal("女装/女士精品>>T恤", Find<TextBox>(ud, "txtCategory").Text);
         Assert.Equal("2024新款韩版宽松纯棉短袖T恤女", db.ExecuteScalar("select bbName from bbCK where bbId='520000000001'", null).ToString());
         // The top keywords of the last 7 days, as "word(N次)", shown as tags.
         Assert.Contains("短袖t恤女(", UserSession.ItemKeywordLines);
@@ -172,7 +172,7 @@ public class TitleJobTests : IDisposable
         ud.chushihua();
         Assert.Equal(UserSession.ItemKeywordLines.Split(new[] { '\r' }, StringSplitOptions.RemoveEmptyEntries).Length, Find<Panel>(ud, "panel5").Controls.OfType<UWord>().Count());
         // each day's keyword with the fewest clicks counts too: all four of 520000000003's
-        Invoke(ud, "method_34", "520000000003");
+        Invoke(ud, "FetchItemKeywordStats", "520000000003");
         Assert.Equal(4, UserSession.ItemKeywordLines.Split(new[] { '\r' }, StringSplitOptions.RemoveEmptyEntries).Length);
         Assert.Contains("皮鞋男真皮(", UserSession.ItemKeywordLines);
     }
@@ -266,8 +266,8 @@ public class TitleJobTests : IDisposable
         UDownBBControl ud = Host(new UDownBBControl());
         RadTextBox words = Find<RadTextBox>(ud, "radTextBox5");
         words.Text = "韩版宽松纯棉短袖T恤女 冰丝阔腿裤女\r\n潮";
-        RadButton split = Find<RadButton>(ud, "radButton_0");
-        Raise(ud, "radButton_0_Click", EventArgs.Empty);                    // its tab page is not shown
+        RadButton split = Find<RadButton>(ud, "radBtnSplitWords");
+        Raise(ud, "radBtnSplitWords_Click", EventArgs.Empty);                    // its tab page is not shown
         WaitFor(() => split.Text == "分词处理");
         string[] lines = words.Text.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
         string[] expected = { "韩版", "宽松", "纯棉", "短袖", "T恤", "女", "冰丝", "阔腿裤", "潮" };

@@ -11,7 +11,7 @@ namespace TaobaoSEO.UpdateTitle
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.toolTip_0 = new System.Windows.Forms.ToolTip(this.components);
+            this.toolTip = new System.Windows.Forms.ToolTip(this.components);
             this.radTabStrip1 = new Telerik.WinControls.UI.RadTabStrip();
             this.tabItem1 = new Telerik.WinControls.UI.TabItem();
             this.tabItem2 = new Telerik.WinControls.UI.TabItem();
@@ -20,16 +20,16 @@ namespace TaobaoSEO.UpdateTitle
             this.label86 = new System.Windows.Forms.Label();
             this.radTextBox1 = new Telerik.WinControls.UI.RadTextBox();
             this.radButton1 = new Telerik.WinControls.UI.RadButton();
-            this.radButton_4 = new Telerik.WinControls.UI.RadButton();
+            this.radBtnStop = new Telerik.WinControls.UI.RadButton();
             this.label4 = new System.Windows.Forms.Label();
             this.lblID = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
-            this.textBox_0 = new System.Windows.Forms.TextBox();
+            this.txtCategory = new System.Windows.Forms.TextBox();
             this.lblUpdate = new System.Windows.Forms.Label();
             this.lblName = new System.Windows.Forms.RichTextBox();
             this.lbloldLength = new System.Windows.Forms.Label();
-            this.radButton_3 = new Telerik.WinControls.UI.RadButton();
-            this.radButton_2 = new Telerik.WinControls.UI.RadButton();
+            this.radBtnMarkRed = new Telerik.WinControls.UI.RadButton();
+            this.radBtnUnmarkRed = new Telerik.WinControls.UI.RadButton();
             this.lblName1 = new System.Windows.Forms.TextBox();
             this.panel1 = new System.Windows.Forms.Panel();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
@@ -45,7 +45,7 @@ namespace TaobaoSEO.UpdateTitle
             this.label2 = new System.Windows.Forms.Label();
             this.linkLabel2 = new System.Windows.Forms.LinkLabel();
             this.textBox2 = new System.Windows.Forms.TextBox();
-            this.label_0 = new System.Windows.Forms.Label();
+            this.lblTitleLength = new System.Windows.Forms.Label();
             this.radButton2 = new Telerik.WinControls.UI.RadButton();
             this.radButton3 = new Telerik.WinControls.UI.RadButton();
             this.plTitle = new System.Windows.Forms.Panel();
@@ -59,7 +59,7 @@ namespace TaobaoSEO.UpdateTitle
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.groupBox7 = new System.Windows.Forms.GroupBox();
             this.radTextBox5 = new Telerik.WinControls.UI.RadTextBox();
-            this.radButton_0 = new Telerik.WinControls.UI.RadButton();
+            this.radBtnSplitWords = new Telerik.WinControls.UI.RadButton();
             this.radButton8 = new Telerik.WinControls.UI.RadButton();
             this.label9 = new System.Windows.Forms.Label();
             this.panel4 = new System.Windows.Forms.Panel();
@@ -75,7 +75,7 @@ namespace TaobaoSEO.UpdateTitle
             this.button3 = new System.Windows.Forms.Button();
             this.button4 = new System.Windows.Forms.Button();
             this.button5 = new System.Windows.Forms.Button();
-            this.radButton_1 = new Telerik.WinControls.UI.RadButton();
+            this.radBtnMark3DayWords = new Telerik.WinControls.UI.RadButton();
             this.groupBox6 = new System.Windows.Forms.GroupBox();
             this.label5 = new System.Windows.Forms.Label();
             this.textBox1 = new System.Windows.Forms.TextBox();
@@ -84,7 +84,7 @@ namespace TaobaoSEO.UpdateTitle
             this.linkLabel3 = new System.Windows.Forms.LinkLabel();
             this.SuspendLayout();
             // 
-            // toolTip_0
+            // toolTip
             // 
             // 
             // radTabStrip1
@@ -132,7 +132,7 @@ namespace TaobaoSEO.UpdateTitle
             this.tabItem3.ContentPanel.Controls.Add(this.radButton4);
             this.tabItem3.ContentPanel.Controls.Add(this.label7);
             this.tabItem3.ContentPanel.Controls.Add(this.panel7);
-            this.tabItem3.ContentPanel.Controls.Add(this.radButton_1);
+            this.tabItem3.ContentPanel.Controls.Add(this.radBtnMark3DayWords);
             this.tabItem3.ContentPanel.Controls.Add(this.groupBox6);
             this.tabItem3.Click += new System.EventHandler(this.tabItem3_Click);
             // 
@@ -141,16 +141,16 @@ namespace TaobaoSEO.UpdateTitle
             this.groupBox1.Controls.Add(this.label86);
             this.groupBox1.Controls.Add(this.radTextBox1);
             this.groupBox1.Controls.Add(this.radButton1);
-            this.groupBox1.Controls.Add(this.radButton_4);
+            this.groupBox1.Controls.Add(this.radBtnStop);
             this.groupBox1.Controls.Add(this.label4);
             this.groupBox1.Controls.Add(this.lblID);
             this.groupBox1.Controls.Add(this.label3);
-            this.groupBox1.Controls.Add(this.textBox_0);
+            this.groupBox1.Controls.Add(this.txtCategory);
             this.groupBox1.Controls.Add(this.lblUpdate);
             this.groupBox1.Controls.Add(this.lblName);
             this.groupBox1.Controls.Add(this.lbloldLength);
-            this.groupBox1.Controls.Add(this.radButton_3);
-            this.groupBox1.Controls.Add(this.radButton_2);
+            this.groupBox1.Controls.Add(this.radBtnMarkRed);
+            this.groupBox1.Controls.Add(this.radBtnUnmarkRed);
             this.groupBox1.Controls.Add(this.lblName1);
             this.groupBox1.Controls.Add(this.panel1);
             this.groupBox1.Location = new System.Drawing.Point(6, 4);
@@ -182,13 +182,13 @@ namespace TaobaoSEO.UpdateTitle
             this.radButton1.Text = "获取宝贝信息";
             this.radButton1.Click += new System.EventHandler(this.radButton1_Click);
             // 
-            // radButton_4
+            // radBtnStop
             // 
-            this.radButton_4.Location = new System.Drawing.Point(700, 18);
-            this.radButton_4.Name = "radButton_4";
-            this.radButton_4.Size = new System.Drawing.Size(80, 26);
-            this.radButton_4.Text = "停 止";
-            this.radButton_4.Click += new System.EventHandler(this.radButton_4_Click);
+            this.radBtnStop.Location = new System.Drawing.Point(700, 18);
+            this.radBtnStop.Name = "radBtnStop";
+            this.radBtnStop.Size = new System.Drawing.Size(80, 26);
+            this.radBtnStop.Text = "停 止";
+            this.radBtnStop.Click += new System.EventHandler(this.radBtnStop_Click);
             // 
             // label4
             // 
@@ -211,14 +211,14 @@ namespace TaobaoSEO.UpdateTitle
             this.label3.Text = "宝贝类目：";
             this.label3.AutoSize = true;
             // 
-            // textBox_0
+            // txtCategory
             // 
-            this.textBox_0.Location = new System.Drawing.Point(290, 50);
-            this.textBox_0.Name = "textBox_0";
-            this.textBox_0.Size = new System.Drawing.Size(540, 20);
-            this.textBox_0.ReadOnly = true;
-            this.textBox_0.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.textBox_0.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(231)))), ((int)(((byte)(239)))), ((int)(((byte)(249)))));
+            this.txtCategory.Location = new System.Drawing.Point(290, 50);
+            this.txtCategory.Name = "txtCategory";
+            this.txtCategory.Size = new System.Drawing.Size(540, 20);
+            this.txtCategory.ReadOnly = true;
+            this.txtCategory.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.txtCategory.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(231)))), ((int)(((byte)(239)))), ((int)(((byte)(249)))));
             // 
             // lblUpdate
             // 
@@ -242,21 +242,21 @@ namespace TaobaoSEO.UpdateTitle
             this.lbloldLength.Text = "";
             this.lbloldLength.AutoSize = true;
             // 
-            // radButton_3
+            // radBtnMarkRed
             // 
-            this.radButton_3.Location = new System.Drawing.Point(610, 74);
-            this.radButton_3.Name = "radButton_3";
-            this.radButton_3.Size = new System.Drawing.Size(70, 26);
-            this.radButton_3.Text = "标红";
-            this.radButton_3.Click += new System.EventHandler(this.radButton_3_Click);
+            this.radBtnMarkRed.Location = new System.Drawing.Point(610, 74);
+            this.radBtnMarkRed.Name = "radBtnMarkRed";
+            this.radBtnMarkRed.Size = new System.Drawing.Size(70, 26);
+            this.radBtnMarkRed.Text = "标红";
+            this.radBtnMarkRed.Click += new System.EventHandler(this.radBtnMarkRed_Click);
             // 
-            // radButton_2
+            // radBtnUnmarkRed
             // 
-            this.radButton_2.Location = new System.Drawing.Point(690, 74);
-            this.radButton_2.Name = "radButton_2";
-            this.radButton_2.Size = new System.Drawing.Size(90, 26);
-            this.radButton_2.Text = "取消标红";
-            this.radButton_2.Click += new System.EventHandler(this.radButton_2_Click);
+            this.radBtnUnmarkRed.Location = new System.Drawing.Point(690, 74);
+            this.radBtnUnmarkRed.Name = "radBtnUnmarkRed";
+            this.radBtnUnmarkRed.Size = new System.Drawing.Size(90, 26);
+            this.radBtnUnmarkRed.Text = "取消标红";
+            this.radBtnUnmarkRed.Click += new System.EventHandler(this.radBtnUnmarkRed_Click);
             // 
             // lblName1
             // 
@@ -354,7 +354,7 @@ namespace TaobaoSEO.UpdateTitle
             this.lplUpdate.Controls.Add(this.label2);
             this.lplUpdate.Controls.Add(this.linkLabel2);
             this.lplUpdate.Controls.Add(this.textBox2);
-            this.lplUpdate.Controls.Add(this.label_0);
+            this.lplUpdate.Controls.Add(this.lblTitleLength);
             this.lplUpdate.Controls.Add(this.radButton2);
             this.lplUpdate.Controls.Add(this.radButton3);
             this.lplUpdate.Location = new System.Drawing.Point(432, 322);
@@ -386,12 +386,12 @@ namespace TaobaoSEO.UpdateTitle
             this.textBox2.TextChanged += new System.EventHandler(this.textBox2_TextChanged);
             this.textBox2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox2_KeyPress);
             // 
-            // label_0
+            // lblTitleLength
             // 
-            this.label_0.Location = new System.Drawing.Point(8, 96);
-            this.label_0.Name = "label_0";
-            this.label_0.Text = "标题长度： 0/60 (一个汉字两个字节)";
-            this.label_0.AutoSize = true;
+            this.lblTitleLength.Location = new System.Drawing.Point(8, 96);
+            this.lblTitleLength.Name = "lblTitleLength";
+            this.lblTitleLength.Text = "标题长度： 0/60 (一个汉字两个字节)";
+            this.lblTitleLength.AutoSize = true;
             // 
             // radButton2
             // 
@@ -489,7 +489,7 @@ namespace TaobaoSEO.UpdateTitle
             // groupBox7
             // 
             this.groupBox7.Controls.Add(this.radTextBox5);
-            this.groupBox7.Controls.Add(this.radButton_0);
+            this.groupBox7.Controls.Add(this.radBtnSplitWords);
             this.groupBox7.Location = new System.Drawing.Point(578, 4);
             this.groupBox7.Name = "groupBox7";
             this.groupBox7.Size = new System.Drawing.Size(274, 470);
@@ -504,13 +504,13 @@ namespace TaobaoSEO.UpdateTitle
             this.radTextBox5.Multiline = true;
             this.radTextBox5.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             // 
-            // radButton_0
+            // radBtnSplitWords
             // 
-            this.radButton_0.Location = new System.Drawing.Point(8, 436);
-            this.radButton_0.Name = "radButton_0";
-            this.radButton_0.Size = new System.Drawing.Size(100, 26);
-            this.radButton_0.Text = "分词处理";
-            this.radButton_0.Click += new System.EventHandler(this.radButton_0_Click);
+            this.radBtnSplitWords.Location = new System.Drawing.Point(8, 436);
+            this.radBtnSplitWords.Name = "radBtnSplitWords";
+            this.radBtnSplitWords.Size = new System.Drawing.Size(100, 26);
+            this.radBtnSplitWords.Text = "分词处理";
+            this.radBtnSplitWords.Click += new System.EventHandler(this.radBtnSplitWords_Click);
             // 
             // radButton8
             // 
@@ -634,13 +634,13 @@ namespace TaobaoSEO.UpdateTitle
             this.button5.Visible = false;
             this.button5.Click += new System.EventHandler(this.button1_Click);
             // 
-            // radButton_1
+            // radBtnMark3DayWords
             // 
-            this.radButton_1.Location = new System.Drawing.Point(620, 364);
-            this.radButton_1.Name = "radButton_1";
-            this.radButton_1.Size = new System.Drawing.Size(110, 26);
-            this.radButton_1.Text = "标记3天关键词";
-            this.radButton_1.Click += new System.EventHandler(this.radButton_1_Click);
+            this.radBtnMark3DayWords.Location = new System.Drawing.Point(620, 364);
+            this.radBtnMark3DayWords.Name = "radBtnMark3DayWords";
+            this.radBtnMark3DayWords.Size = new System.Drawing.Size(110, 26);
+            this.radBtnMark3DayWords.Text = "标记3天关键词";
+            this.radBtnMark3DayWords.Click += new System.EventHandler(this.radBtnMark3DayWords_Click);
             // 
             // groupBox6
             // 

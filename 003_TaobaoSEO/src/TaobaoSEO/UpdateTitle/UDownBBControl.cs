@@ -29,8 +29,8 @@ namespace TaobaoSEO.UpdateTitle
         private List<string> listst = new List<string>();
         private List<string> listgjc = new List<string>();
         private IContainer components;
-        private Thread thread_0;
-        private ToolTip toolTip_0;
+        private Thread itemLoadThread;
+        private ToolTip toolTip;
         private Panel plTitle;
         private LinkLabel linkLabel2;
         private Label label2;
@@ -38,7 +38,7 @@ namespace TaobaoSEO.UpdateTitle
         private Panel panel1;
         private GroupBox groupBox1;
         private TextBox lblName1;
-        private TextBox textBox_0;
+        private TextBox txtCategory;
         private Label label3;
         private Label lblUpdate;
         private Label label4;
@@ -50,7 +50,7 @@ namespace TaobaoSEO.UpdateTitle
         private Panel panel2;
         private Panel panel3;
         private Panel lplUpdate;
-        private Label label_0;
+        private Label lblTitleLength;
         private RadButton radButton3;
         private Label lbloldLength;
         private RadButton radButton2;
@@ -82,7 +82,7 @@ namespace TaobaoSEO.UpdateTitle
         private LinkLabel linkLabel1;
         private GroupBox groupBox7;
         private RadTextBox radTextBox5;
-        private RadButton radButton_0;
+        private RadButton radBtnSplitWords;
         private Panel panel6;
         private Label label9;
         private LinkLabel linkLabel3;
@@ -93,12 +93,12 @@ namespace TaobaoSEO.UpdateTitle
         private Button button4;
         private Button button3;
         private Button button2;
-        private RadButton radButton_1;
+        private RadButton radBtnMark3DayWords;
         private RadButton radButton4;
         private RichTextBox lblName;
-        private RadButton radButton_2;
-        private RadButton radButton_3;
-        private RadButton radButton_4;
+        private RadButton radBtnUnmarkRed;
+        private RadButton radBtnMarkRed;
+        private RadButton radBtnStop;
         private CheckBox checkBox2;
         private CheckBox checkBox1;
 
@@ -119,20 +119,20 @@ namespace TaobaoSEO.UpdateTitle
                 this.panel4 = value;
             }
         }
-        private void method_0(RadGridView radGridView_0)
+        private void ConfigureGridView(RadGridView gridView)
         {
             try
             {
-                radGridView_0.MasterGridViewTemplate.ShowRowHeaderColumn = false;
-                radGridView_0.MasterGridViewTemplate.AllowAddNewRow = false;
-                radGridView_0.MasterGridViewTemplate.AllowCellContextMenu = false;
-                radGridView_0.MasterGridViewTemplate.AllowColumnHeaderContextMenu = false;
-                radGridView_0.MasterGridViewTemplate.AllowColumnResize = true;
-                radGridView_0.MasterGridViewTemplate.AllowRowResize = true;
-                radGridView_0.EnableSorting = false;
-                radGridView_0.ShowGroupPanel = false;
-                radGridView_0.MasterGridViewTemplate.AllowColumnReorder = false;
-                radGridView_0.MasterGridViewTemplate.AutoSizeColumnsMode = GridViewAutoSizeColumnsMode.DisplayedCells;
+                gridView.MasterGridViewTemplate.ShowRowHeaderColumn = false;
+                gridView.MasterGridViewTemplate.AllowAddNewRow = false;
+                gridView.MasterGridViewTemplate.AllowCellContextMenu = false;
+                gridView.MasterGridViewTemplate.AllowColumnHeaderContextMenu = false;
+                gridView.MasterGridViewTemplate.AllowColumnResize = true;
+                gridView.MasterGridViewTemplate.AllowRowResize = true;
+                gridView.EnableSorting = false;
+                gridView.ShowGroupPanel = false;
+                gridView.MasterGridViewTemplate.AllowColumnReorder = false;
+                gridView.MasterGridViewTemplate.AutoSizeColumnsMode = GridViewAutoSizeColumnsMode.DisplayedCells;
             }
             catch
             {
@@ -150,7 +150,7 @@ namespace TaobaoSEO.UpdateTitle
                 this.lblID.Text = "";
                 this.lblID.Tag = bbkuid;
                 this.lblName.Text = "";
-                this.textBox_0.Text = "";
+                this.txtCategory.Text = "";
                 this.plTitle.Visible = false;
                 this.radTextBox1.Text = url;
                 if (this.panel3.Controls["DGV"] != null) this.panel3.Controls.Remove(this.panel3.Controls["DGV"]);
@@ -177,8 +177,8 @@ namespace TaobaoSEO.UpdateTitle
                         for (int ii = 0; ii < d.Rows.Count; ii++)
                         {
                             ll = new UBYItemControl((ii + 1).ToString(), d.Rows[ii]["Name"].ToString(), d.Rows[ii]["id"].ToString(), "");
-                            ll.UseAction += new UBYItemControl.BtnClickHandle(this.method_2);
-                            ll.DeleTitleAction += new UBYItemControl.BtnClickHandle(this.method_1);
+                            ll.UseAction += new UBYItemControl.BtnClickHandle(this.UseAlternativeTitle);
+                            ll.DeleTitleAction += new UBYItemControl.BtnClickHandle(this.DeleteAlternativeTitle);
                             int left = 0;
                             // Alternative titles stack vertically: each new item goes below the
                             // bottom of the last control.
@@ -213,15 +213,15 @@ namespace TaobaoSEO.UpdateTitle
         /// delete must set that name beforehand. If no control has it, the first control is
         /// removed. The controls below it then move up to close the gap.
         /// </summary>
-        private void method_1(object sender, FilterWord.MeEventArgs e)
+        private void DeleteAlternativeTitle(object sender, FilterWord.MeEventArgs e)
         {
             if (MessageBox.Show("您确认要删除\r\n" + "\t“" + e.Arg[1] + "\r\n" + " 这个备用标题？", "提醒", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.OK)
             {
                 int num = 0;
                 for (int i = 0; i < this.panel2.Controls.Count; i++)
                 {
-                    Control control_ = this.panel2.Controls[i];
-                    if (control_.Name == "dele")
+                    Control control = this.panel2.Controls[i];
+                    if (control.Name == "dele")
                     {
                         num = i;
                         break;
@@ -238,7 +238,7 @@ namespace TaobaoSEO.UpdateTitle
             }
         }
 
-        private void method_2(object sender, FilterWord.MeEventArgs e)
+        private void UseAlternativeTitle(object sender, FilterWord.MeEventArgs e)
         {
             this.textBox2.Text = e.Arg[1];
             this.plTitle.Visible = false;
@@ -249,7 +249,7 @@ namespace TaobaoSEO.UpdateTitle
             this.radTabStrip1.SelectedTab = this.radTabStrip1.Items[0];
             this.pictureBox1.SendToBack();
         }
-        private void method_3(object sender, CellFormattingEventArgs e)
+        private void Grid_CellFormatting(object sender, CellFormattingEventArgs e)
         {
             e.CellElement.Font = new Font("微软雅黑", 10f);
         }
@@ -258,10 +258,10 @@ namespace TaobaoSEO.UpdateTitle
         /// only when the item has a library (bbtag "0") and at least one LZCK or words row.
         /// Otherwise it shows the prompt to add keywords.
         /// </summary>
-        private void method_4()
+        private void LoadKeywordGrid()
         {
-            AddKeywordGridHandler method = new AddKeywordGridHandler(this.method_7);
-            SetLabelStateHandler delegate3 = new SetLabelStateHandler(this.method_5);
+            AddKeywordGridHandler method = new AddKeywordGridHandler(this.AddKeywordGrid);
+            SetLabelStateHandler delegate3 = new SetLabelStateHandler(this.SetControlState);
             string re = this.sqlh.ExecuteScalar("select bbtag from bbCK where id=@id", new SQLiteParameter[] { new SQLiteParameter("@id", this.lblID.Tag.ToString()) }).ToString();
             if (re == "0")
             {
@@ -287,25 +287,25 @@ namespace TaobaoSEO.UpdateTitle
                 this.Invoke(delegate3, new object[] { this.linkLabel1, true, "" });
             }
         }
-        private void method_5(Control control_0, bool bool_0, string string_0)
+        private void SetControlState(Control control, bool visible, string text)
         {
-            control_0.Visible = bool_0;
-            if (string_0 != "")
+            control.Visible = visible;
+            if (text != "")
             {
-                control_0.Text = string_0;
+                control.Text = text;
             }
         }
-        private void method_6(DataTable dataTable_0)
+        private void LoadTable(DataTable table)
         {
         }
-        private void method_7(UDGVControl udgvcontrol_0)
+        private void AddKeywordGrid(UDGVControl keywordGrid)
         {
-            udgvcontrol_0.Name = "DGV";
-            udgvcontrol_0.AddAction += new UDGVControl.BtnClickHandle(this.method_17);
-            udgvcontrol_0.ClearDGVAction += new UDGVControl.BtnClickHandle(this.method_18);
-            panel3.Controls.Add(udgvcontrol_0);
-            udgvcontrol_0.BringToFront();
-            udgvcontrol_0.Dock = DockStyle.Fill;
+            keywordGrid.Name = "DGV";
+            keywordGrid.AddAction += new UDGVControl.BtnClickHandle(this.AddCandidateWords);
+            keywordGrid.ClearDGVAction += new UDGVControl.BtnClickHandle(this.ClearKeywordGrid);
+            panel3.Controls.Add(keywordGrid);
+            keywordGrid.BringToFront();
+            keywordGrid.Dock = DockStyle.Fill;
         }
 
         /// <summary>
@@ -334,9 +334,9 @@ namespace TaobaoSEO.UpdateTitle
                     this.keyListl = new List<string>();
                     this.keyListc = new List<string>();
                     this.radButton1.Text = "获取中...";
-                    // The keyword totals from method_34 are fetched on a separate thread that is
-                    // not tracked, so radButton_4 cannot stop it.
-                    Thread thread = new Thread(new ParameterizedThreadStart(method_34));
+                    // The keyword totals from FetchItemKeywordStats are fetched on a separate thread that is
+                    // not tracked, so radBtnStop cannot stop it.
+                    Thread thread = new Thread(new ParameterizedThreadStart(FetchItemKeywordStats));
                     thread.Start(idsttid);
                 }
                 catch
@@ -344,35 +344,35 @@ namespace TaobaoSEO.UpdateTitle
                     MessageBox.Show("请输入正确的宝贝地址", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
-                this.thread_0 = new Thread(new ParameterizedThreadStart(method_8));
-                this.thread_0.IsBackground = true;
-                this.thread_0.Start();
+                this.itemLoadThread = new Thread(new ParameterizedThreadStart(FetchItemEditPage));
+                this.itemLoadThread.IsBackground = true;
+                this.itemLoadThread.Start();
             }
 
         }
-        private void method_8(object object_0)
+        private void FetchItemEditPage(object state)
         {
             string txt = "";
             if (UserSession.ShopInfo.DPLX == "商城")
                 txt = "http://upload.tmall.com/auction/publish/edit.htm?item_num_id=" + this.lblID.Text + "&auto=false";
             else
                 txt = "http://upload.taobao.com/auction/publish/edit.htm?item_num_id=" + this.lblID.Text + "&auto=false";
-            method_9(txt);
+            ParseItemEditPage(txt);
         }
 
         /// <summary>
         /// Runs on a worker thread. Message boxes are shown directly, but every change to a control
         /// goes through Invoke.
         /// </summary>
-        private void method_9(string string_0)
+        private void ParseItemEditPage(string editUrl)
         {
-            SetTextHandler method = new SetTextHandler(this.method_12);
+            SetTextHandler method = new SetTextHandler(this.SetControlText);
             try
             {
                 string html = "";
                 try
                 {
-                    html = this.GetString(string_0, UserSession.BackOfficeCookie);
+                    html = this.GetString(editUrl, UserSession.BackOfficeCookie);
                     // The page counts as an item edit page only if one of these three markers is
                     // present. Otherwise the link or the login cookie is assumed bad, and the
                     // input is reset.
@@ -398,7 +398,7 @@ namespace TaobaoSEO.UpdateTitle
                     if (string.IsNullOrEmpty(html))
                     {
                         Thread.Sleep(20);
-                        html = this.GetString(string_0, UserSession.BackOfficeCookie);
+                        html = this.GetString(editUrl, UserSession.BackOfficeCookie);
                     }
                 }
                 catch
@@ -406,7 +406,7 @@ namespace TaobaoSEO.UpdateTitle
                     Thread.Sleep(20);
                     try
                     {
-                        html = this.GetString(string_0, UserSession.BackOfficeCookie);
+                        html = this.GetString(editUrl, UserSession.BackOfficeCookie);
                     }
                     catch
                     {
@@ -422,7 +422,7 @@ namespace TaobaoSEO.UpdateTitle
                 string t = "";
                 string tu = "";
                 string ttts = "";
-                SetTagHandler delegate4 = new SetTagHandler(this.method_13);
+                SetTagHandler delegate4 = new SetTagHandler(this.SetControlTag);
                 // Pages without the "下一步，请填写商品信息" marker use the full edit form layout. Pages with
                 // it use the step-two layout handled in the else branch.
                 if (html.IndexOf("下一步，请填写商品信息") == -1)
@@ -435,7 +435,7 @@ namespace TaobaoSEO.UpdateTitle
                         t = html.Split(new string[] { "<li>类目：" }, StringSplitOptions.None)[1];
                         int start = t.IndexOf('<');
                         string TypeCT = HttpUtility.HtmlDecode(t.Substring(0, start).Trim());
-                        this.Invoke(method, new object[] { this.textBox_0, HttpUtility.HtmlDecode(TypeCT) });
+                        this.Invoke(method, new object[] { this.txtCategory, HttpUtility.HtmlDecode(TypeCT) });
 
                     }
                     catch
@@ -450,13 +450,13 @@ namespace TaobaoSEO.UpdateTitle
                             // The last character is cut off, so the closing character after the
                             // category name is not shown.
                             str1 = str1.Substring(0, str1.Length - 1);
-                            this.Invoke(method, new object[] { this.textBox_0, HttpUtility.HtmlDecode(str1) });
+                            this.Invoke(method, new object[] { this.txtCategory, HttpUtility.HtmlDecode(str1) });
                         }
                         catch
                         {
                             // If the category cannot be found either way, it is left empty and
                             // the load goes on.
-                            this.Invoke(method, new object[] { this.textBox_0, "" });
+                            this.Invoke(method, new object[] { this.txtCategory, "" });
                         }
                     }
                     try
@@ -714,7 +714,7 @@ namespace TaobaoSEO.UpdateTitle
                     // unchosen ones.
                     string str61 = "insert into bbCK (bbId,bbName,bbUrl,bbTuUrl,bbLm,createDate,bbtag,userName) values(@bbId,@bbName,@bbUrl,@bbTuUrl,@bbLm,@createDate,@bbtag,@userName);select max(id) from bbCK";
                     SQLiteParameter[] parameters = new SQLiteParameter[] {
-                new SQLiteParameter("@bbId", this.lblID.Text), new SQLiteParameter("@bbName", ttts), new SQLiteParameter("@bbUrl", this.radTextBox1.Text.Trim()), new SQLiteParameter("@bbTuUrl", tu), new SQLiteParameter("@bbLm", this.textBox_0.Text), new SQLiteParameter("@createDate", DateTime.Now), new SQLiteParameter("@bbtag", 1), new SQLiteParameter("@userName", UserSession.DataFolder)
+                new SQLiteParameter("@bbId", this.lblID.Text), new SQLiteParameter("@bbName", ttts), new SQLiteParameter("@bbUrl", this.radTextBox1.Text.Trim()), new SQLiteParameter("@bbTuUrl", tu), new SQLiteParameter("@bbLm", this.txtCategory.Text), new SQLiteParameter("@createDate", DateTime.Now), new SQLiteParameter("@bbtag", 1), new SQLiteParameter("@userName", UserSession.DataFolder)
             };
                     string bbkuid = this.sqlh.ExecuteScalar(str61, parameters).ToString();
                     this.Invoke(delegate4, new object[] { this.lblID, bbkuid });
@@ -733,11 +733,11 @@ namespace TaobaoSEO.UpdateTitle
                 }
                 #endregion
                 // The keyword grid is loaded on another thread, after the bbCK row exists, because
-                // method_4 reads bbtag by the id just stored in lblID.Tag.
-                Thread thread1 = new Thread(new ThreadStart(this.method_4));
+                // LoadKeywordGrid reads bbtag by the id just stored in lblID.Tag.
+                Thread thread1 = new Thread(new ThreadStart(this.LoadKeywordGrid));
                 thread1.IsBackground = true;
                 thread1.Start();
-                ShowSpecsHandler delegate1 = new ShowSpecsHandler(this.method_10);
+                ShowSpecsHandler delegate1 = new ShowSpecsHandler(this.ShowSpecs);
                 this.Invoke(delegate1, new object[] { keyListl });
                 this.Invoke(method, new object[] { this.radButton1, "获取宝贝信息" });
             }
@@ -749,11 +749,11 @@ namespace TaobaoSEO.UpdateTitle
             }
 
         }
-        private void method_10(List<string> str)
+        private void ShowSpecs(List<string> str)
         {
-            this.method_11(str);
+            this.AddSpecRows(str);
         }
-        private void method_11(List<string> str)
+        private void AddSpecRows(List<string> str)
         {
             USXControl uuc = null;
             for (int i = 0; i < str.Count; i++)
@@ -773,13 +773,13 @@ namespace TaobaoSEO.UpdateTitle
                 uuc.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             }
         }
-        private void method_12(Control control_0, string string_0)
+        private void SetControlText(Control control, string text)
         {
-            control_0.Text = string_0;
+            control.Text = text;
         }
-        private void method_13(Control control_0, string string_0)
+        private void SetControlTag(Control control, string tag)
         {
-            control_0.Tag = string_0;
+            control.Tag = tag;
         }
         /// <summary>
         /// Fetches a back-office page with the session cookie and reads the body in the system
@@ -810,19 +810,19 @@ namespace TaobaoSEO.UpdateTitle
             }
         }
 
-        private void method_14(object object_0)
+        private void NoOp(object state)
         {
 
         }
 
         /// <summary>
-        /// The counter expects label_0 to hold three space-separated parts. Only the middle part is
+        /// The counter expects lblTitleLength to hold three space-separated parts. Only the middle part is
         /// rewritten, with the title's GB2312 byte length against 60.
         /// </summary>
         private void textBox2_TextChanged(object sender, EventArgs e)
         {
 
-            this.label_0.Text = this.label_0.Text.Split(' ')[0] + " " + Encoding.GetEncoding("gb2312").GetBytes(this.textBox2.Text).Length + "/60 " + this.label_0.Text.Split(' ')[2];
+            this.lblTitleLength.Text = this.lblTitleLength.Text.Split(' ')[0] + " " + Encoding.GetEncoding("gb2312").GetBytes(this.textBox2.Text).Length + "/60 " + this.lblTitleLength.Text.Split(' ')[2];
         }
 
         private void textBox2_KeyPress(object sender, KeyPressEventArgs e)
@@ -833,18 +833,18 @@ namespace TaobaoSEO.UpdateTitle
             if (Encoding.GetEncoding("gb2312").GetBytes(this.textBox2.Text).Length >= 60 && e.KeyChar != 8) e.Handled = true;
         }
 
-        private void method_15(TextBox textBox_1)
+        private void StyleReadOnlyTextBox(TextBox textBox)
         {
 
-            textBox_1.BackColor = Color.FromArgb(0xe7, 0xef, 0xf9);
-            textBox_1.BorderStyle = BorderStyle.None;
-            textBox_1.Font = new Font("微软雅黑", 9f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
-            textBox_1.ForeColor = Color.Firebrick;
-            textBox_1.ReadOnly = true;
-            textBox_1.Size = new Size(210, 0x17);
+            textBox.BackColor = Color.FromArgb(0xe7, 0xef, 0xf9);
+            textBox.BorderStyle = BorderStyle.None;
+            textBox.Font = new Font("微软雅黑", 9f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
+            textBox.ForeColor = Color.Firebrick;
+            textBox.ReadOnly = true;
+            textBox.Size = new Size(210, 0x17);
         }
 
-        private void method_16(object sender, LinkLabelLinkClickedEventArgs e)
+        private void ToggleKeywordGrid(object sender, LinkLabelLinkClickedEventArgs e)
         {
             if (panel3.Controls["DGV"] == null)
             {
@@ -853,8 +853,8 @@ namespace TaobaoSEO.UpdateTitle
                 {
                     UDGVControl udgvcontrol = new UDGVControl(this.lblID.Tag.ToString());
                     udgvcontrol.Name = "DGV";
-                    udgvcontrol.AddAction += new UDGVControl.BtnClickHandle(this.method_17);
-                    udgvcontrol.ClearDGVAction += new UDGVControl.BtnClickHandle(this.method_18);
+                    udgvcontrol.AddAction += new UDGVControl.BtnClickHandle(this.AddCandidateWords);
+                    udgvcontrol.ClearDGVAction += new UDGVControl.BtnClickHandle(this.ClearKeywordGrid);
                     panel3.Controls.Add(udgvcontrol);
                     udgvcontrol.BringToFront();
                     udgvcontrol.Dock = DockStyle.Fill;
@@ -877,7 +877,7 @@ namespace TaobaoSEO.UpdateTitle
                 panel3.Controls.Remove(panel3.Controls["DGV"]);
 
         }
-        private void method_17(object sender, FilterWord.MeEventArgs e)
+        private void AddCandidateWords(object sender, FilterWord.MeEventArgs e)
         {
             List<string> str = new List<string>();
             if (this.radTextBox2.Text != "")
@@ -899,10 +899,10 @@ namespace TaobaoSEO.UpdateTitle
         }
         private void radButton2_Click(object sender, EventArgs e)
         {
-            // label_0 containing '-' is taken to mean the length is out of range.
+            // lblTitleLength containing '-' is taken to mean the length is out of range.
             if (lblID.Text == "") MessageBox.Show("请先确定您要修改的宝贝并获取宝贝信息后再进行此操作", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             else if (this.textBox2.Text.Trim() == "") MessageBox.Show("请填写宝贝新标题后，再进行同步", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            else if (this.label_0.Text.IndexOf('-') > -1) MessageBox.Show("标题长度不符合要求，请认真填写", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            else if (this.lblTitleLength.Text.IndexOf('-') > -1) MessageBox.Show("标题长度不符合要求，请认真填写", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             else
             {
                 string st = this.textBox2.Text.Trim();
@@ -922,7 +922,7 @@ namespace TaobaoSEO.UpdateTitle
         {
             if (lblID.Text == "") MessageBox.Show("请先确定您要修改的宝贝并获取宝贝信息后再进行此操作", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             else if (this.textBox2.Text.Trim() == "") MessageBox.Show("请填写宝贝新标题后，再进行同步", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            else if (label_0.Text.IndexOf('-') > -1) MessageBox.Show("标题长度不符合要求，请认真填写", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            else if (lblTitleLength.Text.IndexOf('-') > -1) MessageBox.Show("标题长度不符合要求，请认真填写", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             else if (this.lblName.Text == this.textBox2.Text.Trim()) MessageBox.Show("您没有对标题做修改，请修改后再同步", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             else
             {
@@ -1054,8 +1054,8 @@ namespace TaobaoSEO.UpdateTitle
                     {
                         UDGVControl udgvcontrol = new UDGVControl(this.lblID.Tag.ToString());
                         udgvcontrol.Name = "DGV";
-                        udgvcontrol.AddAction += new UDGVControl.BtnClickHandle(this.method_17);
-                        udgvcontrol.ClearDGVAction += new UDGVControl.BtnClickHandle(this.method_18);
+                        udgvcontrol.AddAction += new UDGVControl.BtnClickHandle(this.AddCandidateWords);
+                        udgvcontrol.ClearDGVAction += new UDGVControl.BtnClickHandle(this.ClearKeywordGrid);
                         panel3.Controls.Add(udgvcontrol);
                         udgvcontrol.BringToFront();
                         udgvcontrol.Dock = DockStyle.Fill;
@@ -1074,7 +1074,7 @@ namespace TaobaoSEO.UpdateTitle
                 }
             }
         }
-        private void method_18(object sender, FilterWord.MeEventArgs e)
+        private void ClearKeywordGrid(object sender, FilterWord.MeEventArgs e)
         {
             if (this.panel3.Controls["DGV"] != null) panel3.Controls.Remove(this.panel3.Controls["DGV"]);
             this.linkLabel1.Text = "添加关键词";
@@ -1091,7 +1091,7 @@ namespace TaobaoSEO.UpdateTitle
             this.linkLabel1.Visible = false;
             this.radTextBox2.Text = "";
         }
-        private void method_19(object sender, EventArgs e)
+        private void RemoveBlankCandidateLines(object sender, EventArgs e)
         {
             List<string> str = new List<string>();
             if (this.radTextBox2.Text != "")
@@ -1103,19 +1103,19 @@ namespace TaobaoSEO.UpdateTitle
             this.radTextBox2.Text = ExtensionClass.listToJoin(str, "\r\n");
         }
 
-        private int method_20(RadGridView radGridView_0, int int_0, string string_0)
+        private int CheckAnyRowChecked(RadGridView gridView, int columnIndex, string message)
         {
             int num = 0;
-            for (int i = 0; i < radGridView_0.Rows.Count; i++)
+            for (int i = 0; i < gridView.Rows.Count; i++)
             {
-                if (ConvertHelper.GetString(radGridView_0.Rows[i].Cells[int_0].Value) == "True" && radGridView_0.Rows[i].IsVisible == true)
+                if (ConvertHelper.GetString(gridView.Rows[i].Cells[columnIndex].Value) == "True" && gridView.Rows[i].IsVisible == true)
                 {
                     num++;
                 }
             }
             if (num == 0)
             {
-                MessageBox.Show(string_0, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return 0;
             }
             else return 1;
@@ -1153,7 +1153,7 @@ namespace TaobaoSEO.UpdateTitle
                 this.pictureBox1.Location = new Point(0, 50);
                 this.pictureBox1.BringToFront();
                 radButton7.Text = "获取中...";
-                Thread thread = new Thread(new ThreadStart(this.method_21));
+                Thread thread = new Thread(new ThreadStart(this.FetchTopKeywords));
                 thread.IsBackground = true;
                 thread.Start();
             }
@@ -1163,7 +1163,7 @@ namespace TaobaoSEO.UpdateTitle
         /// table's layout: column 0 is the keyword and the others are per-day counts. The range
         /// runs from seven days ago to yesterday.
         /// </summary>
-        private void method_21()
+        private void FetchTopKeywords()
         {
             string itemid = lblID.Text;
             DateTime dt = System.DateTime.Now;
@@ -1186,11 +1186,11 @@ namespace TaobaoSEO.UpdateTitle
                     liststr.Add(gjcz);
                 }
             }
-            ShowTopKeywordsHandler dd = new ShowTopKeywordsHandler(method_22);
+            ShowTopKeywordsHandler dd = new ShowTopKeywordsHandler(ShowTopKeywords);
             this.Invoke(dd, liststr);
         }
 
-        private void method_22(List<string> lstr)
+        private void ShowTopKeywords(List<string> lstr)
         {
             if (lstr.Count != 0)
                 this.radTextBox4.Text = ExtensionClass.listToJoin(lstr, "\r\n");
@@ -1222,40 +1222,40 @@ namespace TaobaoSEO.UpdateTitle
                 this.radTextBox3.Text = "";
                 this.radTextBox4.Text = "";
                 this.radTextBox5.Text = "";
-                this.method_23();
+                this.RebuildWordTags();
                 this.radTabStrip1.SelectedTab = this.radTabStrip1.Items[2];
             }
 
         }
 
-        private void method_23()
+        private void RebuildWordTags()
         {
             this.panel4.Controls.Clear();
             this.panel6.Controls.Clear();
             this.panel4.Visible = false;
             this.panel5.Visible = false;
             this.panel6.Visible = false;
-            Thread thread = new Thread(new ThreadStart(this.method_24));
+            Thread thread = new Thread(new ThreadStart(this.RebuildWordTagsDelayed));
             thread.IsBackground = true;
             thread.Start();
         }
         /// <summary>
-        /// Waits 500 ms so the panels hidden by method_23 finish their layout, then builds the tags
+        /// Waits 500 ms so the panels hidden by RebuildWordTags finish their layout, then builds the tags
         /// on the UI thread.
         /// </summary>
-        private void method_24()
+        private void RebuildWordTagsDelayed()
         {
             Thread.Sleep(500);
-            RefreshTagsHandler method = new RefreshTagsHandler(this.method_25);
+            RefreshTagsHandler method = new RefreshTagsHandler(this.BuildWordTags);
             this.Invoke(method);
         }
-        private void method_25()
+        private void BuildWordTags()
         {
             UWord uw = null;
             foreach (string data in (string[])this.panel4.Tag)
             {
                 uw = new UWord(data, Color.Blue);
-                uw.userClickAction += new UWord.BtnClickEvent(this.method_26);
+                uw.userClickAction += new UWord.BtnClickEvent(this.AppendWordToDraft);
                 this.panel4.Controls.Add(uw);
                 int left = 0;
                 int top = 0;
@@ -1282,7 +1282,7 @@ namespace TaobaoSEO.UpdateTitle
             foreach (string data1 in (string[])this.panel6.Tag)
             {
                 uw = new UWord(data1, Color.Blue);
-                uw.userClickAction += new UWord.BtnClickEvent(this.method_26);
+                uw.userClickAction += new UWord.BtnClickEvent(this.AppendWordToDraft);
                 this.panel6.Controls.Add(uw);
                 int left = 0;
                 int top = 0;
@@ -1311,10 +1311,10 @@ namespace TaobaoSEO.UpdateTitle
         /// <summary>
         /// Clicked words are added to the title draft without any "(N次)" suffix.
         /// </summary>
-        private void method_26(object object_0, string string_0)
+        private void AppendWordToDraft(object sender, string word)
         {
-            if (string_0.IndexOf("(") > -1) string_0 = string_0.Substring(0, string_0.IndexOf("("));
-            this.textBox1.Text += string_0;
+            if (word.IndexOf("(") > -1) word = word.Substring(0, word.IndexOf("("));
+            this.textBox1.Text += word;
         }
 
         /// <summary>
@@ -1323,7 +1323,7 @@ namespace TaobaoSEO.UpdateTitle
         /// </summary>
         private void UDownBBControl_Resize(object sender, EventArgs e)
         {
-            if (this.panel4.Controls.Count != 0) this.method_23();
+            if (this.panel4.Controls.Count != 0) this.RebuildWordTags();
         }
 
         private void panel6_Click(object sender, EventArgs e)
@@ -1343,7 +1343,7 @@ namespace TaobaoSEO.UpdateTitle
                 this.textBox2.Text = this.textBox1.Text.Trim();
         }
 
-        private void method_27(object sender, EventArgs e)
+        private void NoOpHandler(object sender, EventArgs e)
         {
 
         }
@@ -1357,14 +1357,14 @@ namespace TaobaoSEO.UpdateTitle
         /// Words up to 3 characters long, or made only of ASCII letters, digits and underscore, are
         /// kept whole. Longer words are sent to the search-based splitting on a worker thread.
         /// </summary>
-        private void radButton_0_Click(object sender, EventArgs e)
+        private void radBtnSplitWords_Click(object sender, EventArgs e)
         {
-            if (this.radButton_0.Text == "分词处理" && this.radTextBox5.Text.Trim() != "")
+            if (this.radBtnSplitWords.Text == "分词处理" && this.radTextBox5.Text.Trim() != "")
             {
                 this.pictureBox1.Parent = this.groupBox7;
                 this.pictureBox1.Location = new Point(0, 50);
                 this.pictureBox1.BringToFront();
-                this.radButton_0.Text = "分析中...";
+                this.radBtnSplitWords.Text = "分析中...";
                 string text = this.radTextBox5.Text.Trim();
                 this.listst.Clear();
                 this.listgjc.Clear();
@@ -1388,7 +1388,7 @@ namespace TaobaoSEO.UpdateTitle
                 }
                 try
                 {
-                    Thread thread = new Thread(new ParameterizedThreadStart(method_28));
+                    Thread thread = new Thread(new ParameterizedThreadStart(SplitPhrases));
                     thread.IsBackground = true;
                     thread.Start(list.ToArray());
                 }
@@ -1401,12 +1401,12 @@ namespace TaobaoSEO.UpdateTitle
         /// Shares listst and listgjc with Sequencelength. The splitting results for each phrase are
         /// moved from listst into listgjc before the next phrase starts.
         /// </summary>
-        private void method_28(object object_0)
+        private void SplitPhrases(object phrases)
         {
             string[] strNs;
             try
             {
-                strNs = (string[])object_0;
+                strNs = (string[])phrases;
                 if (listst.Count != 0)
                 {
                     this.listgjc.AddRange(listst);
@@ -1442,7 +1442,7 @@ namespace TaobaoSEO.UpdateTitle
             {
                 MessageBox.Show("获取魔方分词时，遇到错误！！\n您可以将您的问题（长尾词容器填写的内容）提交给我们的客服，我们会尽快解决");
             }
-            SegmentDoneHandler method = new SegmentDoneHandler(this.method_30);
+            SegmentDoneHandler method = new SegmentDoneHandler(this.ShowSplitResult);
             this.Invoke(method);
 
         }
@@ -1452,11 +1452,11 @@ namespace TaobaoSEO.UpdateTitle
         /// listst. Leftover text between highlights is added as words too. Collected words longer
         /// than 5 characters are searched again and split further.
         /// </summary>
-        private void Sequencelength(string string_0)
+        private void Sequencelength(string phrase)
         {
             try
             {
-                string str1 = "http://s.taobao.com/search?q=" + System.Web.HttpUtility.UrlEncode(string_0, Encoding.GetEncoding("gb2312")) + "&style=grid";
+                string str1 = "http://s.taobao.com/search?q=" + System.Web.HttpUtility.UrlEncode(phrase, Encoding.GetEncoding("gb2312")) + "&style=grid";
                 string s = HtmlFetcher.GetHtmlString(str1);
                 string uthmlttt = HtmlFetcher.GetHtmlString(str1);
                 int ttr = 0;
@@ -1491,7 +1491,7 @@ namespace TaobaoSEO.UpdateTitle
                     // Only the first 30 highlights count in the first pass. In the second pass,
                     // for long words, only 12 count.
                     if (count > 30) count = 30;
-                    string rr = string_0;
+                    string rr = phrase;
                     bool flag;
                     for (int i = 0; i < count; i++)
                     {
@@ -1506,7 +1506,7 @@ namespace TaobaoSEO.UpdateTitle
                             }
                         }
                         if (flag == false)
-                            if (string_0.Contains(jj)) listst.Add(jj);
+                            if (phrase.Contains(jj)) listst.Add(jj);
                         // Each highlight is blanked out of the copy, so what is left is the text
                         // that no highlight covered.
                         rr = rr.Replace(jj, " ");
@@ -1606,14 +1606,14 @@ namespace TaobaoSEO.UpdateTitle
         /// Removes duplicates while keeping first-seen order, then resets the button and hides the
         /// busy image.
         /// </summary>
-        private void method_30()
+        private void ShowSplitResult()
         {
             List<string> gjListLast = new List<string>();
             for (int i = 0; i < listgjc.Count; i++)
                 if (!gjListLast.Contains(listgjc[i]))
                     gjListLast.Add(listgjc[i]);
             this.radTextBox5.Text = ExtensionClass.listToJoin(gjListLast, "\r\n");
-            this.radButton_0.Text = "分词处理";
+            this.radBtnSplitWords.Text = "分词处理";
             this.pictureBox1.SendToBack();
         }
 
@@ -1622,7 +1622,7 @@ namespace TaobaoSEO.UpdateTitle
             if (groupBox6.Controls["TYCK"] == null)
             {
                 TitleUpdateForm tys = new TitleUpdateForm();
-                tys.ColseUFC += new TitleUpdateForm.BtnClickHandle(this.method_31);
+                tys.ColseUFC += new TitleUpdateForm.BtnClickHandle(this.CloseCommonWords);
                 tys.Name = "TYCK";
                 groupBox6.Controls.Add(tys);
                 tys.BringToFront();
@@ -1631,7 +1631,7 @@ namespace TaobaoSEO.UpdateTitle
             else
                 groupBox6.Controls.Remove(groupBox6.Controls["TYCK"]);
         }
-        private void method_31(object sender, FilterWord.MeEventArgs e)
+        private void CloseCommonWords(object sender, FilterWord.MeEventArgs e)
         {
             if (e == null)
             {
@@ -1661,7 +1661,7 @@ namespace TaobaoSEO.UpdateTitle
             foreach (string temp in (string[])this.panel5.Tag)
             {
                 UWord uw = new UWord(temp, Color.Red);
-                uw.userClickAction += new UWord.BtnClickEvent(this.method_26);
+                uw.userClickAction += new UWord.BtnClickEvent(this.AppendWordToDraft);
                 this.panel5.Controls.Add(uw);
                 int left = 0;
                 int top = 0;
@@ -1735,7 +1735,7 @@ namespace TaobaoSEO.UpdateTitle
             }
             catch { }
         }
-        private void radButton_1_Click(object sender, EventArgs e)
+        private void radBtnMark3DayWords_Click(object sender, EventArgs e)
         {
             List<string> tt = new List<string>();
             // This assumes panel7 holds only Buttons. Hidden buttons are skipped, and only the
@@ -1749,9 +1749,9 @@ namespace TaobaoSEO.UpdateTitle
                     tt.Add(tt1);
                 }
             }
-            method_32(tt);
+            MarkWordsRed(tt);
         }
-        private void method_32(List<string> list)
+        private void MarkWordsRed(List<string> list)
         {
             lblName.SelectAll();
             lblName.SelectionColor = Color.Black;
@@ -1781,10 +1781,10 @@ namespace TaobaoSEO.UpdateTitle
                     list.Add(temp);
                 }
 
-                method_33(list);
+                MarkWordsBlue(list);
             }
         }
-        private void method_33(List<string> list)
+        private void MarkWordsBlue(List<string> list)
         {
             lblName.SelectAll();
             lblName.SelectionColor = Color.Black;
@@ -1826,7 +1826,7 @@ namespace TaobaoSEO.UpdateTitle
                         this.keyListl = new List<string>();
                         this.keyListc = new List<string>();
                         this.radButton1.Text = "获取中...";
-                        Thread thread = new Thread(new ParameterizedThreadStart(method_34));
+                        Thread thread = new Thread(new ParameterizedThreadStart(FetchItemKeywordStats));
                         thread.Start(idsttid);
                     }
                     catch
@@ -1834,20 +1834,20 @@ namespace TaobaoSEO.UpdateTitle
                         MessageBox.Show("请输入正确的宝贝地址", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
-                    this.thread_0 = new Thread(new ParameterizedThreadStart(method_8));
-                    this.thread_0.IsBackground = true;
-                    this.thread_0.Start();
+                    this.itemLoadThread = new Thread(new ParameterizedThreadStart(FetchItemEditPage));
+                    this.itemLoadThread.IsBackground = true;
+                    this.itemLoadThread.Start();
                 }
             }
         }
 
-        private void radButton_3_Click(object sender, EventArgs e)
+        private void radBtnMarkRed_Click(object sender, EventArgs e)
         {
             lblName.SelectionColor = Color.Red;
             lblName.Select(0, 0);
         }
 
-        private void radButton_2_Click(object sender, EventArgs e)
+        private void radBtnUnmarkRed_Click(object sender, EventArgs e)
         {
             if (lblName.SelectedText == "") MessageBox.Show("请先选定取消标红的字符");
             else lblName.SelectionColor = Color.Black;
@@ -1858,9 +1858,9 @@ namespace TaobaoSEO.UpdateTitle
         /// keywords over the previous seven days. The results go into UserSession.ItemHotKeywords and
         /// UserSession.ItemKeywordLines, which chushihua later reads.
         /// </summary>
-        private void method_34(object object_0)
+        private void FetchItemKeywordStats(object itemIdArg)
         {
-            string itemid = object_0.ToString();
+            string itemid = itemIdArg.ToString();
             string[] listkey;
             string date = "";
             DataTable dt = new DataTable();
@@ -2006,14 +2006,14 @@ namespace TaobaoSEO.UpdateTitle
         }
 
         /// <summary>
-        /// Only thread_0, the page load, is aborted. If the abort throws, the catch leaves the
+        /// Only itemLoadThread, the page load, is aborted. If the abort throws, the catch leaves the
         /// button text unchanged.
         /// </summary>
-        private void radButton_4_Click(object sender, EventArgs e)
+        private void radBtnStop_Click(object sender, EventArgs e)
         {
             try
             {
-                this.thread_0.Abort();
+                this.itemLoadThread.Abort();
                 this.radButton1.Text = "获取宝贝信息";
             }
             catch { }
