@@ -72,7 +72,7 @@ public class FilterWordTests
     {
         Timer t = CloseMessageBoxes();
         UFilterControl filter = new UFilterControl("7");
-        SQLiteDBHelper db = Fresh(filter, "sqliteDBHelper_0");
+        SQLiteDBHelper db = Fresh(filter, "dbHelper");
         Form form = Host(filter);
         AddWord(db, "连衣裙", "50", 7);          // kept
         AddWord(db, "连衣裙夏", "5000", 7);      // removed: 宝贝数量 in 1000..9999
@@ -172,7 +172,7 @@ public class FilterWordTests
         editor.ReloadKeywords();
         Assert.Equal("1", grid.Rows[1].Cells[16].Value.ToString());
         editor.sqlCommand = "Update  words set bbsl='88' Where id=" + wid + ";";
-        editor.GetType().GetMethod("method_25", Any).Invoke(editor, new object[] { grid, true });
+        editor.GetType().GetMethod("FinishGoldParameterFetch", Any).Invoke(editor, new object[] { grid, true });
         t.Stop();
         form.Close();
         Assert.Equal("88", db.ExecuteScalar("select bbsl from words where id=" + wid, null).ToString());

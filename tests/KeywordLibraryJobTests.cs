@@ -386,7 +386,7 @@ public class KeywordLibraryJobTests : IDisposable
         int before = grid.RowCount;
         Call(editor, "radButton7_Click");                                   // 过滤词库
         UFilterControl filter = editor.Controls.OfType<UFilterControl>().Single();
-        Set(filter, "sqliteDBHelper_0", db);
+        Set(filter, "dbHelper", db);
         Field<RadioButton>(filter, "radioButton2").Checked = true;          // 搜索量 from 100 up is deleted
         Field<Control>(filter, "textBox4").Text = "100";
         Call(filter, "radButton1_Click");                                   // 执行操作 → 更新
@@ -404,17 +404,17 @@ public class KeywordLibraryJobTests : IDisposable
         UFilterControl filter = new UFilterControl("7");
         string path = StartupTests.FreshDatabase();
         SQLiteDBHelper db = new SQLiteDBHelper(path + ";Pooling=true;FailIfMissing=false");
-        Set(filter, "sqliteDBHelper_0", db);
-        Set(filter, "string_0", "Data Source=" + path + ";Pooling=true;FailIfMissing=false");   // its own reading connection
+        Set(filter, "dbHelper", db);
+        Set(filter, "connectionString", "Data Source=" + path + ";Pooling=true;FailIfMissing=false");   // its own reading connection
         Form form = Host(filter);
         Field<Control>(filter, "radTextBox3").Text = "便宜\r\n清仓";
-        Call(filter, "radButton_0_Click");                                  // 加入噪词库
+        Call(filter, "btnAddNoiseWords_Click");                                  // 加入噪词库
         Field<Control>(filter, "radTextBox3").Text = "便宜\r\n特价";
-        Call(filter, "radButton_0_Click");                                  // merged into the same row
+        Call(filter, "btnAddNoiseWords_Click");                                  // merged into the same row
         Field<Control>(filter, "radTextBox4").Text = "纯棉\r\n短袖";
-        Call(filter, "radButton_2_Click");                                  // 加入包含词库
+        Call(filter, "btnAddRequiredWords_Click");                                  // 加入包含词库
         Field<Control>(filter, "radTextBox4").Text = "纯棉";
-        Call(filter, "radButton_2_Click");                                  // already there: not added again
+        Call(filter, "btnAddRequiredWords_Click");                                  // already there: not added again
         form.Close();
         Assert.Equal("便宜@+@清仓@+@特价", db.ExecuteScalar("select group_concat(keyWord) from NoSXC where bbkuid=7 and tag='2'", null).ToString());
         Assert.Equal("纯棉,短袖", db.ExecuteScalar("select group_concat(keyWord) from baohan", null).ToString());

@@ -194,9 +194,9 @@ namespace TaobaoSEO.FilterWord
             if (this.threadTagOne1 != 0 || this.threadTagOne2 != 0)
                 return;
             if (this.btnType.Equals(1))
-                this.Invoke((Delegate)new GridEnabledUpdater(this.method_26), (object)this.resultGrid, (object)true);
+                this.Invoke((Delegate)new GridEnabledUpdater(this.FinishGoldParameterFetchAndNotify), (object)this.resultGrid, (object)true);
             else
-                this.Invoke((Delegate)new GridBoolUpdater(this.method_25), (object)this.resultGrid, (object)true);
+                this.Invoke((Delegate)new GridBoolUpdater(this.FinishGoldParameterFetch), (object)this.resultGrid, (object)true);
             this.btnType = 0;
         }
 
@@ -473,9 +473,9 @@ namespace TaobaoSEO.FilterWord
                 if (this.threadTagOne1 != 0 || this.threadTagOne2 != 0)
                     return;
                 if (this.btnType.Equals(1))
-                    this.Invoke((Delegate)new GridEnabledUpdater(this.method_26), (object)this.resultGrid, (object)true);
+                    this.Invoke((Delegate)new GridEnabledUpdater(this.FinishGoldParameterFetchAndNotify), (object)this.resultGrid, (object)true);
                 else
-                    this.Invoke((Delegate)new GridBoolUpdater(this.method_25), (object)this.resultGrid, (object)true);
+                    this.Invoke((Delegate)new GridBoolUpdater(this.FinishGoldParameterFetch), (object)this.resultGrid, (object)true);
                 this.btnType = 0;
             }
             catch

@@ -20,7 +20,7 @@ namespace TaobaoSEO.FilterWord
         public event BtnClickHandle DeleAction;
 
         /// <summary>The item title (RadForm1 sets it after the title tool changed it).</summary>
-        public string String_0
+        public string ItemTitle
         {
             get { return this.ItemName; }
             set { this.ItemName = value; }
@@ -85,7 +85,7 @@ namespace TaobaoSEO.FilterWord
         /// Runs when both gold-parameter workers have finished: writes the statistics they
         /// collected in sqlCommand to words, re-enables the grid and resets radButton8.
         /// </summary>
-        private void method_25(RadGridView grid, bool enabled)
+        private void FinishGoldParameterFetch(RadGridView grid, bool enabled)
         {
             if (this.sqlCommand != "")
             {
@@ -96,9 +96,9 @@ namespace TaobaoSEO.FilterWord
             this.radButton8.Text = "获取优先类目";
         }
 
-        private void method_26(RadGridView grid, bool enabled)
+        private void FinishGoldParameterFetchAndNotify(RadGridView grid, bool enabled)
         {
-            this.method_25(grid, enabled);
+            this.FinishGoldParameterFetch(grid, enabled);
             MessageBox.Show("黄金参数获取结束", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 

@@ -234,19 +234,19 @@ namespace TaobaoSEO.FilterWord
             }
         }
 
-        private void ConfigureGrid(RadGridView radGridView_0)
+        private void ConfigureGrid(RadGridView grid)
         {
             try
             {
-                radGridView_0.MasterGridViewTemplate.ShowRowHeaderColumn = false;
-                radGridView_0.MasterGridViewTemplate.AllowAddNewRow = false;
-                radGridView_0.MasterGridViewTemplate.AllowCellContextMenu = false;
-                radGridView_0.MasterGridViewTemplate.AllowColumnHeaderContextMenu = false;
-                radGridView_0.MasterGridViewTemplate.AllowColumnResize = true;
-                radGridView_0.MasterGridViewTemplate.AllowRowResize = true;
-                radGridView_0.ShowGroupPanel = false;
-                radGridView_0.MasterGridViewTemplate.AllowColumnReorder = false;
-                radGridView_0.MasterGridViewTemplate.AutoSizeColumnsMode = GridViewAutoSizeColumnsMode.Fill;
+                grid.MasterGridViewTemplate.ShowRowHeaderColumn = false;
+                grid.MasterGridViewTemplate.AllowAddNewRow = false;
+                grid.MasterGridViewTemplate.AllowCellContextMenu = false;
+                grid.MasterGridViewTemplate.AllowColumnHeaderContextMenu = false;
+                grid.MasterGridViewTemplate.AllowColumnResize = true;
+                grid.MasterGridViewTemplate.AllowRowResize = true;
+                grid.ShowGroupPanel = false;
+                grid.MasterGridViewTemplate.AllowColumnReorder = false;
+                grid.MasterGridViewTemplate.AutoSizeColumnsMode = GridViewAutoSizeColumnsMode.Fill;
                 // The guard reads column index 12 of resultGrid whichever grid is passed. The
                 // basic template settings above are applied before this point, so they still hold
                 // if the formatting step throws.
@@ -254,15 +254,15 @@ namespace TaobaoSEO.FilterWord
                 {
                     ConditionalFormattingObject item = new ConditionalFormattingObject("Green, applied to cells only", ConditionTypes.Equal, "有", "", true);
                     item.RowForeColor = Color.Red;
-                    radGridView_0.Columns["column14"].ConditionalFormattingObjectList.Add(item);
+                    grid.Columns["column14"].ConditionalFormattingObjectList.Add(item);
 
                     ConditionalFormattingObject obj3 = new ConditionalFormattingObject("Green, applied to cells only", ConditionTypes.Equal, "有", "", true);
                     obj3.RowBackColor = Color.BurlyWood;
-                    radGridView_0.Columns["column14"].ConditionalFormattingObjectList.Add(obj3);
+                    grid.Columns["column14"].ConditionalFormattingObjectList.Add(obj3);
 
                     ConditionalFormattingObject obj4 = new ConditionalFormattingObject("Green, applied to cells only", ConditionTypes.Equal, "无", "", true);
                     obj4.RowForeColor = Color.Red;
-                    radGridView_0.Columns["column14"].ConditionalFormattingObjectList.Add(obj4);
+                    grid.Columns["column14"].ConditionalFormattingObjectList.Add(obj4);
 
                 }
             }
@@ -271,7 +271,7 @@ namespace TaobaoSEO.FilterWord
             }
         }
 
-        private void FetchItemPage(object object_1)
+        private void FetchItemPage(object state)
         {
             string str = "";
             // Stores of type "商城" are edited on the tmall host and all others on the taobao host.

@@ -39,15 +39,15 @@ namespace TaobaoSEO.FilterWord
 		private Label label9;
 		private TextBox textBox4;
 		private Label label10;
-		private ToolTip toolTip_0;
+		private ToolTip toolTip;
 		private GroupBox groupBox3;
 		private RadTextBox radTextBox3;
-		private RadButton radButton_0;
-		private RadButton radButton_1;
+		private RadButton btnAddNoiseWords;
+		private RadButton btnPickNoiseWords;
 		private GroupBox groupBox4;
 		private RadTextBox radTextBox4;
-		private RadButton radButton_2;
-		private RadButton radButton_3;
+		private RadButton btnAddRequiredWords;
+		private RadButton btnPickRequiredWords;
 		private GroupBox groupBox5;
 		private CheckedListBox checklist;
 		private Label label1;
@@ -62,25 +62,25 @@ namespace TaobaoSEO.FilterWord
 
 		protected override void Dispose(bool disposing)
 		{
-            if (disposing && this.icontainer_0 != null) this.icontainer_0.Dispose();
+            if (disposing && this.components != null) this.components.Dispose();
 			base.Dispose(disposing);
 		}
 
 		private void InitializeComponent()
 		{
-			this.icontainer_0 = new Container();
+			this.components = new Container();
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(UFilterControl));
 			this.groupBox1 = new GroupBox();
 			this.groupBox5 = new GroupBox();
 			this.checklist = new CheckedListBox();
 			this.groupBox4 = new GroupBox();
 			this.radTextBox4 = new RadTextBox();
-			this.radButton_2 = new RadButton();
-			this.radButton_3 = new RadButton();
+			this.btnAddRequiredWords = new RadButton();
+			this.btnPickRequiredWords = new RadButton();
 			this.groupBox3 = new GroupBox();
 			this.radTextBox3 = new RadTextBox();
-			this.radButton_0 = new RadButton();
-			this.radButton_1 = new RadButton();
+			this.btnAddNoiseWords = new RadButton();
+			this.btnPickNoiseWords = new RadButton();
 			this.textBox3 = new TextBox();
 			this.radButton1 = new RadButton();
 			this.groupBox2 = new GroupBox();
@@ -96,18 +96,18 @@ namespace TaobaoSEO.FilterWord
 			this.label10 = new Label();
 			this.textBox4 = new TextBox();
 			this.pictureBox1 = new PictureBox();
-			this.toolTip_0 = new ToolTip(this.icontainer_0);
+			this.toolTip = new ToolTip(this.components);
 			this.label1 = new Label();
 			this.groupBox1.SuspendLayout();
 			this.groupBox5.SuspendLayout();
 			this.groupBox4.SuspendLayout();
 			((ISupportInitialize)(this.radTextBox4)).BeginInit();
-			((ISupportInitialize)(this.radButton_2)).BeginInit();
-			((ISupportInitialize)(this.radButton_3)).BeginInit();
+			((ISupportInitialize)(this.btnAddRequiredWords)).BeginInit();
+			((ISupportInitialize)(this.btnPickRequiredWords)).BeginInit();
 			this.groupBox3.SuspendLayout();
 			((ISupportInitialize)(this.radTextBox3)).BeginInit();
-			((ISupportInitialize)(this.radButton_0)).BeginInit();
-			((ISupportInitialize)(this.radButton_1)).BeginInit();
+			((ISupportInitialize)(this.btnAddNoiseWords)).BeginInit();
+			((ISupportInitialize)(this.btnPickNoiseWords)).BeginInit();
 			((ISupportInitialize)(this.radButton1)).BeginInit();
 			this.groupBox2.SuspendLayout();
 			((ISupportInitialize)(this.pictureBox1)).BeginInit();
@@ -145,8 +145,8 @@ namespace TaobaoSEO.FilterWord
 			this.checklist.ItemCheck += new ItemCheckEventHandler(this.checklist_ItemCheck);
 			this.checklist.SelectedIndexChanged += new EventHandler(this.checklist_SelectedIndexChanged);
 			this.groupBox4.Controls.Add(this.radTextBox4);
-			this.groupBox4.Controls.Add(this.radButton_2);
-			this.groupBox4.Controls.Add(this.radButton_3);
+			this.groupBox4.Controls.Add(this.btnAddRequiredWords);
+			this.groupBox4.Controls.Add(this.btnPickRequiredWords);
 			this.groupBox4.Cursor = Cursors.Arrow;
 			this.groupBox4.Font = new Font("微软雅黑", 10.5f, FontStyle.Regular, GraphicsUnit.Point, 134);
 			this.groupBox4.Location = new Point(6, 244);
@@ -166,23 +166,23 @@ namespace TaobaoSEO.FilterWord
 			this.radTextBox4.Size = new Size(146, 70);
 			this.radTextBox4.TabIndex = 8;
 			this.radTextBox4.TabStop = false;
-			this.radButton_2.Font = new Font("微软雅黑", 10f);
-			this.radButton_2.Location = new Point(5, 66);
-			this.radButton_2.Name = "radButton39";
-			this.radButton_2.Size = new Size(130, 24);
-			this.radButton_2.TabIndex = 7;
-			this.radButton_2.Text = "加入包含词库";
-			this.radButton_2.Click += new EventHandler(this.radButton_2_Click);
-			this.radButton_3.Font = new Font("微软雅黑", 10f);
-			this.radButton_3.Location = new Point(5, 38);
-			this.radButton_3.Name = "radButton40";
-			this.radButton_3.Size = new Size(130, 24);
-			this.radButton_3.TabIndex = 6;
-			this.radButton_3.Text = "在包含词库中选择";
-			this.radButton_3.Click += new EventHandler(this.radButton_3_Click);
+			this.btnAddRequiredWords.Font = new Font("微软雅黑", 10f);
+			this.btnAddRequiredWords.Location = new Point(5, 66);
+			this.btnAddRequiredWords.Name = "radButton39";
+			this.btnAddRequiredWords.Size = new Size(130, 24);
+			this.btnAddRequiredWords.TabIndex = 7;
+			this.btnAddRequiredWords.Text = "加入包含词库";
+			this.btnAddRequiredWords.Click += new EventHandler(this.btnAddRequiredWords_Click);
+			this.btnPickRequiredWords.Font = new Font("微软雅黑", 10f);
+			this.btnPickRequiredWords.Location = new Point(5, 38);
+			this.btnPickRequiredWords.Name = "radButton40";
+			this.btnPickRequiredWords.Size = new Size(130, 24);
+			this.btnPickRequiredWords.TabIndex = 6;
+			this.btnPickRequiredWords.Text = "在包含词库中选择";
+			this.btnPickRequiredWords.Click += new EventHandler(this.btnPickRequiredWords_Click);
 			this.groupBox3.Controls.Add(this.radTextBox3);
-			this.groupBox3.Controls.Add(this.radButton_0);
-			this.groupBox3.Controls.Add(this.radButton_1);
+			this.groupBox3.Controls.Add(this.btnAddNoiseWords);
+			this.groupBox3.Controls.Add(this.btnPickNoiseWords);
 			this.groupBox3.Cursor = Cursors.Arrow;
 			this.groupBox3.Font = new Font("微软雅黑", 10.5f, FontStyle.Regular, GraphicsUnit.Point, 134);
 			this.groupBox3.Location = new Point(6, 129);
@@ -202,20 +202,20 @@ namespace TaobaoSEO.FilterWord
 			this.radTextBox3.Size = new Size(155, 70);
 			this.radTextBox3.TabIndex = 5;
 			this.radTextBox3.TabStop = false;
-			this.radButton_0.Font = new Font("微软雅黑", 10f);
-			this.radButton_0.Location = new Point(10, 70);
-			this.radButton_0.Name = "radButton38";
-			this.radButton_0.Size = new Size(130, 24);
-			this.radButton_0.TabIndex = 4;
-			this.radButton_0.Text = "加入噪词库";
-			this.radButton_0.Click += new EventHandler(this.radButton_0_Click);
-			this.radButton_1.Font = new Font("微软雅黑", 10f);
-			this.radButton_1.Location = new Point(10, 42);
-			this.radButton_1.Name = "radButton37";
-			this.radButton_1.Size = new Size(130, 24);
-			this.radButton_1.TabIndex = 3;
-			this.radButton_1.Text = "在噪词库中选择";
-			this.radButton_1.Click += new EventHandler(this.radButton_1_Click);
+			this.btnAddNoiseWords.Font = new Font("微软雅黑", 10f);
+			this.btnAddNoiseWords.Location = new Point(10, 70);
+			this.btnAddNoiseWords.Name = "radButton38";
+			this.btnAddNoiseWords.Size = new Size(130, 24);
+			this.btnAddNoiseWords.TabIndex = 4;
+			this.btnAddNoiseWords.Text = "加入噪词库";
+			this.btnAddNoiseWords.Click += new EventHandler(this.btnAddNoiseWords_Click);
+			this.btnPickNoiseWords.Font = new Font("微软雅黑", 10f);
+			this.btnPickNoiseWords.Location = new Point(10, 42);
+			this.btnPickNoiseWords.Name = "radButton37";
+			this.btnPickNoiseWords.Size = new Size(130, 24);
+			this.btnPickNoiseWords.TabIndex = 3;
+			this.btnPickNoiseWords.Text = "在噪词库中选择";
+			this.btnPickNoiseWords.Click += new EventHandler(this.btnPickNoiseWords_Click);
 			this.textBox3.Font = new Font("微软雅黑", 10f);
 			this.textBox3.Location = new Point(251, 98);
 			this.textBox3.Name = "textBox3";
@@ -348,7 +348,7 @@ namespace TaobaoSEO.FilterWord
 			this.pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
 			this.pictureBox1.TabIndex = 1;
 			this.pictureBox1.TabStop = false;
-			this.toolTip_0.SetToolTip(this.pictureBox1, "关闭");
+			this.toolTip.SetToolTip(this.pictureBox1, "关闭");
 			this.pictureBox1.Click += new EventHandler(this.pictureBox1_Click);
 			this.label1.AutoSize = true;
 			this.label1.ForeColor = Color.Red;
@@ -375,13 +375,13 @@ namespace TaobaoSEO.FilterWord
 			this.groupBox4.ResumeLayout(false);
 			this.groupBox4.PerformLayout();
 			((ISupportInitialize)(this.radTextBox4)).EndInit();
-			((ISupportInitialize)(this.radButton_2)).EndInit();
-			((ISupportInitialize)(this.radButton_3)).EndInit();
+			((ISupportInitialize)(this.btnAddRequiredWords)).EndInit();
+			((ISupportInitialize)(this.btnPickRequiredWords)).EndInit();
 			this.groupBox3.ResumeLayout(false);
 			this.groupBox3.PerformLayout();
 			((ISupportInitialize)(this.radTextBox3)).EndInit();
-			((ISupportInitialize)(this.radButton_0)).EndInit();
-			((ISupportInitialize)(this.radButton_1)).EndInit();
+			((ISupportInitialize)(this.btnAddNoiseWords)).EndInit();
+			((ISupportInitialize)(this.btnPickNoiseWords)).EndInit();
 			((ISupportInitialize)(this.radButton1)).EndInit();
 			this.groupBox2.ResumeLayout(false);
 			this.groupBox2.PerformLayout();
@@ -389,28 +389,28 @@ namespace TaobaoSEO.FilterWord
 			this.ResumeLayout(false);
 		}
 
-		private IContainer icontainer_0 = null;
+		private IContainer components = null;
 
-        private SQLiteDBHelper sqliteDBHelper_0 = new SQLiteDBHelper(Application.StartupPath + "\\DB\\pagedata130722.db;Pooling=true;FailIfMissing=false");
+        private SQLiteDBHelper dbHelper = new SQLiteDBHelper(Application.StartupPath + "\\DB\\pagedata130722.db;Pooling=true;FailIfMissing=false");
 
-        private string string_0 = "Data Source=" + Application.StartupPath + "\\DB\\pagedata130722.db;Pooling=true;FailIfMissing=false";
+        private string connectionString = "Data Source=" + Application.StartupPath + "\\DB\\pagedata130722.db;Pooling=true;FailIfMissing=false";
 
-		private string string_1 = "";
+		private string libraryId = "";
 
 		public UFilterControl(string str)
 		{
 			this.InitializeComponent();
-			this.string_1 = str;
-			this.method_0(str);
+			this.libraryId = str;
+			this.LoadCategories(str);
 		}
 
 		/// <summary>
 		/// Fills the category list with each distinct yxlm value for this bbkuid. Blank and "暂无数据"
 		/// entries start ticked so they are not deleted by default; all others start unticked.
 		/// </summary>
-		private void method_0(string string_2)
+		private void LoadCategories(string libraryId)
 		{
-            DataTable yxlmDT = this.sqliteDBHelper_0.ExecuteDataTable("select  yxlm from words where bbkuid= " + ConvertHelper.GetInteger(string_2) + " group by yxlm", null);
+            DataTable yxlmDT = this.dbHelper.ExecuteDataTable("select  yxlm from words where bbkuid= " + ConvertHelper.GetInteger(libraryId) + " group by yxlm", null);
 			if (yxlmDT != null && yxlmDT.Rows.Count > 0)
 			{
 				for (int i = 0; i < yxlmDT.Rows.Count; i++)
@@ -459,9 +459,9 @@ namespace TaobaoSEO.FilterWord
 				// category steps run.
 				if (str != "")
 				{
-					// The false flag asks method_1 for the words-table name "word" rather than
+					// The false flag asks GetColumnName for the words-table name "word" rather than
 					// "keyWord".
-					string temp = this.method_1(str, false);
+					string temp = this.GetColumnName(str, false);
 					string sql = "";
 					// Only the keyword-length choice maps to a column containing "word", so
 					// length() compares character counts; every other choice is cast to decimal
@@ -470,13 +470,13 @@ namespace TaobaoSEO.FilterWord
 					{
 						// Both bounds are inclusive: with 0 and 5, every word of length 0 to 5 is
 						// deleted, so this range lists what is removed, not what is kept.
-						sql = "delete from words where bbkuid=" + ConvertHelper.GetInteger(this.string_1) + " and length(" + temp + ")>=" + min_v + " and length(" + temp + ")<=" + max_v;
+						sql = "delete from words where bbkuid=" + ConvertHelper.GetInteger(this.libraryId) + " and length(" + temp + ")>=" + min_v + " and length(" + temp + ")<=" + max_v;
 					}
 					else
 					{
-						sql = "delete from words where bbkuid=" + ConvertHelper.GetInteger(this.string_1) + " and cast( " + temp + " as decimal )>=" + min_v+ " and cast(" + temp+ " as decimal )<=" + max_v;
+						sql = "delete from words where bbkuid=" + ConvertHelper.GetInteger(this.libraryId) + " and cast( " + temp + " as decimal )>=" + min_v+ " and cast(" + temp+ " as decimal )<=" + max_v;
 					}
-					this.sqliteDBHelper_0.ExecuteNonQuery(sql, null);
+					this.dbHelper.ExecuteNonQuery(sql, null);
 				}
 			}
 			catch
@@ -495,8 +495,8 @@ namespace TaobaoSEO.FilterWord
 					string[] noSxcArray = text.Split(separator, StringSplitOptions.RemoveEmptyEntries);
 					// The list is re-read here because the range step above may already have
 					// removed rows.
-					string text2 = "select id,word from words where bbkuid = " + ConvertHelper.GetInteger(this.string_1);
-                    DataTable dataTable = this.sqliteDBHelper_0.ExecuteDataTable(text2, null);
+					string text2 = "select id,word from words where bbkuid = " + ConvertHelper.GetInteger(this.libraryId);
+                    DataTable dataTable = this.dbHelper.ExecuteDataTable(text2, null);
 					if (dataTable != null && dataTable.Rows.Count > 0)
 					{
 						for (int j = 0; j < dataTable.Rows.Count; j++)
@@ -511,7 +511,7 @@ namespace TaobaoSEO.FilterWord
 								if (rWord.IndexOf(noSxcArray[k]) > -1)
 								{
 									string text3 = "delete from words where id=" + id;
-									this.sqliteDBHelper_0.ExecuteNonQuery(text3, null);
+									this.dbHelper.ExecuteNonQuery(text3, null);
 								}
 							}
 						}
@@ -532,8 +532,8 @@ namespace TaobaoSEO.FilterWord
 						'\n'
 					};
 					string[] noSxcArray = text4.Split(separator, StringSplitOptions.RemoveEmptyEntries);
-					string text2 = "select id,word from words where bbkuid = " + ConvertHelper.GetInteger(this.string_1);
-                    DataTable dataTable = this.sqliteDBHelper_0.ExecuteDataTable(text2, null);
+					string text2 = "select id,word from words where bbkuid = " + ConvertHelper.GetInteger(this.libraryId);
+                    DataTable dataTable = this.dbHelper.ExecuteDataTable(text2, null);
 					// del_tag marks a word as kept: it becomes true when the word holds any
 					// required term, and it is reset after each row so one match cannot carry over
 					// to the next word.
@@ -556,7 +556,7 @@ namespace TaobaoSEO.FilterWord
 							if (!del_tag)
 							{
 								string text3 = "delete from words where id=" + id;
-								this.sqliteDBHelper_0.ExecuteNonQuery(text3, null);
+								this.dbHelper.ExecuteNonQuery(text3, null);
 							}
 							del_tag = false;
 						}
@@ -578,10 +578,10 @@ namespace TaobaoSEO.FilterWord
 						// Only unticked categories are deleted, and only rows whose bbsl is
 						// non-empty, so rows without an item count survive even in an unticked
 						// category.
-						list.Add("delete from words where bbkuid=" + ConvertHelper.GetInteger(this.string_1) + " and yxlm='" + this.checklist.Items[i].ToString().Replace("'", "''") + "' and bbsl is not null and bbsl <>'' ");
+						list.Add("delete from words where bbkuid=" + ConvertHelper.GetInteger(this.libraryId) + " and yxlm='" + this.checklist.Items[i].ToString().Replace("'", "''") + "' and bbsl is not null and bbsl <>'' ");
 					}
 				}
-				this.sqliteDBHelper_0.deleMore(list);
+				this.dbHelper.deleMore(list);
 			}
 			MessageBox.Show("操作成功", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             if (this.ColseUFC != null)
@@ -596,14 +596,14 @@ namespace TaobaoSEO.FilterWord
 		}
 
 		/// <summary>
-		/// Maps a radio-button caption to its column name; any unknown caption yields "". bool_0
+		/// Maps a radio-button caption to its column name; any unknown caption yields "". useKeyWordColumn
 		/// only affects the keyword-length case, choosing "keyWord" when true and "word" when
 		/// false.
 		/// </summary>
-		private string method_1(string string_2, bool bool_0)
+		private string GetColumnName(string caption, bool useKeyWordColumn)
 		{
 			string result = "";
-			string text = string_2;
+			string text = caption;
 			if (text != null)
 			{
 				if (!(text == "关键词长度"))
@@ -655,7 +655,7 @@ namespace TaobaoSEO.FilterWord
 						result = "ssrs";
 					}
 				}
-				else if (bool_0)
+				else if (useKeyWordColumn)
 				{
 					result = "keyWord";
 				}
@@ -677,9 +677,9 @@ namespace TaobaoSEO.FilterWord
                 }));
             }
         }
-        private void radButton_1_Click(object sender, EventArgs e)
+        private void btnPickNoiseWords_Click(object sender, EventArgs e)
         {
-            frmZCiAndSX frmZCiAndSX_ = new frmZCiAndSX(this.string_1);
+            frmZCiAndSX frmZCiAndSX_ = new frmZCiAndSX(this.libraryId);
             if (frmZCiAndSX_.ShowDialog() == DialogResult.OK)
             {
                 if (this.radTextBox3.Text == "")
@@ -719,11 +719,11 @@ namespace TaobaoSEO.FilterWord
         /// Noise terms are stored as one "@+@"-joined string per bbkuid in the NoSXC row with tag
         /// '2'. A new row is inserted if none exists; otherwise only unseen terms are appended.
         /// </summary>
-        private void radButton_0_Click(object sender, EventArgs e)
+        private void btnAddNoiseWords_Click(object sender, EventArgs e)
         {
             if (this.radTextBox3.Text.Trim() != "")
             {
-                DataSet dataSet = this.method_2(0, "NoSXC", " where bbkuid=" + ConvertHelper.GetInteger(this.string_1) + " and tag='2' ");
+                DataSet dataSet = this.QueryKeywords(0, "NoSXC", " where bbkuid=" + ConvertHelper.GetInteger(this.libraryId) + " and tag='2' ");
                 if (dataSet != null && dataSet.Tables.Count > 0 && dataSet.Tables[0].Rows.Count > 0)
                 {
                     int noSxcId = ConvertHelper.GetInteger(dataSet.Tables[0].Rows[0]["id"]);
@@ -753,7 +753,7 @@ namespace TaobaoSEO.FilterWord
                                 }
                             }
                             string text2 = "update NoSXC set keyWord = '" + s_keys.Replace("'", "''") + "' where id = " + noSxcId + " ";
-                            this.sqliteDBHelper_0.ExecuteNonQuery(text2, null);
+                            this.dbHelper.ExecuteNonQuery(text2, null);
                         }
                         else
                         {
@@ -768,7 +768,7 @@ namespace TaobaoSEO.FilterWord
                                     dictionary3.Add(array2[num3], 1);
                                 }
                             }
-                            this.sqliteDBHelper_0.ExecuteNonQuery("update NoSXC set keyWord = '" + s_keys.Replace("'", "''") + "' where id = " + noSxcId + " ", null);
+                            this.dbHelper.ExecuteNonQuery("update NoSXC set keyWord = '" + s_keys.Replace("'", "''") + "' where id = " + noSxcId + " ", null);
                         }
                     }
                     else
@@ -783,7 +783,7 @@ namespace TaobaoSEO.FilterWord
                             s_keys = s_keys.Substring(0, s_keys.LastIndexOf("@+@"));
                         }                        
                         string text3 = "update NoSXC set keyWord = '" + s_keys.Replace("'", "''") + "' where id = " + noSxcId + " ";
-                        this.sqliteDBHelper_0.ExecuteNonQuery(text3, null);
+                        this.dbHelper.ExecuteNonQuery(text3, null);
                     }
                 }
                 else
@@ -797,8 +797,8 @@ namespace TaobaoSEO.FilterWord
                     {
                         str5 = str5.Substring(0, str5.LastIndexOf("@+@"));
                     }
-                    string text4 = "insert into NoSXC (keyWord,tag,bbkuid) values ('" + str5.Replace("'", "''") + "','2'," + ConvertHelper.GetInteger(this.string_1) + ")";
-                    this.sqliteDBHelper_0.ExecuteNonQuery(text4, null);
+                    string text4 = "insert into NoSXC (keyWord,tag,bbkuid) values ('" + str5.Replace("'", "''") + "','2'," + ConvertHelper.GetInteger(this.libraryId) + ")";
+                    this.dbHelper.ExecuteNonQuery(text4, null);
                 }
                 MessageBox.Show("噪词插入成功", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -809,21 +809,21 @@ namespace TaobaoSEO.FilterWord
         }
 
         /// <summary>
-        /// Reads id and keyWord from table string_2 with clause string_3 on its own connection. On
+        /// Reads id and keyWord from table tableName with clause whereClause on its own connection. On
         /// failure it shows the error and returns an empty DataSet, so callers must check the table
         /// count.
         /// </summary>
-        private DataSet method_2(int int_0, string string_2, string string_3)
+        private DataSet QueryKeywords(int unused, string tableName, string whereClause)
         {
             SQLiteConnection connection = new SQLiteConnection();
-            connection.ConnectionString = this.string_0;
+            connection.ConnectionString = this.connectionString;
             DataSet dataSet = new DataSet();
             try
             {
                 connection.Open();
                 SQLiteCommand command = new SQLiteCommand();
                 command.Connection = connection;
-                command.CommandText = "Select id,keyWord From " + string_2 + string_3;
+                command.CommandText = "Select id,keyWord From " + tableName + whereClause;
                 SQLiteDataAdapter adapter = new SQLiteDataAdapter();
                 adapter.SelectCommand = command;
                 adapter.Fill(dataSet);
@@ -837,7 +837,7 @@ namespace TaobaoSEO.FilterWord
             return dataSet;
         }
 
-		private void radButton_3_Click(object sender, EventArgs e)
+		private void btnPickRequiredWords_Click(object sender, EventArgs e)
 		{
             frmZCi frmZCi = new frmZCi();
             if (frmZCi.ShowDialog() == DialogResult.OK)
@@ -846,11 +846,11 @@ namespace TaobaoSEO.FilterWord
             }
 		}
 
-        private void radButton_2_Click(object sender, EventArgs e)
+        private void btnAddRequiredWords_Click(object sender, EventArgs e)
         {
             if (this.radTextBox4.Text.Trim() != "")
             {
-                DataTable dataTable = this.sqliteDBHelper_0.ExecuteDataTable("select keyWord from baohan where userName='" + (UserSession.DataFolder ?? "").Replace("'", "''") + "'", null);
+                DataTable dataTable = this.dbHelper.ExecuteDataTable("select keyWord from baohan where userName='" + (UserSession.DataFolder ?? "").Replace("'", "''") + "'", null);
                 string[] cWordArray = this.radTextBox4.Text.Trim().Split(new string[] { "\r", "\n" }, StringSplitOptions.RemoveEmptyEntries);
                 if (dataTable != null)
                 {
@@ -868,7 +868,7 @@ namespace TaobaoSEO.FilterWord
                     }
                     cWordArray = x.ToArray();
                 }
-                if (this.sqliteDBHelper_0.saveBrand(cWordArray, "baohan", UserSession.DataFolder) > 0)
+                if (this.dbHelper.saveBrand(cWordArray, "baohan", UserSession.DataFolder) > 0)
                 {
                     MessageBox.Show("包含词插入成功", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }

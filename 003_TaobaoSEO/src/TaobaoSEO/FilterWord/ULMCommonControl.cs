@@ -1208,7 +1208,7 @@ namespace TaobaoSEO.FilterWord
             }
         }
 
-        private void AddLibraryRows(List<List<string>> llstr, bool bool_0)
+        private void AddLibraryRows(List<List<string>> llstr, bool isData)
         {
             for (int i = 0; i < llstr.Count; i++)
             {

@@ -964,11 +964,11 @@ namespace TaobaoSEO.UpdateTitle
             return false;
         }
 
-        private bool IsOverOneHour(DateTime dateTime_0, DateTime dateTime_1)
+        private bool IsOverOneHour(DateTime first, DateTime second)
         {
             bool result = false;
-            TimeSpan timeSpan = new TimeSpan(dateTime_0.Ticks);
-            TimeSpan timeSpan2 = new TimeSpan(dateTime_1.Ticks);
+            TimeSpan timeSpan = new TimeSpan(first.Ticks);
+            TimeSpan timeSpan2 = new TimeSpan(second.Ticks);
             TimeSpan timeSpan3 = timeSpan.Subtract(timeSpan2);
             // Duration() makes the gap absolute, so argument order does not matter. The result is
             // true only when the gap has at least one whole hour or one whole day, so 59 minutes

@@ -50,7 +50,7 @@ namespace TaobaoSEO.seedkeys
                     global::Telerik.WinControls.UI.RadGridView dv = this.dgv_tbgoods;
                     int rowcontent = dv.RowCount;
                     dv.RowCount = (dv.RowCount + 1);
-                    goods.method_2(this.imageUrl);
+                    goods.SetImageUrl(this.imageUrl);
                     goods.tbid = dt.Rows[i]["tbid"].ToString();
                     this.dgv_tbgoods.Rows[rowcontent].Cells[0].Value = i + 1;
                     this.dgv_tbgoods.Rows[rowcontent].Height = 70;
@@ -781,7 +781,7 @@ namespace TaobaoSEO.seedkeys
                 global::Telerik.WinControls.UI.RadGridView dv = this.dgv_tbgoods;
                 int rowcontent = dv.RowCount;
                 dv.RowCount = (dv.RowCount + 1);
-                goods.method_2(this.imageUrl);
+                goods.SetImageUrl(this.imageUrl);
                 goods.tbid = table.Rows[i]["tbid"].ToString();
                 this.dgv_tbgoods.Rows[rowcontent].Cells[0].Value = i + 1;
                 this.dgv_tbgoods.Rows[rowcontent].Height = 70;
