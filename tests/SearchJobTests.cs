@@ -268,7 +268,7 @@ public class SearchJobTests : IDisposable
         Get<RadTextBox>("tc_txt_change_tianmao").Text = "T恤";
         Get<RadTextBox>("tc_txt_change_leimu").Text = "http://list.taobao.com/itemlist/default.htm?cat=50000671";
         string[] buttons = { "tc_btnChangemoren", "tc_btnChangeRenqi", "tc_btnChangeTianmao", "tc_btnChangeLeimu" };
-        string[] ticks = { "timer_2_Tick", "timer_3_Tick", "timer_4_Tick", "timer_5_Tick" };
+        string[] ticks = { "MorenSearchTimer_Tick", "RenqiSearchTimer_Tick", "TianmaoSearchTimer_Tick", "LeimuSearchTimer_Tick" };
         foreach (string b in buttons) { Press(Get<RadButton>(b)); Assert.Equal("结束", Get<RadButton>(b).Text); }
         foreach (string t in ticks) Call(t, null, EventArgs.Empty);
         foreach (string t in ticks) Call(t, null, EventArgs.Empty);   // unchanged: nothing logged
@@ -301,7 +301,7 @@ public class SearchJobTests : IDisposable
         // A category page with no items holds no item titles: its tick logs nothing.
         int logged = Get<RadGridView>("RankGrid4").RowCount;
         Get<RadTextBox>("tc_txt_change_leimu").Text = "http://list.taobao.com/itemlist/default.htm?cat=1";
-        Call("timer_5_Tick", null, EventArgs.Empty);
+        Call("LeimuSearchTimer_Tick", null, EventArgs.Empty);
         Assert.Equal(logged, Get<RadGridView>("RankGrid4").RowCount);
         foreach (string b in buttons) { Press(Get<RadButton>(b)); Assert.Equal("开始", Get<RadButton>(b).Text); }
     }

@@ -109,7 +109,7 @@ public class SycmJobTests : IDisposable
     {
         UserSession.SearchSessionKey = "lz-session";
         RadButton sync = Get<RadButton>(this.form, "PauseButton");
-        Call(this.form, "radButton_4_Click", sync, EventArgs.Empty);
+        Call(this.form, "PauseButton_Click", sync, EventArgs.Empty);
         WaitFor(() => sync.Text == "同步数据");
     }
 
@@ -157,12 +157,12 @@ public class SycmJobTests : IDisposable
         Assert.True(Get<Timer>(this.form, "intervalTimer").Enabled);
         // With the interval box cleared (its key handler clears it) a tick waits and reruns nothing.
         Get<RadTextBox>(this.form, "txttime").Text = "";
-        Call(this.form, "timer_10_Tick", null, EventArgs.Empty);
+        Call(this.form, "intervalTimer_Tick", null, EventArgs.Empty);
         Assert.Equal("开始查询", Get<RadButton>(this.form, "radButton7").Text);
         // The timer's tick at the end of the txttime interval reruns the search.
         Get<RadTextBox>(this.form, "txttime").Text = "1";
         typeof(RadForm1).GetField("ProcessedPageCount", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(this.form, 59);
-        Call(this.form, "timer_10_Tick", null, EventArgs.Empty);
+        Call(this.form, "intervalTimer_Tick", null, EventArgs.Empty);
         Assert.Equal("暂停", Get<RadButton>(this.form, "radButton7").Text);
         WaitFor(() => Get<RadButton>(this.form, "radButton7").Text == "开始查询");
         Assert.Equal(saved.Rows.Count, grid.RowCount);
@@ -236,7 +236,7 @@ public class SycmJobTests : IDisposable
                 new[] { new SQLiteParameter("@k", kw), new SQLiteParameter("@t", DateTime.Now.AddDays(-2).ToString("yyyy-MM-dd HH:mm:ss")), new SQLiteParameter("@d", day) });
         using (Bitmap b = new Bitmap(8, 8)) b.Save(Path.Combine(this.imageDir, "520000000002.jpg"), ImageFormat.Jpeg);
         Get<DateTimePicker>(this.form, "dateTimePicker2").Value = DateTime.Now.AddDays(-2);
-        Call(this.form, "radButton_5_Click", null, EventArgs.Empty);
+        Call(this.form, "DateQueryButton_Click", null, EventArgs.Empty);
         RadGridView grid = Get<RadGridView>(this.form, "dgv_tbgoods");
         Assert.Equal(1, grid.RowCount);
         Assert.Equal("3", grid.Rows[0].Cells[2].Value);
@@ -289,7 +289,7 @@ public class SycmJobTests : IDisposable
         RadGridView grid = Get<RadGridView>(this.form, "dgv_goods");
         Assert.Equal("宝贝标题：" + grid.Rows[0].Cells[2].Value, Get<Label>(this.form, "lb_title").Text);
         Assert.True(Get<RadGridView>(this.form, "dgv_analyses").RowCount >= 2);
-        Call(this.form, "radButton_6_Click", null, EventArgs.Empty);
+        Call(this.form, "GoodsQueryButton_Click", null, EventArgs.Empty);
         Assert.Matches("^访客数：[1-9][0-9]*$", Get<Label>(this.form, "lb_fanke").Text);
         Assert.Equal("端口：PC端口", Get<Label>(this.form, "lb_duankou").Text);
     }

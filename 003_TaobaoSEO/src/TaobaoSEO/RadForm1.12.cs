@@ -213,47 +213,47 @@ namespace TaobaoSEO
 
 
         }
-        private void ShowNoResultMessage(RadTabStrip radTabStrip_0)
+        private void ShowNoResultMessage(RadTabStrip tabStrip)
         {
-            RadGridView radGridView_0 = (RadGridView)((TabItem)radTabStrip_0.SelectedTab).ContentPanel.Controls[0];
-            if (radGridView_0.RowCount == 0)
+            RadGridView grid = (RadGridView)((TabItem)tabStrip.SelectedTab).ContentPanel.Controls[0];
+            if (grid.RowCount == 0)
                 MessageBox.Show("查找完毕！没有发现符合既定条件的宝贝", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
         /// <summary>
         /// Rows are keyed on the item id in cell 4. A repeat hit on another page appends one more
         /// "page, position" line to cell 3 instead of adding a row.
         /// </summary>
-        private void AppendListRow(string string_17, string string_18, int int_23, int int_24, string string_19, string string_20)
+        private void AppendListRow(string displayName, string keyword, int page, int position, string imageUrl, string itemId)
         {
             if (radTabStrip5.Items.Count != 0)
             {
-                RadGridView radGridView_0 = (RadGridView)((TabItem)radTabStrip5.SelectedTab).ContentPanel.Controls[0];
-                for (int i = 0; i < radGridView_0.RowCount; i++)
+                RadGridView grid = (RadGridView)((TabItem)radTabStrip5.SelectedTab).ContentPanel.Controls[0];
+                for (int i = 0; i < grid.RowCount; i++)
                 {
                     // Normalises a null id cell so that the comparison below cannot throw.
-                    if (radGridView_0.Rows[i].Cells[4].Value == null)
-                        radGridView_0.Rows[i].Cells[4].Value = "";
-                    if (radGridView_0.Rows[i].Cells[4].Value.ToString() == string_20)
+                    if (grid.Rows[i].Cells[4].Value == null)
+                        grid.Rows[i].Cells[4].Value = "";
+                    if (grid.Rows[i].Cells[4].Value.ToString() == itemId)
                     {
 
 
                         // The position shown is (index + 3) % 96. For example index 1 is shown as
                         // 4, and index 94 wraps to 1.
-                        radGridView_0.Rows[i].Cells[3].Value += "第" + int_23 + "页,第" + ((int_24 + 3) % 96) + "位\r\n";
+                        grid.Rows[i].Cells[3].Value += "第" + page + "页,第" + ((position + 3) % 96) + "位\r\n";
                         return;
                     }
                 }
 
 
-                int RowCount = radGridView_0.RowCount;
+                int RowCount = grid.RowCount;
                 // Grows the grid by one row and fills the new last row. Column 0 is a one-based
                 // serial number.
-                radGridView_0.RowCount += 1;
-                radGridView_0.Rows[RowCount].Cells[0].Value = RowCount + 1;
-                radGridView_0.Rows[RowCount].Cells[1].Value = GetImageSteram(string_19);
-                radGridView_0.Rows[RowCount].Cells[2].Value = string_17;
-                radGridView_0.Rows[RowCount].Cells[3].Value = "第"+int_23 + "页,第" + ((int_24 + 3) % 96) + "位\r\n";
-                radGridView_0.Rows[RowCount].Cells[4].Value = string_20;
+                grid.RowCount += 1;
+                grid.Rows[RowCount].Cells[0].Value = RowCount + 1;
+                grid.Rows[RowCount].Cells[1].Value = GetImageSteram(imageUrl);
+                grid.Rows[RowCount].Cells[2].Value = displayName;
+                grid.Rows[RowCount].Cells[3].Value = "第"+page + "页,第" + ((position + 3) % 96) + "位\r\n";
+                grid.Rows[RowCount].Cells[4].Value = itemId;
 
 
 
@@ -480,15 +480,15 @@ namespace TaobaoSEO
 
         }
 
-        private void SetShopChartData(string string_17)
+        private void SetShopChartData(string chartData)
         {
-            webBrowser5.Document.InvokeScript("setLine", new string[] { string_17 });
+            webBrowser5.Document.InvokeScript("setLine", new string[] { chartData });
         }
-        private void SetLandingChartData(string string_17)
+        private void SetLandingChartData(string chartData)
         {
 
 
-            webBrowser2.Document.InvokeScript("setLine", new string[] { string_17 });
+            webBrowser2.Document.InvokeScript("setLine", new string[] { chartData });
             webBrowser2.Document.InvokeScript("checkedYS");
         }
 
@@ -594,17 +594,17 @@ namespace TaobaoSEO
             catch (Exception e)
             { }
         }
-        private void UpdateDownloadProgress(int int_23)
+        private void UpdateDownloadProgress(int day)
         {
 
             // 14 per day, so day 7 gives 98.
-            this.llProgressBar.Value1 = 14 * int_23;
+            this.llProgressBar.Value1 = 14 * day;
         }
         /// <summary>
         /// Rows are keyed on the source name in cell 0. A day's pv goes into column 2*day-1, which
         /// leaves the even columns free for the differences.
         /// </summary>
-        private void AddLandingRow(string string_17, string string_18, int int_23)
+        private void AddLandingRow(string sourceName, string pv, int day)
         {
 
             TrafficGrid.GridElement.BeginUpdate();
@@ -615,9 +615,9 @@ namespace TaobaoSEO
                 {
                     // A row whose name cell is null throws here, and the catch then drops this
                     // value. EndUpdate still runs below.
-                    if (TrafficGrid.Rows[i].Cells[0].Value.ToString() == string_17)
+                    if (TrafficGrid.Rows[i].Cells[0].Value.ToString() == sourceName)
                     {
-                        TrafficGrid.Rows[i].Cells[2 * int_23 - 1].Value = string_18;
+                        TrafficGrid.Rows[i].Cells[2 * day - 1].Value = pv;
                         TrafficGrid.GridElement.EndUpdate();
                         return;
                     }
@@ -625,8 +625,8 @@ namespace TaobaoSEO
 
                 int index = TrafficGrid.RowCount;
                 TrafficGrid.RowCount += 1;
-                TrafficGrid.Rows[index].Cells[2 * int_23 - 1].Value = string_18;
-                TrafficGrid.Rows[index].Cells[0].Value = string_17;
+                TrafficGrid.Rows[index].Cells[2 * day - 1].Value = pv;
+                TrafficGrid.Rows[index].Cells[0].Value = sourceName;
 
             }
             catch { }

@@ -493,7 +493,7 @@ namespace TaobaoSEO
                     tc_txt_change_moren.Enabled = true;
                 }
         }
-        private void timer_2_Tick(object sender, EventArgs e)
+        private void MorenSearchTimer_Tick(object sender, EventArgs e)
         {
             // Setting the interval on each tick means only the first tick uses the designer's
             // interval; later ticks come every 15 seconds.

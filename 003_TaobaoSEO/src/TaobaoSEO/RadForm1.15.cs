@@ -405,7 +405,7 @@ namespace TaobaoSEO
                 }
             }
         }
-        private void timer_3_Tick(object sender, EventArgs e)
+        private void RenqiSearchTimer_Tick(object sender, EventArgs e)
         {
             // The first tick comes after the interval set in the designer. Every tick after that
             // waits 15 seconds.
@@ -475,7 +475,7 @@ namespace TaobaoSEO
                 }
             }
         }
-        private void timer_4_Tick(object sender, EventArgs e)
+        private void TianmaoSearchTimer_Tick(object sender, EventArgs e)
         {
             TianmaoSearchTimer.Interval = 15 * 1000;
 
@@ -541,7 +541,7 @@ namespace TaobaoSEO
                 }
             }
         }
-        private void timer_5_Tick(object sender, EventArgs e)
+        private void LeimuSearchTimer_Tick(object sender, EventArgs e)
         {
             LeimuSearchTimer.Interval = 15 * 1000;
             leimuChange();

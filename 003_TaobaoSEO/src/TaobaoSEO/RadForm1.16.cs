@@ -329,7 +329,7 @@ namespace TaobaoSEO
                 System.Diagnostics.Process.Start(dgv_ling.Rows[e.RowIndex].Cells[4].Value.ToString());
         }
 
-        private void radButton_1_Click(object sender, EventArgs e)
+        private void ExportCategoryResults_Click(object sender, EventArgs e)
         {
             if (CategoryResultGrid.RowCount != 0)
             {
@@ -422,7 +422,7 @@ namespace TaobaoSEO
             report.setData(data);
         }
 
-        private void timer_6_Tick(object sender, EventArgs e)
+        private void TrackTimer_Tick(object sender, EventArgs e)
         {
             //查询前删除表格内的所有数据
             CategoryResultGrid.GridElement.BeginUpdate();
@@ -472,7 +472,7 @@ namespace TaobaoSEO
             TrackTimer.Stop();
         }
 
-        private void timer_7_Tick(object sender, EventArgs e)
+        private void TickTimer_Tick(object sender, EventArgs e)
         {
             // When the countdown reaches 0 it is refilled from the interval and the round counters
             // both move up by one. This should line up with TrackTimer firing.
@@ -491,7 +491,7 @@ namespace TaobaoSEO
             return (seconds / 60) + "分" + (seconds % 60) + "秒";
         }
 
-        private void radButton_2_Click(object sender, EventArgs e)
+        private void DownloadButton_Click(object sender, EventArgs e)
         {
             // The button text doubles as the state. While it reads "下载中....", a click clears
             // downloadActive, which the worker checks between records.

@@ -191,7 +191,7 @@ namespace TaobaoSEO
 		/// At each tracking round the rank column is cleared before the background thread refills
 		/// it. AddOrUpdateRankRow relies on this to detect the first hit per keyword.
 		/// </summary>
-		private void timer_8_Tick(object sender, EventArgs e)
+		private void searchTimer_Tick(object sender, EventArgs e)
 		{
 			this.TmallResultGrid.GridElement.BeginUpdate();
 			for (int i = 0; i < this.TmallResultGrid.RowCount; i++)
@@ -204,7 +204,7 @@ namespace TaobaoSEO
 			thread.Start();
 		}
 
-		private void timer_9_Tick(object sender, EventArgs e)
+		private void countdownTimer_Tick(object sender, EventArgs e)
 		{
             this.secondsLeft--;
             // When the countdown reaches zero it is reset to the full interval and the round
@@ -218,7 +218,7 @@ namespace TaobaoSEO
 			this.lbl_Tmall_times.Text = this.FormatCountdown(this.secondsLeft);
 		}
 
-		private void radButton_3_Click(object sender, EventArgs e)
+		private void TmallButton_Click(object sender, EventArgs e)
 		{
 			this.rBtn_Tmall_Start.Enabled = true;
 			this.searchRound = 0;
@@ -358,7 +358,7 @@ namespace TaobaoSEO
 			this.radTabStrip5.Items.Remove(this.radTabStrip5.SelectedTab);
 		}
 
-		private void radButton_7_Click(object sender, EventArgs e)
+		private void TmQueryButton_Click(object sender, EventArgs e)
 		{
 			bool flag = this.radTextBox1.Text.Trim() == "";
 			if (flag)

@@ -72,7 +72,7 @@ namespace TaobaoSEO
             }
         }
 
-        private void timer_10_Tick(object sender, EventArgs e)
+        private void intervalTimer_Tick(object sender, EventArgs e)
         {
             if (YingLuo.Common.ConvertHelper.GetInteger(this.txttime.Text) <= 0) return;
             this.ProcessedPageCount++;
@@ -144,7 +144,7 @@ namespace TaobaoSEO
             }
         }
 
-        private void radButton_4_Click(object sender, EventArgs e)
+        private void PauseButton_Click(object sender, EventArgs e)
         {
             if (this.PauseButton.Text.Equals("同步数据"))
             {
@@ -559,7 +559,7 @@ namespace TaobaoSEO
             return "0";
         }
 
-        private void radButton_5_Click(object sender, EventArgs e)
+        private void DateQueryButton_Click(object sender, EventArgs e)
         {
             this.dgv_tbgoods.MasterGridViewTemplate.SortExpressions.Clear();
             if (!this.dgv_tbgoods.Rows.Count.Equals(0))

@@ -81,7 +81,7 @@ namespace TaobaoSEO
         /// Runs once per second. Every radTextBox4 minutes it clears the pending rows and the goods
         /// grid and starts the sync worker on a background thread.
         /// </summary>
-        private void timer_11_Tick(object sender, EventArgs e)
+        private void syncTimer_Tick(object sender, EventArgs e)
         {
             if (ConvertHelper.GetInteger(radTextBox4.Text) <= 0) return;
             ElapsedSeconds++;
@@ -799,7 +799,7 @@ namespace TaobaoSEO
         {
         }
 
-        private void radButton_6_Click(object sender, EventArgs e)
+        private void GoodsQueryButton_Click(object sender, EventArgs e)
         {
             LookupItemStats(ConvertHelper.GetInteger(combox_duankou.SelectedValue.ToString()), CurrentItemId);
         }

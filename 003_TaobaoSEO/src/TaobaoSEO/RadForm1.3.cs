@@ -27,9 +27,9 @@ namespace TaobaoSEO
 {
     public partial class RadForm1 : Telerik.WinControls.UI.RadForm
     {
-        private void RunSearch2(object object_1)
+        private void RunSearch2(object query)
         {
-            PVandGJ pVandGJ = (PVandGJ)object_1;
+            PVandGJ pVandGJ = (PVandGJ)query;
             int val = pVandGJ.sd;
 
             // Searches are capped at 20 result pages per keyword, whatever page count was
@@ -258,20 +258,20 @@ namespace TaobaoSEO
 				"开始查询"
 			});
         }
-        private void ShowSearchProgress(string string_17, int int_23)
+        private void ShowSearchProgress(string keyword, int page)
         {
             this.StatusLabel.Text = string.Concat(new object[]
 			{
 				"【",
-				string_17,
+				keyword,
 				"】正在查询",
-				int_23,
+				page,
 				"页"
 			});
         }
-        private void FinishSearch(Telerik.WinControls.UI.RadButton radButton_8, string string_17)
+        private void FinishSearch(Telerik.WinControls.UI.RadButton button, string buttonText)
         {
-            radButton_8.Text = string_17;
+            button.Text = buttonText;
             this.StatusLabel.Text = "就绪";
             // The empty-result message depends only on the grid row count. Rows left over from an
             // earlier search would suppress it.
@@ -285,7 +285,7 @@ namespace TaobaoSEO
         /// page/position lines, cell 4 the item id and cell 5 a date followed by keyword:rank
         /// pairs. This must run on the UI thread.
         /// </summary>
-        private void AddResultRow(string string_17, string string_18, int int_23, int int_24, string string_19, string string_20)
+        private void AddResultRow(string title, string keyword, int page, int position, string imageUrl, string itemId)
         {
             try
             {
@@ -303,32 +303,32 @@ namespace TaobaoSEO
 
                     // An item already in the grid is updated in place rather than added again, so
                     // each item id appears once.
-                    if (this.CategoryResultGrid.Rows[i].Cells[4].Value.ToString() == string_20)
+                    if (this.CategoryResultGrid.Rows[i].Cells[4].Value.ToString() == itemId)
                     {
-                        string positionText = "【" + string_18 + "】:第" + int_23 + "页,第" + int_24 + "位";
+                        string positionText = "【" + keyword + "】:第" + page + "页,第" + position + "位";
                         int num = 0;
 
-                        if (int_23 > 1)
+                        if (page > 1)
                         {
                             // The overall rank assumes 44 results on the first page and 40 on each
                             // later page. For example, page 3 position 5 gives (3 − 2) × 40 + 44 +
                             // 5 = 89, and page 1 position 7 gives 7.
-                            num = (int_23 - 2) * 40 + 44 + int_24;
+                            num = (page - 2) * 40 + 44 + position;
                         }
                         else
                         {
-                            num = int_24;
+                            num = position;
                         }
                         // A keyword:rank pair is added to cell 5 only the first time a keyword is
                         // seen for this item. Cell 3 still gets every position line, so it may
                         // list more entries than cell 5.
-                        if (this.CategoryResultGrid.Rows[i].Cells[3].Value.ToString().IndexOf(string_18) == -1)
+                        if (this.CategoryResultGrid.Rows[i].Cells[3].Value.ToString().IndexOf(keyword) == -1)
                         {
                             this.CategoryResultGrid.Rows[i].Cells[5].Value = string.Concat(new object[]
 					        {
 						        this.CategoryResultGrid.Rows[i].Cells[5].Value,
 						        ",",
-						        string_18,
+						        keyword,
 						        ":",
 						        num
 					        });
@@ -352,21 +352,21 @@ namespace TaobaoSEO
                 // The row number shown is one-based and is taken from the row count before the
                 // append.
                 this.CategoryResultGrid.Rows[num2].Cells[0].Value = num2 + 1;
-                this.CategoryResultGrid.Rows[num2].Cells[1].Value = RadForm1.GetImageSteram(string_19);
-                this.CategoryResultGrid.Rows[num2].Cells[2].Value = string_17;
+                this.CategoryResultGrid.Rows[num2].Cells[1].Value = RadForm1.GetImageSteram(imageUrl);
+                this.CategoryResultGrid.Rows[num2].Cells[2].Value = title;
 
                 int num3 = 0;
                 // When cell 5 of the new row is empty, the entry is prefixed with the current local date and time, unpadded,
                 // followed by the first keyword:rank pair.
                 if (Convert.ToString(this.CategoryResultGrid.Rows[num2].Cells[5].Value) == "")
                 {
-                    if (int_23 > 1)
+                    if (page > 1)
                     {
-                        num3 = (int_23 - 2) * 40 + 44 + int_24;
+                        num3 = (page - 2) * 40 + 44 + position;
                     }
                     else
                     {
-                        num3 = int_24;
+                        num3 = position;
                     }
                     this.CategoryResultGrid.Rows[num2].Cells[5].Value = string.Concat(new object[]
 					{
@@ -380,7 +380,7 @@ namespace TaobaoSEO
 						":",
 						DateTime.Now.Minute,
 						",",
-						string_18,
+						keyword,
 						":",
 						num3
 					});
@@ -388,14 +388,14 @@ namespace TaobaoSEO
                 this.CategoryResultGrid.Rows[num2].Cells[3].Value = string.Concat(new object[]
 				{
 					"【",
-					string_18,
+					keyword,
 					"】:第",
-					int_23,
+					page,
 					"页,第",
-					int_24,
+					position,
 					"位\r\n"
 				});
-                this.CategoryResultGrid.Rows[num2].Cells[4].Value = string_20;
+                this.CategoryResultGrid.Rows[num2].Cells[4].Value = itemId;
                 this.CategoryResultGrid.GridElement.EndUpdate();
             }
             catch

@@ -341,18 +341,18 @@ namespace TaobaoSEO
         /// Status codes: 5 means loading, 6 means no local data yet, 7 means done, 8 hides the
         /// label, and 9 shows the last sync time. ItemList stays loaded for the shop-check views.
         /// </summary>
-        private void SetLoadStatus(int int_23)
+        private void SetLoadStatus(int statusCode)
         {
             try
             {
-                if (int_23 == 5) StatusLabel2.Text = "数据获取完成，正在加载信息....";
-                if (int_23 == 6) StatusLabel2.Text = "您是第一次诊断，请先同步数据...";
-                if (int_23 == 7)
+                if (statusCode == 5) StatusLabel2.Text = "数据获取完成，正在加载信息....";
+                if (statusCode == 6) StatusLabel2.Text = "您是第一次诊断，请先同步数据...";
+                if (statusCode == 7)
                 {
                     StatusLabel2.Text = "加载完成";
                 }
-                if (int_23 == 8) StatusLabel2.Visible = false;
-                if (int_23 == 9) LastSyncLabel.Text = "上次同步时间：" + ShopInfo.String_0;
+                if (statusCode == 8) StatusLabel2.Visible = false;
+                if (statusCode == 9) LastSyncLabel.Text = "上次同步时间：" + ShopInfo.String_0;
             }
             catch { }
         }
@@ -539,24 +539,24 @@ namespace TaobaoSEO
                     // synced.
                     ItemList.Sort(new DateComparer());
                     //保存数据到本地
-                    string str_47 = AppDomain.CurrentDomain.BaseDirectory + UserSession.DataFolder;
-                    if (System.IO.Directory.Exists(str_47) == false)
-                        System.IO.Directory.CreateDirectory(str_47);
+                    string dataFolderPath = AppDomain.CurrentDomain.BaseDirectory + UserSession.DataFolder;
+                    if (System.IO.Directory.Exists(dataFolderPath) == false)
+                        System.IO.Directory.CreateDirectory(dataFolderPath);
                     System.Xml.Serialization.XmlSerializer inputfileXS = new System.Xml.Serialization.XmlSerializer(typeof(List<ItemInfo>));
                     // Each file is overwritten in full with the data from this run.
-                    System.IO.StreamWriter inputfileWriter = new System.IO.StreamWriter(str_47 + "\\" + UserSession.DataFolder + "_宝贝.xml");
+                    System.IO.StreamWriter inputfileWriter = new System.IO.StreamWriter(dataFolderPath + "\\" + UserSession.DataFolder + "_宝贝.xml");
                     inputfileXS.Serialize(inputfileWriter, ItemList);
                     inputfileWriter.Close();
                     //序列化店铺
                     System.Xml.Serialization.XmlSerializer reader1 = new System.Xml.Serialization.XmlSerializer(typeof(dianpuXX));
-                    System.IO.StreamWriter file1 = new System.IO.StreamWriter(str_47 + "\\" + UserSession.DataFolder + "_店铺.xml");
+                    System.IO.StreamWriter file1 = new System.IO.StreamWriter(dataFolderPath + "\\" + UserSession.DataFolder + "_店铺.xml");
                     reader1.Serialize(file1, ShopInfo);
                     file1.Close();
                     if (SkipCategoryCache)
                     {
                         //序列化类目
                         System.Xml.Serialization.XmlSerializer lmse = new System.Xml.Serialization.XmlSerializer(typeof(List<input>));
-                        System.IO.StreamWriter lmwr = new System.IO.StreamWriter(str_47 + "\\" + UserSession.DataFolder + "_类目.xml");
+                        System.IO.StreamWriter lmwr = new System.IO.StreamWriter(dataFolderPath + "\\" + UserSession.DataFolder + "_类目.xml");
                         lmse.Serialize(lmwr, CategoryList);
                         lmwr.Close();
                     }
@@ -701,16 +701,16 @@ namespace TaobaoSEO
             }
         }
         #endregion
-        private void SetSyncButtonText(object object_1)
+        private void SetSyncButtonText(object text)
         {
-            SyncButton.Text = object_1.ToString();
+            SyncButton.Text = text.ToString();
         }
-        private void UpdateItemProgress(int int_23)
+        private void UpdateItemProgress(int progress)
         {
             try
             {
                 // Any value at or above the maximum resets the bar to 0 instead of overflowing it.
-                if (!(int_23 < this.ItemProgressBar.Maximum))
+                if (!(progress < this.ItemProgressBar.Maximum))
                 {
                     this.ItemProgressBar.Value1 = 0;
                     if (this.lblprocess.Visible)
@@ -718,7 +718,7 @@ namespace TaobaoSEO
                 }
                 else
                 {
-                    this.ItemProgressBar.Value1 = int_23;
+                    this.ItemProgressBar.Value1 = progress;
                     if (this.lblprocess.Visible)
                         lblprocess.Text = this.ItemProgressBar.Value1 + "/" + this.ShopInfo.BBNum;
                 }
@@ -727,13 +727,13 @@ namespace TaobaoSEO
             {
             }
         }
-        private void UpdateTotalProgress(int int_23)
+        private void UpdateTotalProgress(int progress)
         {
             try
             {
                 // Out-of-range values are ignored through the empty catch, and the bar keeps its
                 // previous value.
-                this.TotalProgressBar.Value1 = int_23;
+                this.TotalProgressBar.Value1 = progress;
             }
             catch
             {

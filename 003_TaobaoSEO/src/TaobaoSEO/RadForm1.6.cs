@@ -35,7 +35,7 @@ namespace TaobaoSEO
 {
     public partial class RadForm1 : Telerik.WinControls.UI.RadForm
     {
-          private void SyncShopData(object object_1)
+          private void SyncShopData(object workerArgs)
         {
             NotifyCancelled delegate2 = new NotifyCancelled(RadForm1.StartRelogin);
             ProgressUpdater method = new ProgressUpdater(this.UpdateItemProgress);
@@ -48,7 +48,7 @@ namespace TaobaoSEO
                 base.Invoke(delegate4, new object[] { 1 });
                 ItemInfo item = null;
                 bool flag = true;
-                DoWorkEventArgs args = (DoWorkEventArgs)object_1;
+                DoWorkEventArgs args = (DoWorkEventArgs)workerArgs;
                 int num = 0;
                 try
                 {

@@ -534,7 +534,7 @@ namespace TaobaoSEO
             this.lb_Gjcstate = new System.Windows.Forms.Label();
             this.radTabStrip5 = new Telerik.WinControls.UI.RadTabStrip();
             this.tabPage19 = new Telerik.WinControls.UI.TabItem();
-            this.contextMenuStrip9_1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.queryTabContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripMenuItem8 = new System.Windows.Forms.ToolStripMenuItem();
             this.grv_ListBb = new Telerik.WinControls.UI.RadGridView();
             this.pnlList = new System.Windows.Forms.Panel();
@@ -3006,7 +3006,7 @@ namespace TaobaoSEO
             this.DateQueryButton.Name = "DateQueryButton";
             this.DateQueryButton.Size = new System.Drawing.Size(70, 26);
             this.DateQueryButton.Text = "查询";
-            this.DateQueryButton.Click += new System.EventHandler(this.radButton_5_Click);
+            this.DateQueryButton.Click += new System.EventHandler(this.DateQueryButton_Click);
             // 
             // lbtitle
             // 
@@ -3034,7 +3034,7 @@ namespace TaobaoSEO
             this.PauseButton.Name = "PauseButton";
             this.PauseButton.Size = new System.Drawing.Size(110, 26);
             this.PauseButton.Text = "同步数据";
-            this.PauseButton.Click += new System.EventHandler(this.radButton_4_Click);
+            this.PauseButton.Click += new System.EventHandler(this.PauseButton_Click);
             // 
             // label82
             // 
@@ -3205,7 +3205,7 @@ namespace TaobaoSEO
             this.GoodsQueryButton.Name = "GoodsQueryButton";
             this.GoodsQueryButton.Size = new System.Drawing.Size(70, 26);
             this.GoodsQueryButton.Text = "查询";
-            this.GoodsQueryButton.Click += new System.EventHandler(this.radButton_6_Click);
+            this.GoodsQueryButton.Click += new System.EventHandler(this.GoodsQueryButton_Click);
             // 
             // lb_fanke
             // 
@@ -3493,7 +3493,7 @@ namespace TaobaoSEO
             this.radTabStrip5.Dock = System.Windows.Forms.DockStyle.Fill;
             this.radTabStrip5.Name = "radTabStrip5";
             this.radTabStrip5.Items.AddRange(new Telerik.WinControls.RadItem[] { this.tabPage19 });
-            this.radTabStrip5.ContextMenuStrip = this.contextMenuStrip9_1;
+            this.radTabStrip5.ContextMenuStrip = this.queryTabContextMenu;
             // 
             // tabPage19
             // 
@@ -3501,10 +3501,10 @@ namespace TaobaoSEO
             this.tabPage19.Text = "无标题";
             this.tabPage19.ContentPanel.Controls.Add(this.grv_ListBb);
             // 
-            // contextMenuStrip9_1
+            // queryTabContextMenu
             // 
-            this.contextMenuStrip9_1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripMenuItem8 });
-            this.contextMenuStrip9_1.Name = "contextMenuStrip9_1";
+            this.queryTabContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripMenuItem8 });
+            this.queryTabContextMenu.Name = "queryTabContextMenu";
             // 
             // toolStripMenuItem8
             // 
@@ -3808,7 +3808,7 @@ namespace TaobaoSEO
             this.radButton5.Name = "radButton5";
             this.radButton5.Size = new System.Drawing.Size(110, 26);
             this.radButton5.Text = "导出数据";
-            this.radButton5.Click += new System.EventHandler(this.radButton_1_Click);
+            this.radButton5.Click += new System.EventHandler(this.ExportCategoryResults_Click);
             // 
             // panel1
             // 
@@ -4503,7 +4503,7 @@ namespace TaobaoSEO
             this.DownloadButton.Name = "DownloadButton";
             this.DownloadButton.Size = new System.Drawing.Size(130, 26);
             this.DownloadButton.Text = "下载天猫搜索数据";
-            this.DownloadButton.Click += new System.EventHandler(this.radButton_2_Click);
+            this.DownloadButton.Click += new System.EventHandler(this.DownloadButton_Click);
             // 
             // label60
             // 
@@ -4556,7 +4556,7 @@ namespace TaobaoSEO
             this.TmallButton.Name = "TmallButton";
             this.TmallButton.Size = new System.Drawing.Size(110, 26);
             this.TmallButton.Text = "结束";
-            this.TmallButton.Click += new System.EventHandler(this.radButton_3_Click);
+            this.TmallButton.Click += new System.EventHandler(this.TmallButton_Click);
             // 
             // rBtn_Tmall_Exp
             // 
@@ -4670,7 +4670,7 @@ namespace TaobaoSEO
             this.TmQueryButton.Name = "TmQueryButton";
             this.TmQueryButton.Size = new System.Drawing.Size(110, 26);
             this.TmQueryButton.Text = "开始查询";
-            this.TmQueryButton.Click += new System.EventHandler(this.radButton_7_Click);
+            this.TmQueryButton.Click += new System.EventHandler(this.TmQueryButton_Click);
             // 
             // lblTM
             // 
@@ -4686,52 +4686,52 @@ namespace TaobaoSEO
             // MorenSearchTimer
             // 
             this.MorenSearchTimer.Interval = 1000;
-            this.MorenSearchTimer.Tick += new System.EventHandler(this.timer_2_Tick);
+            this.MorenSearchTimer.Tick += new System.EventHandler(this.MorenSearchTimer_Tick);
             // 
             // RenqiSearchTimer
             // 
             this.RenqiSearchTimer.Interval = 1000;
-            this.RenqiSearchTimer.Tick += new System.EventHandler(this.timer_3_Tick);
+            this.RenqiSearchTimer.Tick += new System.EventHandler(this.RenqiSearchTimer_Tick);
             // 
             // TianmaoSearchTimer
             // 
             this.TianmaoSearchTimer.Interval = 1000;
-            this.TianmaoSearchTimer.Tick += new System.EventHandler(this.timer_4_Tick);
+            this.TianmaoSearchTimer.Tick += new System.EventHandler(this.TianmaoSearchTimer_Tick);
             // 
             // LeimuSearchTimer
             // 
             this.LeimuSearchTimer.Interval = 1000;
-            this.LeimuSearchTimer.Tick += new System.EventHandler(this.timer_5_Tick);
+            this.LeimuSearchTimer.Tick += new System.EventHandler(this.LeimuSearchTimer_Tick);
             // 
             // TrackTimer
             // 
             this.TrackTimer.Interval = 900000;
-            this.TrackTimer.Tick += new System.EventHandler(this.timer_6_Tick);
+            this.TrackTimer.Tick += new System.EventHandler(this.TrackTimer_Tick);
             // 
             // TickTimer
             // 
             this.TickTimer.Interval = 1000;
-            this.TickTimer.Tick += new System.EventHandler(this.timer_7_Tick);
+            this.TickTimer.Tick += new System.EventHandler(this.TickTimer_Tick);
             // 
             // searchTimer
             // 
             this.searchTimer.Interval = 900000;
-            this.searchTimer.Tick += new System.EventHandler(this.timer_8_Tick);
+            this.searchTimer.Tick += new System.EventHandler(this.searchTimer_Tick);
             // 
             // countdownTimer
             // 
             this.countdownTimer.Interval = 1000;
-            this.countdownTimer.Tick += new System.EventHandler(this.timer_9_Tick);
+            this.countdownTimer.Tick += new System.EventHandler(this.countdownTimer_Tick);
             // 
             // intervalTimer
             // 
             this.intervalTimer.Interval = 1000;
-            this.intervalTimer.Tick += new System.EventHandler(this.timer_10_Tick);
+            this.intervalTimer.Tick += new System.EventHandler(this.intervalTimer_Tick);
             // 
             // syncTimer
             // 
             this.syncTimer.Interval = 1000;
-            this.syncTimer.Tick += new System.EventHandler(this.timer_11_Tick);
+            this.syncTimer.Tick += new System.EventHandler(this.syncTimer_Tick);
             // 
             // ExportDialog
             // 

@@ -269,7 +269,7 @@ namespace TaobaoSEO
         private RadButton radBtnBB;
         private ContextMenuStrip contextMenuStrip9;
         private ToolStripMenuItem toolStripMenuItem7;
-        private ContextMenuStrip contextMenuStrip9_1;
+        private ContextMenuStrip queryTabContextMenu;
         private ToolStripMenuItem toolStripMenuItem8;
         private ToolStripSeparator toolStripSeparator2;
         private ToolStripMenuItem toolStripMenuItem10;

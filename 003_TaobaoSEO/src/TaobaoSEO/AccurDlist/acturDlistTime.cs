@@ -136,22 +136,22 @@ namespace TaobaoSEO.AccurDlist
         /// <summary>
         /// 设置表格状态
         /// </summary>
-        private void ConfigureGrid(RadGridView radGridView_0)
+        private void ConfigureGrid(RadGridView grid)
         {
             // Configuration errors are swallowed, so a grid that fails keeps its designer
             // settings.
             try
             {
-                radGridView_0.MasterGridViewTemplate.ShowRowHeaderColumn = false;
-                radGridView_0.MasterGridViewTemplate.AllowAddNewRow = false;
-                radGridView_0.MasterGridViewTemplate.AllowCellContextMenu = false;
-                radGridView_0.MasterGridViewTemplate.AllowColumnHeaderContextMenu = false;
-                radGridView_0.MasterGridViewTemplate.AllowColumnResize = true;
-                radGridView_0.MasterGridViewTemplate.AllowRowResize = true;
-                radGridView_0.EnableSorting = false;
-                radGridView_0.ShowGroupPanel = false;
-                radGridView_0.MasterGridViewTemplate.AllowColumnReorder = false;
-                radGridView_0.MasterGridViewTemplate.AutoSizeColumnsMode = Telerik.WinControls.UI.GridViewAutoSizeColumnsMode.Fill;
+                grid.MasterGridViewTemplate.ShowRowHeaderColumn = false;
+                grid.MasterGridViewTemplate.AllowAddNewRow = false;
+                grid.MasterGridViewTemplate.AllowCellContextMenu = false;
+                grid.MasterGridViewTemplate.AllowColumnHeaderContextMenu = false;
+                grid.MasterGridViewTemplate.AllowColumnResize = true;
+                grid.MasterGridViewTemplate.AllowRowResize = true;
+                grid.EnableSorting = false;
+                grid.ShowGroupPanel = false;
+                grid.MasterGridViewTemplate.AllowColumnReorder = false;
+                grid.MasterGridViewTemplate.AutoSizeColumnsMode = Telerik.WinControls.UI.GridViewAutoSizeColumnsMode.Fill;
 
             }
             catch { }
@@ -804,14 +804,14 @@ namespace TaobaoSEO.AccurDlist
                                 // Splitting on =" and " makes element 1 the first quoted attribute
                                 // value after the item marker. That value is compared with the
                                 // product id parsed from the link.
-                                string img_4 = img_One[0].Split(new string[2] { "=\"", "\"" }, StringSplitOptions.None)[1];
+                                string pageItemId = img_One[0].Split(new string[2] { "=\"", "\"" }, StringSplitOptions.None)[1];
                                 if (this.InvokeRequired)
                                 {
                                     this.Invoke(new DeleGjcBbState(GjcBbState), keyword, j.ToString(), i.ToString());
                                 }
                                 // The first match ends the page loop. Because str_mc is then
                                 // non-empty, the check below also ends the paging loop.
-                                if (img_4 == this.puBbNum)
+                                if (pageItemId == this.puBbNum)
                                 {
                                     //当匹配到宝贝编号后马上设置显示并退出
                                     str_mc = j.ToString() + "位/" + i.ToString() + "页";
