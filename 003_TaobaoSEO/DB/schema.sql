@@ -76,7 +76,7 @@ CREATE TABLE IF NOT EXISTS [NoSXC](
   [bbkuid] INTEGER
 );
 
--- Read only (BabyWordEditor.2.cs:626); nothing in the repo writes it.
+-- Read only (BabyWordEditor.ItemLoad.cs:626); nothing in the repo writes it.
 CREATE TABLE IF NOT EXISTS [JDBbSXC](
   [id] INTEGER PRIMARY KEY,
   [keyWord] VARCHAR,
@@ -84,7 +84,7 @@ CREATE TABLE IF NOT EXISTS [JDBbSXC](
   [bbkuid] INTEGER
 );
 
--- Only counted and deleted by bbkuid in the present code (UDownBBControl.cs:268, RadForm1.10.cs:160);
+-- Only counted and deleted by bbkuid in the present code (UDownBBControl.cs:268, RadForm1.Lifecycle.cs:160);
 -- its other columns are unknown (the reader, UDGVControl, is missing).
 CREATE TABLE IF NOT EXISTS [LZCK](
   [id] INTEGER PRIMARY KEY,
@@ -146,7 +146,7 @@ CREATE TABLE IF NOT EXISTS [updateinfo](
 );
 
 -- Shop traffic per item. As SQLiteDBHelper.cs:619 except reamrk2 (sic): the code writes
--- "yyyy-MM-dd HH:mm:ss" text there (FeeArea.cs:259, RadForm1.18.cs:394), so VARCHAR instead
+-- "yyyy-MM-dd HH:mm:ss" text there (FeeArea.cs:259, RadForm1.HotItems.cs:394), so VARCHAR instead
 -- of DECIMAL (with DECIMAL the ADO reader turns it into a number such as 2024).
 CREATE TABLE IF NOT EXISTS [t_tbgoods](
   [id] INTEGER PRIMARY KEY,
@@ -185,7 +185,7 @@ CREATE TABLE IF NOT EXISTS [t_tbsource](
   [state] INT
 );
 
--- Keyword analysis results, insert only (RadForm1.21.cs:144 uses all 13 columns,
+-- Keyword analysis results, insert only (RadForm1.ItemDetails.cs:144 uses all 13 columns,
 -- KeyWordsAnalyse.cs:569 uses 10). Not created by UpdateDB.
 CREATE TABLE IF NOT EXISTS [t_analyse](
   [id] INTEGER PRIMARY KEY,
@@ -205,7 +205,7 @@ CREATE TABLE IF NOT EXISTS [t_analyse](
 );
 
 -- Views. The code filters v_tbgood_total and v_tbgood_total_info by remark3
--- (RadForm1.20.cs:174,571; KeyWordsAnalyse.cs:42,772) and reads tbid, tbnum, pagetitle /
+-- (RadForm1.KeywordSources.cs:174,571; KeyWordsAnalyse.cs:42,772) and reads tbid, tbnum, pagetitle /
 -- title, imgurl; the definitions in UpdateDB (SQLiteDBHelper.cs:633,638) have no remark3
 -- column, so these are widened versions grouped per item and day.
 CREATE VIEW IF NOT EXISTS [v_tbgood_total] AS
@@ -228,7 +228,7 @@ CREATE VIEW IF NOT EXISTS [v_tbgood_total_info] AS
 CREATE VIEW IF NOT EXISTS [v_tbselect] AS
   SELECT * FROM t_tbkeysvisit WHERE keysource = '淘宝搜索';
 
--- Used by RadForm1.21.cs:287,418,503,615 (filters tbgoodid, remark3; reads keysword, states,
+-- Used by RadForm1.ItemDetails.cs:287,418,503,615 (filters tbgoodid, remark3; reads keysword, states,
 -- url); created nowhere in the repo. Name suggests 淘宝/天猫/类目 sources; the exact
 -- keysource filter is unknown, so all counted visits are kept.
 CREATE VIEW IF NOT EXISTS [v_tb_tm_lm] AS
