@@ -113,8 +113,8 @@ namespace TaobaoSEO.business
                             // 5, 6, 9 and 10 are read by dropping their first four characters.
                             // Field 7 is not read.
                             string gjc = ConvertHelper.GetString(strArray2[0].Split(new char[] { ':' }, StringSplitOptions.None)[1]).TrimEnd(new char[] { '"' }).TrimStart(new char[] { '"' });
-                            int ssTimes = ConvertHelper.GetInteger(strArray2[1].Split(new char[] { ':' }, StringSplitOptions.None)[1]);
-                            int ssPeoples = ConvertHelper.GetInteger(strArray2[2].Split(new char[] { ':' }, StringSplitOptions.None)[1]);
+                            int ssPeoples = ConvertHelper.GetInteger(strArray2[1].Split(new char[] { ':' }, StringSplitOptions.None)[1]);
+                            int ssTimes = ConvertHelper.GetInteger(strArray2[2].Split(new char[] { ':' }, StringSplitOptions.None)[1]);
                             double zb = ConvertHelper.GetDouble(strArray2[3].Split(new char[] { ':' }, StringSplitOptions.None)[1]);
                             int djTimes = ConvertHelper.GetInteger(strArray2[4].Substring(4));
                             double scdjTimes = ConvertHelper.GetDouble(strArray2[5].Substring(4));
@@ -129,13 +129,13 @@ namespace TaobaoSEO.business
                             int count = dtGoods.Rows.Count;
                             row["Goods_ID"] = count + 1;
                             row["Goods_GJC"] = gjc;
-                            row["Goods_SsTimes"] = ssPeoples;
+                            row["Goods_SsTimes"] = ssTimes;
                             // Rates arrive as fractions and are stored as percentages to two
                             // decimals, so 0.0567 is stored as 5.67.
                             row["Goods_ZB"] = Math.Round((double)(zb * 100.0), 2);
                             row["Goods_DjTimes"] = djTimes;
                             row["Goods_SCDJTimes"] = Math.Round((double)(scdjTimes * 100.0), 2);
-                            row["Goods_SSPeoples"] = ssTimes;
+                            row["Goods_SSPeoples"] = ssPeoples;
                             row["Goods_DJL"] = Math.Round((double)(dj * 100.0), 2);
                             row["Goods_BBCounts"] = bbCounts;
                             row["Goods_ZHL"] = Math.Round((double)(zhl * 100.0), 2);
