@@ -52,7 +52,7 @@ namespace TaobaoSEO.FilterWord
                             GridRowUpdater delegate3 = new GridRowUpdater(this.MarkNotFetched);
                             if (webPageHtmlByUrl == "")
                             {
-                                this.resultGrid.Invoke((Delegate)delegate3, (object)this.resultGrid, (object)(2 * index + 1));
+                                this.resultGrid.Invoke(delegate3, this.resultGrid, 2 * index + 1);
                                 continue;
                             }
                             string recordCount = "";
@@ -69,7 +69,7 @@ namespace TaobaoSEO.FilterWord
                             }
                             if (webPageHtmlByUrl.IndexOf("根据相关法律法规和政策，无法显示") > -1)
                             {
-                                this.resultGrid.Invoke((Delegate)delegate3, (object)this.resultGrid, (object)(2 * index + 1));
+                                this.resultGrid.Invoke(delegate3, this.resultGrid, 2 * index + 1);
                                 continue;
                             }
 
@@ -86,7 +86,7 @@ namespace TaobaoSEO.FilterWord
                                 {
                                     recordCount = countNode.InnerText.Trim();
                                     if (recordCount.IndexOf("万") > -1)
-                                        recordCount = (ConvertHelper.GetDouble((object)recordCount.Replace("万", "").Trim()) * 10000.0).ToString();
+                                        recordCount = (ConvertHelper.GetDouble(recordCount.Replace("万", "").Trim()) * 10000.0).ToString();
                                 }
                             }
                             catch (Exception)
@@ -95,14 +95,14 @@ namespace TaobaoSEO.FilterWord
 
                             if ((string.IsNullOrEmpty(recordCount)))
                             {
-                                this.resultGrid.Invoke((Delegate)delegate3, (object)this.resultGrid, (object)(2 * index + 1));
+                                this.resultGrid.Invoke(delegate3, this.resultGrid, 2 * index + 1);
                                 continue;
                             }
 
                             HtmlNodeCollection htmlNodeCollection = documentNode.SelectNodes("//h3[@class='summary']");
                             if (htmlNodeCollection == null)
                             {
-                                this.resultGrid.Invoke((Delegate)delegate3, (object)this.resultGrid, (object)(2 * index + 1));
+                                this.resultGrid.Invoke(delegate3, this.resultGrid, 2 * index + 1);
                                 continue;
                             }
 
@@ -141,21 +141,21 @@ namespace TaobaoSEO.FilterWord
                                         sold = dealNode == null ? priceNode.InnerText.Trim() : dealNode.InnerText.Trim();
                                         sold = sold.Replace("人", " ").Split(' ')[0];
                                         if (sold.IndexOf("万") > -1)
-                                            sold = (ConvertHelper.GetDouble((object)sold.Replace("万", "")) * 10000.0).ToString();
+                                            sold = (ConvertHelper.GetDouble(sold.Replace("万", "")) * 10000.0).ToString();
                                     }
                                     else if (dealingNode != null)
                                     {
                                         sold = dealingNode.InnerText;
                                         sold = sold.Replace("人", " ").Split(' ')[0];
                                         if (sold.IndexOf("万") > -1)
-                                            sold = (ConvertHelper.GetDouble((object)sold.Replace("万", "")) * 10000.0).ToString();
+                                            sold = (ConvertHelper.GetDouble(sold.Replace("万", "")) * 10000.0).ToString();
                                     }
                                     else
                                     {
                                         sold = saleNode.InnerText.Trim();
                                         sold = Regex.Match(sold, "(.*?)人", RegexOptions.IgnoreCase | RegexOptions.Multiline).Groups[1].Value;
                                     }
-                                    lstTransactionStatistics.Add(ConvertHelper.GetDouble((object)sold));
+                                    lstTransactionStatistics.Add(ConvertHelper.GetDouble(sold));
                                 }
                             }
                             returnD = AverageOf(lstTransactionStatistics);
@@ -166,18 +166,18 @@ namespace TaobaoSEO.FilterWord
                                 num2 = (int)lstTransactionStatistics[0];
                             }
 
-                            this.resultGrid.Invoke((Delegate)new GridRowFiller(this.UpdateRowStats), (object)this.resultGrid, (object)(2 * index + 1), (object)returnD, (object)num1, (object)num2, (object)recordCount, (object)str2, (object)str22, (object)num3);
-                            string str24 = Math.Round(ConvertHelper.GetDouble((object)this.resultGrid.Rows[2 * index + 1].Cells[3].Value.ToString()) / returnD, 4).ToString();
+                            this.resultGrid.Invoke(new GridRowFiller(this.UpdateRowStats), this.resultGrid, 2 * index + 1, returnD, num1, num2, recordCount, str2, str22, num3);
+                            string str24 = Math.Round(ConvertHelper.GetDouble(this.resultGrid.Rows[2 * index + 1].Cells[3].Value.ToString()) / returnD, 4).ToString();
                             if (str24 == "0")
                                 str24 = "无效参数";
                             else if (str24.IndexOf("穷大") > -1)
                                 str24 = "1000";
-                            string str25 = Math.Round(ParseCount(recordCount) / ConvertHelper.GetDouble((object)this.resultGrid.Rows[2 * index + 1].Cells[3].Value), 4).ToString();
+                            string str25 = Math.Round(ParseCount(recordCount) / ConvertHelper.GetDouble(this.resultGrid.Rows[2 * index + 1].Cells[3].Value), 4).ToString();
                             if (str25.IndexOf("穷大") > -1)
                                 str25 = "无效参数";
-                            int integer = ConvertHelper.GetInteger((object)this.resultGrid.Rows[2 * index + 1].Cells[15].Value);
+                            int integer = ConvertHelper.GetInteger(this.resultGrid.Rows[2 * index + 1].Cells[15].Value);
                             lock (this.gridLock)   // both workers append; an unguarded append loses rows
-                            this.sqlCommand = this.sqlCommand + "Update  words set bbsl='" + recordCount + "',pjcj='" + (object)returnD + "',zgcj='" + (object)num1 + "',zdcj='" + (object)num2 + "',dgl='" + str24 + "',zhulujzd='" + str25 + "',yxlm='" + (str22 ?? "").Replace("'", "''") + "',doufuk='" + (object)num3 + "' Where id=" + (object)integer + ";";
+                            this.sqlCommand = this.sqlCommand + "Update  words set bbsl='" + recordCount + "',pjcj='" + returnD + "',zgcj='" + num1 + "',zdcj='" + num2 + "',dgl='" + str24 + "',zhulujzd='" + str25 + "',yxlm='" + (str22 ?? "").Replace("'", "''") + "',doufuk='" + num3 + "' Where id=" + integer + ";";
                         }
                     }
                     catch (Exception ex)
@@ -194,9 +194,9 @@ namespace TaobaoSEO.FilterWord
             if (this.threadTagOne1 != 0 || this.threadTagOne2 != 0)
                 return;
             if (this.btnType.Equals(1))
-                this.Invoke((Delegate)new GridEnabledUpdater(this.FinishGoldParameterFetchAndNotify), (object)this.resultGrid, (object)true);
+                this.Invoke(new GridEnabledUpdater(this.FinishGoldParameterFetchAndNotify), this.resultGrid, true);
             else
-                this.Invoke((Delegate)new GridBoolUpdater(this.FinishGoldParameterFetch), (object)this.resultGrid, (object)true);
+                this.Invoke(new GridBoolUpdater(this.FinishGoldParameterFetch), this.resultGrid, true);
             this.btnType = 0;
         }
 
@@ -215,31 +215,31 @@ namespace TaobaoSEO.FilterWord
             object obj = null;
             try
             {
-                Monitor.Enter(obj = (object)this.gridLock, ref lockTaken);
+                Monitor.Enter(obj = this.gridLock, ref lockTaken);
                 try
                 {
-                    grid.Rows[rowIndex].Cells[4].Value = (object)recordCount;
-                    grid.Rows[rowIndex].Cells[5].Value = (object)average;
-                    grid.Rows[rowIndex].Cells[6].Value = (object)maxSales;
-                    grid.Rows[rowIndex].Cells[7].Value = (object)minSales;
-                    grid.Rows[rowIndex].Cells[10].Value = (object)hotCount;
-                    grid.Rows[rowIndex].Cells[11].Value = (object)category;
+                    grid.Rows[rowIndex].Cells[4].Value = recordCount;
+                    grid.Rows[rowIndex].Cells[5].Value = average;
+                    grid.Rows[rowIndex].Cells[6].Value = maxSales;
+                    grid.Rows[rowIndex].Cells[7].Value = minSales;
+                    grid.Rows[rowIndex].Cells[10].Value = hotCount;
+                    grid.Rows[rowIndex].Cells[11].Value = category;
                     if (!string.IsNullOrEmpty(grid.Rows[rowIndex].Cells[3].Value.ToString()))
                     {
-                        double num = Math.Round(ConvertHelper.GetDouble((object)grid.Rows[rowIndex].Cells[3].Value.ToString()) / average, 4);
+                        double num = Math.Round(ConvertHelper.GetDouble(grid.Rows[rowIndex].Cells[3].Value.ToString()) / average, 4);
                         string str = num.ToString();
                         if (str == "0")
-                            grid.Rows[rowIndex].Cells[8].Value = (object)"无效参数";
+                            grid.Rows[rowIndex].Cells[8].Value = "无效参数";
                         else if (str.IndexOf("穷大") > -1)
-                            grid.Rows[rowIndex].Cells[8].Value = (object)"1000";
+                            grid.Rows[rowIndex].Cells[8].Value = "1000";
                         else
-                            grid.Rows[rowIndex].Cells[8].Value = (object)str;
-                        num = Math.Round(ParseCount(recordCount) / ConvertHelper.GetDouble((object)grid.Rows[rowIndex].Cells[3].Value), 4);
+                            grid.Rows[rowIndex].Cells[8].Value = str;
+                        num = Math.Round(ParseCount(recordCount) / ConvertHelper.GetDouble(grid.Rows[rowIndex].Cells[3].Value), 4);
                         string str2 = num.ToString();
                         if (str2.IndexOf("穷大") > -1)
-                            grid.Rows[rowIndex].Cells[9].Value = (object)"无效参数";
+                            grid.Rows[rowIndex].Cells[9].Value = "无效参数";
                         else
-                            grid.Rows[rowIndex].Cells[9].Value = (object)str2;
+                            grid.Rows[rowIndex].Cells[9].Value = str2;
                     }
                 }
                 catch (Exception ex)
@@ -256,7 +256,7 @@ namespace TaobaoSEO.FilterWord
 
         private static double ParseCount(string text)
         {
-            return ConvertHelper.GetDouble((object)Regex.Match((text ?? "").Replace(",", ""), @"\d+(\.\d+)?").Value);
+            return ConvertHelper.GetDouble(Regex.Match((text ?? "").Replace(",", ""), @"\d+(\.\d+)?").Value);
         }
 
         private double AverageOf(List<double> strCJCD)
@@ -337,7 +337,7 @@ namespace TaobaoSEO.FilterWord
                             GridRowUpdater delegate3 = new GridRowUpdater(this.MarkNotFetched);
                             if (webPageHtmlByUrl == "")
                             {
-                                this.resultGrid.Invoke((Delegate)delegate3, (object)this.resultGrid, (object)(2 * index));
+                                this.resultGrid.Invoke(delegate3, this.resultGrid, 2 * index);
                                 continue;
                             }
                             string recordCount = "";
@@ -354,7 +354,7 @@ namespace TaobaoSEO.FilterWord
                             }
                             if (webPageHtmlByUrl.IndexOf("根据相关法律法规和政策，无法显示") > -1)
                             {
-                                this.resultGrid.Invoke((Delegate)delegate3, (object)this.resultGrid, (object)(2 * index));
+                                this.resultGrid.Invoke(delegate3, this.resultGrid, 2 * index);
                                 continue;
                             }
 
@@ -371,7 +371,7 @@ namespace TaobaoSEO.FilterWord
                                 {
                                     recordCount = countNode.InnerText.Trim();
                                     if (recordCount.IndexOf("万") > -1)
-                                        recordCount = (ConvertHelper.GetDouble((object)recordCount.Replace("万", "").Trim()) * 10000.0).ToString();
+                                        recordCount = (ConvertHelper.GetDouble(recordCount.Replace("万", "").Trim()) * 10000.0).ToString();
                                 }
                             }
                             catch (Exception)
@@ -380,14 +380,14 @@ namespace TaobaoSEO.FilterWord
 
                             if ((string.IsNullOrEmpty(recordCount)))
                             {
-                                this.resultGrid.Invoke((Delegate)delegate3, (object)this.resultGrid, (object)(2 * index));
+                                this.resultGrid.Invoke(delegate3, this.resultGrid, 2 * index);
                                 continue;
                             }
 
                             HtmlNodeCollection htmlNodeCollection = documentNode.SelectNodes("//h3[@class='summary']");
                             if (htmlNodeCollection == null)
                             {
-                                this.resultGrid.Invoke((Delegate)delegate3, (object)this.resultGrid, (object)(2 * index));
+                                this.resultGrid.Invoke(delegate3, this.resultGrid, 2 * index);
                                 continue;
                             }
 
@@ -426,21 +426,21 @@ namespace TaobaoSEO.FilterWord
                                         sold = dealNode == null ? priceNode.InnerText.Trim() : dealNode.InnerText.Trim();
                                         sold = sold.Replace("人", " ").Split(' ')[0];
                                         if (sold.IndexOf("万") > -1)
-                                            sold = (ConvertHelper.GetDouble((object)sold.Replace("万", "")) * 10000.0).ToString();
+                                            sold = (ConvertHelper.GetDouble(sold.Replace("万", "")) * 10000.0).ToString();
                                     }
                                     else if (dealingNode != null)
                                     {
                                         sold = dealingNode.InnerText;
                                         sold = sold.Replace("人", " ").Split(' ')[0];
                                         if (sold.IndexOf("万") > -1)
-                                            sold = (ConvertHelper.GetDouble((object)sold.Replace("万", "")) * 10000.0).ToString();
+                                            sold = (ConvertHelper.GetDouble(sold.Replace("万", "")) * 10000.0).ToString();
                                     }
                                     else
                                     {
                                         sold = saleNode.InnerText.Trim();
                                         sold = Regex.Match(sold, "(.*?)人", RegexOptions.IgnoreCase | RegexOptions.Multiline).Groups[1].Value;
                                     }
-                                    lstTransactionStatistics.Add(ConvertHelper.GetDouble((object)sold));
+                                    lstTransactionStatistics.Add(ConvertHelper.GetDouble(sold));
                                 }
                             }
                             returnD = AverageOf(lstTransactionStatistics);
@@ -451,18 +451,18 @@ namespace TaobaoSEO.FilterWord
                                 num2 = (int)lstTransactionStatistics[0];
                             }
 
-                            this.resultGrid.Invoke((Delegate)new GridRowFiller(this.UpdateRowStats), (object)this.resultGrid, (object)(2 * index), (object)returnD, (object)num1, (object)num2, (object)recordCount, (object)str2, (object)str22, (object)num3);
-                            string str24 = Math.Round(ConvertHelper.GetDouble((object)this.resultGrid.Rows[2 * index].Cells[3].Value.ToString()) / returnD, 4).ToString();
+                            this.resultGrid.Invoke(new GridRowFiller(this.UpdateRowStats), this.resultGrid, 2 * index, returnD, num1, num2, recordCount, str2, str22, num3);
+                            string str24 = Math.Round(ConvertHelper.GetDouble(this.resultGrid.Rows[2 * index].Cells[3].Value.ToString()) / returnD, 4).ToString();
                             if (str24 == "0")
                                 str24 = "无效参数";
                             else if (str24.IndexOf("穷大") > -1)
                                 str24 = "1000";
-                            string str25 = Math.Round(ParseCount(recordCount) / ConvertHelper.GetDouble((object)this.resultGrid.Rows[2 * index].Cells[3].Value), 4).ToString();
+                            string str25 = Math.Round(ParseCount(recordCount) / ConvertHelper.GetDouble(this.resultGrid.Rows[2 * index].Cells[3].Value), 4).ToString();
                             if (str25.IndexOf("穷大") > -1)
                                 str25 = "无效参数";
-                            int integer2 = ConvertHelper.GetInteger((object)this.resultGrid.Rows[2 * index].Cells[15].Value);
+                            int integer2 = ConvertHelper.GetInteger(this.resultGrid.Rows[2 * index].Cells[15].Value);
                             lock (this.gridLock)   // both workers append; an unguarded append loses rows
-                            this.sqlCommand = this.sqlCommand + "Update  words set bbsl='" + recordCount + "',pjcj='" + (object)returnD + "',zgcj='" + (object)num1 + "',zdcj='" + (object)num2 + "',dgl='" + str24 + "',zhulujzd='" + str25 + "',yxlm='" + (str22 ?? "").Replace("'", "''") + "',doufuk='" + (object)num3 + "' Where id=" + (object)integer2 + ";";
+                            this.sqlCommand = this.sqlCommand + "Update  words set bbsl='" + recordCount + "',pjcj='" + returnD + "',zgcj='" + num1 + "',zdcj='" + num2 + "',dgl='" + str24 + "',zhulujzd='" + str25 + "',yxlm='" + (str22 ?? "").Replace("'", "''") + "',doufuk='" + num3 + "' Where id=" + integer2 + ";";
                         }
                     }
                     catch
@@ -473,9 +473,9 @@ namespace TaobaoSEO.FilterWord
                 if (this.threadTagOne1 != 0 || this.threadTagOne2 != 0)
                     return;
                 if (this.btnType.Equals(1))
-                    this.Invoke((Delegate)new GridEnabledUpdater(this.FinishGoldParameterFetchAndNotify), (object)this.resultGrid, (object)true);
+                    this.Invoke(new GridEnabledUpdater(this.FinishGoldParameterFetchAndNotify), this.resultGrid, true);
                 else
-                    this.Invoke((Delegate)new GridBoolUpdater(this.FinishGoldParameterFetch), (object)this.resultGrid, (object)true);
+                    this.Invoke(new GridBoolUpdater(this.FinishGoldParameterFetch), this.resultGrid, true);
                 this.btnType = 0;
             }
             catch
@@ -488,12 +488,12 @@ namespace TaobaoSEO.FilterWord
         {
             try
             {
-                grid.Rows[rowIndex].Cells[4].Value = (object)"未获取";
-                grid.Rows[rowIndex].Cells[5].Value = (object)"未获取";
-                grid.Rows[rowIndex].Cells[6].Value = (object)"未获取";
-                grid.Rows[rowIndex].Cells[7].Value = (object)"未获取";
-                grid.Rows[rowIndex].Cells[8].Value = (object)"未获取";
-                grid.Rows[rowIndex].Cells[9].Value = (object)"未获取";
+                grid.Rows[rowIndex].Cells[4].Value = "未获取";
+                grid.Rows[rowIndex].Cells[5].Value = "未获取";
+                grid.Rows[rowIndex].Cells[6].Value = "未获取";
+                grid.Rows[rowIndex].Cells[7].Value = "未获取";
+                grid.Rows[rowIndex].Cells[8].Value = "未获取";
+                grid.Rows[rowIndex].Cells[9].Value = "未获取";
             }
             catch
             {
