@@ -4,7 +4,7 @@
 set -u
 cd "$(dirname "$0")"
 port=8787
-app=003_TaobaoSEO/bin/Debug
+app=TaobaoSEO/bin/Debug
 [ -e "$app/TaobaoSEO.exe" ] && [ -e "$app/updateData.exe" ] && [ -e stubs/StandIn/bin/Debug/StandIn.exe ] || \
   dotnet build TaobaoSEO.sln -nologo -v q -clp:ErrorsOnly || exit 1
 export MONO_IOMAP=all

@@ -1,4 +1,4 @@
-// DownloadFile's job (002_IndexDll): an archive and a SQL file from a local server, the archive unpacked by the
+// DownloadFile's job (IndexDll): an archive and a SQL file from a local server, the archive unpacked by the
 // unrar program given (Debian's unrar-free), the SQL of type 1 run into the Vod3update database of the caller's config.
 // DownloadClass is a MarshalByRefObject: it runs in its own AppDomain with that config.
 using System;

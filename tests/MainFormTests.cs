@@ -126,7 +126,7 @@ public class MainFormTests
         // database beside the exe deleted: the start copies it back from the backup folder.
         string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         string app = Path.Combine(dir, "app"), backup = Path.Combine(dir, "backup") + Path.DirectorySeparatorChar;
-        StandInData.CopyFolder(Path.Combine(StandInData.RepoDir(), "003_TaobaoSEO", "bin", "Debug"), app);
+        StandInData.CopyFolder(Path.Combine(StandInData.RepoDir(), "TaobaoSEO", "bin", "Debug"), app);
         Directory.CreateDirectory(backup);
         File.Move(Path.Combine(app, "DB", "pagedata130722.db"), backup + "pagedata130722.db");
         string saveWay = Path.Combine(dir, "registry", "LocalMachine", "software", "microsoft", "windows", "currentversion", "uninstall", "saveway");

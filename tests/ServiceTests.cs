@@ -1,5 +1,5 @@
 // The maker's web services as the program calls them: each call goes through the program's client proxy (its address
-// taken from 003_TaobaoSEO/App.config, port moved to this test's stand-in) to the stand-in server (stubs/StandIn),
+// taken from TaobaoSEO/App.config, port moved to this test's stand-in) to the stand-in server (stubs/StandIn),
 // which answers from its own copy of the data folder.
 using System;
 using System.Data;
@@ -186,7 +186,7 @@ namespace Tests
         private T Point<T>(T proxy, string key) where T : SoapHttpClientProtocol
         {
             XmlDocument config = new XmlDocument();
-            config.Load(Path.Combine(StandInData.RepoDir(), "003_TaobaoSEO", "App.config"));
+            config.Load(Path.Combine(StandInData.RepoDir(), "TaobaoSEO", "App.config"));
             XmlElement add = (XmlElement)config.SelectSingleNode("/configuration/appSettings/add[@key='" + key + "']");
             Assert.NotNull(add);
             proxy.Url = new UriBuilder(add.GetAttribute("value")) { Port = this.server.Port }.Uri.ToString();

@@ -9,7 +9,7 @@ using Xunit;
 public class StartupTests
 {
     internal static readonly string AppDir = Path.GetFullPath(Path.Combine(
-        Path.GetDirectoryName(typeof(StartupTests).Assembly.Location), "..", "..", "..", "003_TaobaoSEO", "bin", "Debug"));
+        Path.GetDirectoryName(typeof(StartupTests).Assembly.Location), "..", "..", "..", "TaobaoSEO", "bin", "Debug"));
 
     internal static string FreshDatabase()
     {

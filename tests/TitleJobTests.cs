@@ -609,7 +609,7 @@ public class TitleJobTests : IDisposable
     T Point<T>(T proxy, string key) where T : System.Web.Services.Protocols.SoapHttpClientProtocol
     {
         System.Xml.XmlDocument config = new System.Xml.XmlDocument();
-        config.Load(Path.Combine(StandInData.RepoDir(), "003_TaobaoSEO", "App.config"));
+        config.Load(Path.Combine(StandInData.RepoDir(), "TaobaoSEO", "App.config"));
         System.Xml.XmlElement add = (System.Xml.XmlElement)config.SelectSingleNode("/configuration/appSettings/add[@key='" + key + "']");
         proxy.Url = new UriBuilder(add.GetAttribute("value")) { Port = this.server.Port }.Uri.ToString();
         return proxy;

@@ -1,5 +1,5 @@
 // Stand-in for NBearLite.Database of the NBearLite data-access library (not obtainable): only the members
-// 002_IndexDll calls. The connection string is taken by name from the caller's config, and its providerName
+// IndexDll calls. The connection string is taken by name from the caller's config, and its providerName
 // picks the ADO.NET provider through DbProviderFactories (SQL Server when none is given).
 using System.Configuration;
 using System.Data;

@@ -1,4 +1,4 @@
-// Stand-in for SqlHelper of the NBearLite data-access library (not obtainable): only the member 002_IndexDll
+// Stand-in for SqlHelper of the NBearLite data-access library (not obtainable): only the member IndexDll
 // calls. As its name says, it runs the SQL on SQL Server (System.Data.SqlClient) with the given connection string.
 using System.Data;
 using System.Data.SqlClient;

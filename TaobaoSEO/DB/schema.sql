@@ -137,7 +137,7 @@ CREATE TABLE IF NOT EXISTS [zaoci](
   [userName] VARCHAR
 );
 
--- Queue of search words for 004_updateData (written by SQLiteDBHelper.saveDateByUpdateInfo).
+-- Queue of search words for updateData (written by SQLiteDBHelper.saveDateByUpdateInfo).
 CREATE TABLE IF NOT EXISTS [updateinfo](
   [id] INTEGER PRIMARY KEY,
   [word] VARCHAR,
