@@ -38,6 +38,14 @@ namespace userLib
         {
             return ParseDouble(GetString(obj));
         }
+        /// <summary>
+        /// The first number in a count text, thousands separators removed: "1,234件" gives 1234,
+        /// "35000.5" gives 35000.5, and text without a number gives 0.
+        /// </summary>
+        public static double GetCount(string text)
+        {
+            return GetDouble(System.Text.RegularExpressions.Regex.Match((text ?? "").Replace(",", ""), @"\d+(\.\d+)?").Value);
+        }
         public static Decimal GetDecimal(object obj)
         {
             return ParseDecimal(GetString(obj));

@@ -172,7 +172,7 @@ namespace TaobaoSEO.FilterWord
                                 str24 = "无效参数";
                             else if (str24.IndexOf("穷大") > -1)
                                 str24 = "1000";
-                            string str25 = Math.Round(ParseCount(recordCount) / ConvertHelper.GetDouble(this.resultGrid.Rows[2 * index + 1].Cells[3].Value), 4).ToString();
+                            string str25 = Math.Round(ConvertHelper.GetCount(recordCount) / ConvertHelper.GetDouble(this.resultGrid.Rows[2 * index + 1].Cells[3].Value), 4).ToString();
                             if (str25.IndexOf("穷大") > -1)
                                 str25 = "无效参数";
                             int integer = ConvertHelper.GetInteger(this.resultGrid.Rows[2 * index + 1].Cells[15].Value);
@@ -234,7 +234,7 @@ namespace TaobaoSEO.FilterWord
                             grid.Rows[rowIndex].Cells[8].Value = "1000";
                         else
                             grid.Rows[rowIndex].Cells[8].Value = str;
-                        num = Math.Round(ParseCount(recordCount) / ConvertHelper.GetDouble(grid.Rows[rowIndex].Cells[3].Value), 4);
+                        num = Math.Round(ConvertHelper.GetCount(recordCount) / ConvertHelper.GetDouble(grid.Rows[rowIndex].Cells[3].Value), 4);
                         string str2 = num.ToString();
                         if (str2.IndexOf("穷大") > -1)
                             grid.Rows[rowIndex].Cells[9].Value = "无效参数";
@@ -252,11 +252,6 @@ namespace TaobaoSEO.FilterWord
                 if (lockTaken)
                     Monitor.Exit(obj);
             }
-        }
-
-        private static double ParseCount(string text)
-        {
-            return ConvertHelper.GetDouble(Regex.Match((text ?? "").Replace(",", ""), @"\d+(\.\d+)?").Value);
         }
 
         private double AverageOf(List<double> strCJCD)
@@ -457,7 +452,7 @@ namespace TaobaoSEO.FilterWord
                                 str24 = "无效参数";
                             else if (str24.IndexOf("穷大") > -1)
                                 str24 = "1000";
-                            string str25 = Math.Round(ParseCount(recordCount) / ConvertHelper.GetDouble(this.resultGrid.Rows[2 * index].Cells[3].Value), 4).ToString();
+                            string str25 = Math.Round(ConvertHelper.GetCount(recordCount) / ConvertHelper.GetDouble(this.resultGrid.Rows[2 * index].Cells[3].Value), 4).ToString();
                             if (str25.IndexOf("穷大") > -1)
                                 str25 = "无效参数";
                             int integer2 = ConvertHelper.GetInteger(this.resultGrid.Rows[2 * index].Cells[15].Value);

@@ -732,7 +732,7 @@ namespace TaobaoSEO.FilterWord
                                 strCJB = "无效参数";
                             else if (strCJB.IndexOf("穷大") > -1)
                                 strCJB = "1000";
-                            string strshzb = Math.Round(ConvertHelper.GetDouble(Regex.Match(sscs.Replace(",", ""), @"\d+(\.\d+)?").Value) / ConvertHelper.GetDouble(dgv_HjGjc.Rows[row].Cells[3].Value), 4).ToString();
+                            string strshzb = Math.Round(ConvertHelper.GetCount(sscs) / ConvertHelper.GetDouble(dgv_HjGjc.Rows[row].Cells[3].Value), 4).ToString();
                             if (strshzb.IndexOf("穷大") > -1)
                                 strshzb = "无效参数";
                             int id = ConvertHelper.GetInteger(dgv_HjGjc.Rows[row].Cells[14].Value);
@@ -825,7 +825,7 @@ namespace TaobaoSEO.FilterWord
                         else
                             dgv_hjc.Rows[i].Cells[8].Value = strNum;
 
-                        num = Math.Round(ConvertHelper.GetDouble(Regex.Match(shuliang.Replace(",", ""), @"\d+(\.\d+)?").Value) / ConvertHelper.GetDouble(dgv_hjc.Rows[i].Cells[3].Value), 4);
+                        num = Math.Round(ConvertHelper.GetCount(shuliang) / ConvertHelper.GetDouble(dgv_hjc.Rows[i].Cells[3].Value), 4);
                         strNum = num.ToString();
                         if (strNum.IndexOf("穷大") > -1)
                             dgv_hjc.Rows[i].Cells[9].Value = "无效参数";
@@ -1003,7 +1003,7 @@ namespace TaobaoSEO.FilterWord
                                 strCJB = "无效参数";
                             else if (strCJB.IndexOf("穷大") > -1)
                                 strCJB = "1000";
-                            string strshzb = Math.Round(ConvertHelper.GetDouble(Regex.Match(sscs.Replace(",", ""), @"\d+(\.\d+)?").Value) / ConvertHelper.GetDouble(dgv_HjGjc.Rows[row].Cells[3].Value), 4).ToString();
+                            string strshzb = Math.Round(ConvertHelper.GetCount(sscs) / ConvertHelper.GetDouble(dgv_HjGjc.Rows[row].Cells[3].Value), 4).ToString();
                             if (strshzb.IndexOf("穷大") > -1)
                                 strshzb = "无效参数";
                             int id = ConvertHelper.GetInteger(dgv_HjGjc.Rows[row].Cells[14].Value);

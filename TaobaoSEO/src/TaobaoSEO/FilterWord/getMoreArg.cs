@@ -665,7 +665,7 @@ namespace TaobaoSEO.FilterWord
                         // Cell 9 holds the listing count divided by cell 3. For example, 35000 /
                         // 500 gives 70. The first number in the count is used, with separators
                         // removed.
-                        num = Math.Round((double) (ConvertHelper.GetDouble(Regex.Match(searchCount.Replace(",", ""), @"\d+(\.\d+)?").Value) / ConvertHelper.GetDouble(grid.Rows[rowIndex].Cells[3].Value)), 4);
+                        num = Math.Round((double) (ConvertHelper.GetCount(searchCount) / ConvertHelper.GetDouble(grid.Rows[rowIndex].Cells[3].Value)), 4);
                         string str2 = num.ToString();
                         if (str2.IndexOf("穷大") > -1)
                         {

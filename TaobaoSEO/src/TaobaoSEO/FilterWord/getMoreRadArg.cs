@@ -440,7 +440,7 @@ namespace TaobaoSEO.FilterWord
                         }
                         // Cell 9 = item count / cell 3. Example: 15000 / 500 = 30. The first
                         // number in itemCount is used, with separators removed.
-                        num2 = Math.Round(YingLuo.Common.ConvertHelper.GetDouble(Regex.Match(itemCount.Replace(",", ""), @"\d+(\.\d+)?").Value) / YingLuo.Common.ConvertHelper.GetDouble(grid.Rows[rowIndex].Cells[3].Value), 4);
+                        num2 = Math.Round(YingLuo.Common.ConvertHelper.GetCount(itemCount) / YingLuo.Common.ConvertHelper.GetDouble(grid.Rows[rowIndex].Cells[3].Value), 4);
                         string s = num2.ToString();
                         if (s.IndexOf("穷大") > -1)
                         {
