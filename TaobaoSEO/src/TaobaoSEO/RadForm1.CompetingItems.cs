@@ -47,10 +47,7 @@ namespace TaobaoSEO
               this.AttributeCheckGrid.RowCount = rowCount + 1;
               if (File.Exists(this.ImageFolder + this.NewListingItems[index].bbID + ".jpg"))
               {
-                FileStream fileStream = File.Open(this.ImageFolder + this.NewListingItems[index].bbID + ".jpg", FileMode.Open);
-                using (Image image = Image.FromStream(fileStream))
-                  this.AttributeCheckGrid.Rows[rowCount].Cells[1].Value = new Bitmap(image);
-                fileStream.Close();
+                this.AttributeCheckGrid.Rows[rowCount].Cells[1].Value = PictureFromFile(this.ImageFolder + this.NewListingItems[index].bbID + ".jpg");
               }
               this.AttributeCheckGrid.Rows[rowCount].Cells[0].Value = rowCount + 1;
               this.AttributeCheckGrid.Rows[rowCount].Cells[2].Value = this.NewListingItems[index].bbName;
@@ -91,10 +88,7 @@ namespace TaobaoSEO
             string path = AppDomain.CurrentDomain.BaseDirectory + UserSession.DataFolder + "\\image\\";
             if (File.Exists(path + this.ItemList[index].BBId + ".jpg"))
             {
-              FileStream fileStream = File.Open(path + this.ItemList[index].BBId + ".jpg", FileMode.Open);
-              using (Image image = Image.FromStream(fileStream))
-                this.dgv_ling.Rows[rowCount].Cells[1].Value = new Bitmap(image);
-              fileStream.Close();
+              this.dgv_ling.Rows[rowCount].Cells[1].Value = PictureFromFile(path + this.ItemList[index].BBId + ".jpg");
             }
             this.dgv_ling.Rows[rowCount].Cells[2].Value = this.ItemList[index].BBId;
             this.dgv_ling.Rows[rowCount].Cells[3].Value = this.ItemList[index].BBName;
@@ -305,10 +299,7 @@ namespace TaobaoSEO
           this.GroupedItemGrid.Rows[rowCount].Cells[0].Value = "分组" + this.GroupCounter;
           if (File.Exists(this.ImageFolder + bbx[index].BBId + ".jpg"))
           {
-            FileStream fileStream = File.Open(this.ImageFolder + bbx[index].BBId + ".jpg", FileMode.Open);
-            using (Image image = Image.FromStream(fileStream))
-              this.GroupedItemGrid.Rows[rowCount].Cells[1].Value = new Bitmap(image);
-            fileStream.Close();
+            this.GroupedItemGrid.Rows[rowCount].Cells[1].Value = PictureFromFile(this.ImageFolder + bbx[index].BBId + ".jpg");
           }
           this.GroupedItemGrid.Rows[rowCount].Cells[2].Value = bbx[index].BBName;
           this.GroupedItemGrid.Rows[rowCount].Cells[5].Value = bbx[index].BBId;

@@ -185,10 +185,7 @@ namespace TaobaoSEO
 					this.dgvDouble.Rows[rowIndex].Cells[6].Value = this.ItemList[i].BBId;
 					if (File.Exists(this.ImageFolder + this.ItemList[i].BBId + ".jpg"))
 					{
-						FileStream stream = File.Open(this.ImageFolder + this.ItemList[i].BBId + ".jpg", FileMode.Open);
-						using (Image image = Image.FromStream(stream))
-							this.dgvDouble.Rows[rowIndex].Cells[0].Value = new Bitmap(image);
-						stream.Close();
+						this.dgvDouble.Rows[rowIndex].Cells[0].Value = PictureFromFile(this.ImageFolder + this.ItemList[i].BBId + ".jpg");
 					}
 					this.dgvDouble.Rows[rowIndex].Cells[4].Value = this.ItemList[i].SYdate;
 					var xmlNode = xmlDocument.SelectSingleNode("//BBDouTitle[@BBid='" + this.ItemList[i].BBId + "']");
@@ -262,10 +259,7 @@ namespace TaobaoSEO
 							this.dgvDouble.Rows[rowIndex].Cells[6].Value = this.ItemList[i].BBId;
 							if (File.Exists(this.ImageFolder + this.ItemList[i].BBId + ".jpg"))
 							{
-								FileStream stream = File.Open(this.ImageFolder + this.ItemList[i].BBId + ".jpg", FileMode.Open);
-								using (Image image = Image.FromStream(stream))
-									this.dgvDouble.Rows[rowIndex].Cells[0].Value = new Bitmap(image);
-								stream.Close();
+								this.dgvDouble.Rows[rowIndex].Cells[0].Value = PictureFromFile(this.ImageFolder + this.ItemList[i].BBId + ".jpg");
 							}
 							this.dgvDouble.Rows[rowIndex].Cells[4].Value = this.ItemList[i].SYdate;
 							this.dgvDouble.Rows[rowIndex].Cells[7].Value = this.ItemList[i].SJdate;
@@ -327,10 +321,7 @@ namespace TaobaoSEO
 						this.dgvDouble.RowCount++;
 						if (File.Exists(this.ImageFolder + this.ItemList[j].BBId + ".jpg"))
 						{
-							FileStream stream = File.Open(this.ImageFolder + this.ItemList[j].BBId + ".jpg", FileMode.Open);
-							using (Image image = Image.FromStream(stream))
-								this.dgvDouble.Rows[rowIndex].Cells[0].Value = new Bitmap(image);
-							stream.Close();
+							this.dgvDouble.Rows[rowIndex].Cells[0].Value = PictureFromFile(this.ImageFolder + this.ItemList[j].BBId + ".jpg");
 						}
 						this.dgvDouble.Rows[rowIndex].Cells[1].Value = list[i].NewTile;
 						this.dgvDouble.Rows[rowIndex].Cells[2].Value = list[i].CurTitle;

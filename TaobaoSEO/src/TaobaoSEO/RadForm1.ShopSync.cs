@@ -375,10 +375,7 @@ namespace TaobaoSEO
                         string imgPathfail = AppDomain.CurrentDomain.BaseDirectory + UserSession.DataFolder + "\\image\\";
                         if (System.IO.File.Exists(imgPathfail + ItemList[i].BBId + ".jpg"))
                         {
-                            System.IO.FileStream fs = System.IO.File.Open(imgPathfail + ItemList[i].BBId + ".jpg", FileMode.Open);
-                            using (System.Drawing.Image image = System.Drawing.Image.FromStream(fs))
-                                img = new Bitmap(image);
-                            fs.Close();
+                            img = PictureFromFile(imgPathfail + ItemList[i].BBId + ".jpg");
                         }
                         // The row number is i+1 after getNativeData has sorted ItemList by sales
                         // in descending order, so 1 is the best seller. A missing picture leaves
@@ -688,10 +685,7 @@ namespace TaobaoSEO
                     string imgPath = AppDomain.CurrentDomain.BaseDirectory + UserSession.DataFolder + "\\image\\";
                     if (System.IO.File.Exists(imgPath + mode[i].BBId + ".jpg"))
                     {
-                        System.IO.FileStream fs = System.IO.File.Open(imgPath + mode[i].BBId + ".jpg", FileMode.Open);
-                        using (System.Drawing.Image image = System.Drawing.Image.FromStream(fs))
-                            img = new Bitmap(image);
-                        fs.Close();
+                        img = PictureFromFile(imgPath + mode[i].BBId + ".jpg");
                     }
                     BDdata model = new BDdata(i + 1, img, mode[i].BBName, ConvertHelper.GetInteger(mode[i].SaleNum), ConvertHelper.GetDouble(mode[i].ZHlv), mode[i].TLdate, mode[i].SYdate, mode[i].BBId, mode[i].url);
                     list.Add(model);

@@ -612,13 +612,7 @@ namespace TaobaoSEO
 						string text = AppDomain.CurrentDomain.BaseDirectory + UserSession.DataFolder + "\\image\\";
 						if (File.Exists(text + bb[i].bbID + ".jpg"))
 						{
-							// The stream is closed right after the image is read from it. The file
-							// is opened with FileMode.Open and the default share mode.
-							using (FileStream fileStream = File.Open(text + bb[i].bbID + ".jpg", FileMode.Open))
-							using (Image image2 = Image.FromStream(fileStream))
-							{
-								image = new Bitmap(image2);
-							}
+							image = PictureFromFile(text + bb[i].bbID + ".jpg");
 						}
 						// CZ is the item's 1-based position in the list minus the position held in
 						// tag. Example: at i = 2 (position 3) with tag "5", CZ = 3 - 5 = -2, which

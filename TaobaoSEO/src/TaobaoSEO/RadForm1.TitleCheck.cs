@@ -325,12 +325,7 @@ namespace TaobaoSEO
                 this.TitleCheckGrid.Rows[rowIndex].Cells[2].Value = item.BBId;
                 if (File.Exists(this.ImageFolder + item.BBId + ".jpg"))
                 {
-                    FileStream fileStream = File.Open(this.ImageFolder + item.BBId + ".jpg", FileMode.Open);
-                    using (Image image = Image.FromStream(fileStream))
-                    {
-                        this.TitleCheckGrid.Rows[rowIndex].Cells[1].Value = new Bitmap(image);
-                    }
-                    fileStream.Close();
+                    this.TitleCheckGrid.Rows[rowIndex].Cells[1].Value = PictureFromFile(this.ImageFolder + item.BBId + ".jpg");
                 }
                 // When the title matches an earlier row, only the first earlier matching row is
                 // marked "有", which means "duplicated". The new row itself is not marked.
@@ -430,12 +425,7 @@ namespace TaobaoSEO
                                 this.TitleCheckGrid.Rows[rowIndex].Cells[4].Value = this.TitleCheckItems[i].bbCD;
                                 if (File.Exists(this.ImageFolder + this.TitleCheckItems[i].bbid + ".jpg"))
                                 {
-                                    FileStream fileStream = File.Open(this.ImageFolder + this.TitleCheckItems[i].bbid + ".jpg", FileMode.Open);
-                                    using (Image image = Image.FromStream(fileStream))
-                                    {
-                                        this.TitleCheckGrid.Rows[rowIndex].Cells[1].Value = new Bitmap(image);
-                                    }
-                                    fileStream.Close();
+                                    this.TitleCheckGrid.Rows[rowIndex].Cells[1].Value = PictureFromFile(this.ImageFolder + this.TitleCheckItems[i].bbid + ".jpg");
                                 }
                                 this.TitleCheckGrid.Rows[rowIndex].Cells[5].Value = this.TitleCheckItems[i].bbYK;
                                 if (this.TitleCheckItems[i].bbbool == "有")
@@ -465,10 +455,7 @@ namespace TaobaoSEO
                                     this.TitleCheckGrid.Rows[rowIndex].Cells[4].Value = this.TitleCheckItems[i].bbCD;
                                     if (File.Exists(this.ImageFolder + this.TitleCheckItems[i].bbid + ".jpg"))
                                     {
-                                        FileStream fileStream = File.Open(this.ImageFolder + this.TitleCheckItems[i].bbid + ".jpg", FileMode.Open);
-                                        using (Image image = Image.FromStream(fileStream))
-                                            this.TitleCheckGrid.Rows[rowIndex].Cells[1].Value = new Bitmap(image);
-                                        fileStream.Close();
+                                        this.TitleCheckGrid.Rows[rowIndex].Cells[1].Value = PictureFromFile(this.ImageFolder + this.TitleCheckItems[i].bbid + ".jpg");
                                     }
                                     this.TitleCheckGrid.Rows[rowIndex].Cells[5].Value = this.TitleCheckItems[i].bbYK;
                                     if (this.TitleCheckItems[i].bbbool == "有") this.TitleCheckGrid.Rows[rowIndex].Cells[6].Value = "有";
@@ -494,10 +481,7 @@ namespace TaobaoSEO
                                         this.TitleCheckGrid.Rows[rowIndex].Cells[4].Value = this.TitleCheckItems[i].bbCD;
                                         if (File.Exists(this.ImageFolder + this.TitleCheckItems[i].bbid + ".jpg"))
                                         {
-                                            FileStream fileStream = File.Open(this.ImageFolder + this.TitleCheckItems[i].bbid + ".jpg", FileMode.Open);
-                                            using (Image image = Image.FromStream(fileStream))
-                                                this.TitleCheckGrid.Rows[rowIndex].Cells[1].Value = new Bitmap(image);
-                                            fileStream.Close();
+                                            this.TitleCheckGrid.Rows[rowIndex].Cells[1].Value = PictureFromFile(this.ImageFolder + this.TitleCheckItems[i].bbid + ".jpg");
                                         }
                                         this.TitleCheckGrid.Rows[rowIndex].Cells[5].Value = this.TitleCheckItems[i].bbYK;
                                         if (this.TitleCheckItems[i].bbbool == "有")
@@ -522,10 +506,7 @@ namespace TaobaoSEO
                                         this.TitleCheckGrid.Rows[rowIndex].Cells[4].Value = this.TitleCheckItems[i].bbCD;
                                         if (File.Exists(this.ImageFolder + this.TitleCheckItems[i].bbid + ".jpg"))
                                         {
-                                            FileStream fileStream = File.Open(this.ImageFolder + this.TitleCheckItems[i].bbid + ".jpg", FileMode.Open);
-                                            using (Image image = Image.FromStream(fileStream))
-                                                this.TitleCheckGrid.Rows[rowIndex].Cells[1].Value = new Bitmap(image);
-                                            fileStream.Close();
+                                            this.TitleCheckGrid.Rows[rowIndex].Cells[1].Value = PictureFromFile(this.ImageFolder + this.TitleCheckItems[i].bbid + ".jpg");
                                         }
                                         this.TitleCheckGrid.Rows[rowIndex].Cells[5].Value = this.TitleCheckItems[i].bbYK;
                                         if (this.TitleCheckItems[i].bbbool == "有") this.TitleCheckGrid.Rows[rowIndex].Cells[6].Value = "有";
@@ -620,10 +601,7 @@ namespace TaobaoSEO
                 }
                 if (File.Exists(this.ImageFolder + item.BBId + ".jpg"))
                 {
-                    FileStream fileStream = File.Open(this.ImageFolder + item.BBId + ".jpg", FileMode.Open);
-                    using (Image image = Image.FromStream(fileStream))
-                        this.AttributeCheckGrid.Rows[rowIndex].Cells[1].Value = new Bitmap(image);
-                    fileStream.Close();
+                    this.AttributeCheckGrid.Rows[rowIndex].Cells[1].Value = PictureFromFile(this.ImageFolder + item.BBId + ".jpg");
                 }
                 this.AttributeCheckGrid.Rows[rowIndex].Cells[5].Value = item.Extra;
                 this.AttributeCheckGrid.Rows[rowIndex].Cells[6].Value = item.SYdate;

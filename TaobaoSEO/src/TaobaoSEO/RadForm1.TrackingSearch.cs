@@ -407,6 +407,19 @@ namespace TaobaoSEO
         /// fails or returns nothing, or when the bytes are not an image. The stream is not
         /// disposed, which keeps it open for the lifetime of the Image that was read from it.
         /// </summary>
+        /// <summary>
+        /// An item picture read from its file into a Bitmap of its own, so the file is closed
+        /// again and the picture does not depend on the stream it came from.
+        /// </summary>
+        private static Bitmap PictureFromFile(string path)
+        {
+            using (FileStream fileStream = File.Open(path, FileMode.Open))
+            using (Image image = Image.FromStream(fileStream))
+            {
+                return new Bitmap(image);
+            }
+        }
+
         public static Image GetImageSteram(string Url)
         {
             System.Drawing.Image result;
@@ -504,11 +517,7 @@ namespace TaobaoSEO
                             this.BsGrid.Rows[rowIndex].Cells[2].Value = text;
                             if (File.Exists(str + text + ".jpg"))
                             {
-                                // The Image read from the file is copied into a Bitmap, so the file stream can be closed.
-                                FileStream fileStream = File.Open(str + text + ".jpg", FileMode.Open);
-                                using (Image image = Image.FromStream(fileStream))
-                                    this.BsGrid.Rows[rowIndex].Cells[1].Value = new Bitmap(image);
-                                fileStream.Close();
+                                this.BsGrid.Rows[rowIndex].Cells[1].Value = PictureFromFile(str + text + ".jpg");
                             }
                             this.BsGrid.Rows[rowIndex].Cells[3].Value = this.TitleCheckItems[num].bbName;
                             this.BsGrid.Rows[rowIndex].Cells[5].Value = "修改";
@@ -575,10 +584,7 @@ namespace TaobaoSEO
                             this.BsGrid.Rows[rowIndex].Cells[2].Value = text;
                             if (File.Exists(str + text + ".jpg"))
                             {
-                                FileStream fileStream = File.Open(str + text + ".jpg", FileMode.Open);
-                                using (Image image = Image.FromStream(fileStream))
-                                    this.BsGrid.Rows[rowIndex].Cells[1].Value = new Bitmap(image);
-                                fileStream.Close();
+                                this.BsGrid.Rows[rowIndex].Cells[1].Value = PictureFromFile(str + text + ".jpg");
                             }
                             this.BsGrid.Rows[rowIndex].Cells[3].Value = this.TitleCheckItems[num].bbName;
                             this.BsGrid.Rows[rowIndex].Cells[5].Value = "修改";
@@ -615,10 +621,7 @@ namespace TaobaoSEO
                             this.BsGrid.Rows[rowIndex].Cells[2].Value = text;
                             if (File.Exists(str + text + ".jpg"))
                             {
-                                FileStream fileStream = File.Open(str + text + ".jpg", FileMode.Open);
-                                using (Image image = Image.FromStream(fileStream))
-                                    this.BsGrid.Rows[rowIndex].Cells[1].Value = new Bitmap(image);
-                                fileStream.Close();
+                                this.BsGrid.Rows[rowIndex].Cells[1].Value = PictureFromFile(str + text + ".jpg");
                             }
                             this.BsGrid.Rows[rowIndex].Cells[3].Value = this.TitleCheckItems[num].bbName;
                             this.BsGrid.Rows[rowIndex].Cells[5].Value = "修改";
@@ -633,10 +636,7 @@ namespace TaobaoSEO
                                     this.BsGrid.Rows[rowIndex2].Cells[2].Value = text2;
                                     if (File.Exists(str + text2 + ".jpg"))
                                     {
-                                        FileStream fileStream = File.Open(str + text2 + ".jpg", FileMode.Open);
-                                        using (Image image = Image.FromStream(fileStream))
-                                            this.BsGrid.Rows[rowIndex2].Cells[1].Value = new Bitmap(image);
-                                        fileStream.Close();
+                                        this.BsGrid.Rows[rowIndex2].Cells[1].Value = PictureFromFile(str + text2 + ".jpg");
                                     }
                                     this.BsGrid.Rows[rowIndex2].Cells[3].Value = this.TitleCheckItems[i].bbName;
                                     this.BsGrid.Rows[rowIndex2].Cells[5].Value = "修改";
@@ -690,10 +690,7 @@ namespace TaobaoSEO
                             this.BsGrid.Rows[rowIndex].Cells[2].Value = text;
                             if (File.Exists(str + text + ".jpg"))
                             {
-                                FileStream fileStream = File.Open(str + text + ".jpg", FileMode.Open);
-                                using (Image image = Image.FromStream(fileStream))
-                                    this.BsGrid.Rows[rowIndex].Cells[1].Value = new Bitmap(image);
-                                fileStream.Close();
+                                this.BsGrid.Rows[rowIndex].Cells[1].Value = PictureFromFile(str + text + ".jpg");
                             }
                             this.BsGrid.Rows[rowIndex].Cells[4].Value = this.NewListingItems[num].SXWZ;
                             this.BsGrid.Rows[rowIndex].Cells[5].Value = "修改";
@@ -716,10 +713,7 @@ namespace TaobaoSEO
                     this.BsGrid.Rows[rowIndex].Cells[2].Value = this.ItemList[num].BBId;
                     if (File.Exists(str + this.ItemList[num].BBId + ".jpg"))
                     {
-                        FileStream fileStream = File.Open(str + this.ItemList[num].BBId + ".jpg", FileMode.Open);
-                        using (Image image = Image.FromStream(fileStream))
-                            this.BsGrid.Rows[rowIndex].Cells[1].Value = new Bitmap(image);
-                        fileStream.Close();
+                        this.BsGrid.Rows[rowIndex].Cells[1].Value = PictureFromFile(str + this.ItemList[num].BBId + ".jpg");
                     }
                     this.BsGrid.Rows[rowIndex].Cells[5].Value = "修改";
                 }
