@@ -176,7 +176,6 @@ namespace TaobaoSEO.FilterWord
 
         }
 
-        delegate void AddControlDelegate(UserControl uc);
         private Thread loadThread;
         private void LoadData()
         {
