@@ -1352,7 +1352,7 @@ namespace TaobaoSEO.FilterWord
             {
                 for (int i = 0; i < dgv_HjGjc.Rows.Count; i++)
                 {
-                    if (dgv_HjGjc.Rows[i].Cells[1].Value.Equals(true))
+                    if (ConvertHelper.GetString(dgv_HjGjc.Rows[i].Cells[1].Value) == "True")
                     {
                         result = true;
                         break;
@@ -1459,7 +1459,7 @@ namespace TaobaoSEO.FilterWord
                     {
                         Thread.Sleep(10000);
                     }
-                    if (!dgv_HjGjc.Rows[i].Cells[1].Value.Equals(false))
+                    if (ConvertHelper.GetString(dgv_HjGjc.Rows[i].Cells[1].Value) == "True")
                     {
                         if (dgv_HjGjc.Rows[i].Cells[10].Value.ToString().Equals("") || dgv_HjGjc.Rows[i].Cells[10].Value.ToString().Equals("暂无数据"))
                         {

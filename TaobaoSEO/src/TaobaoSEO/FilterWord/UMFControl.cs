@@ -483,9 +483,8 @@ namespace TaobaoSEO.FilterWord
 					StringBuilder stringBuilder = new StringBuilder();
 					for (int i = 0; i < radGridView.RowCount; i++)
 					{
-						// Calls ToString on the cell value, so every row's mfQx cell is expected
-						// to hold a value.
-						bool flag = radGridView.Rows[i].Cells["mfQx"].Value.ToString().ToLower() == "true";
+						// A row whose mfQx cell was never set (null) reads as unticked.
+						bool flag = Convert.ToString(radGridView.Rows[i].Cells["mfQx"].Value).ToLower() == "true";
 						if (flag)
 						{
 							stringBuilder.AppendLine(radGridView.Rows[i].Cells["mfXgc"].Value.ToString());
@@ -591,7 +590,7 @@ namespace TaobaoSEO.FilterWord
 					for (int i = 0; i < radGridView.RowCount; i++)
 					{
 						// A row counts as selected unless its value is empty or "False".
-						bool flag2 = radGridView.Rows[i].Cells["mfQx"].Value.ToString() != "" && radGridView.Rows[i].Cells["mfQx"].Value.ToString() != "False";
+						bool flag2 = Convert.ToString(radGridView.Rows[i].Cells["mfQx"].Value) != "" && Convert.ToString(radGridView.Rows[i].Cells["mfQx"].Value) != "False";
 						if (flag2)
 						{
 							DataRow[] array = dataTable.Select("word='" + radGridView.Rows[i].Cells["mfXgc"].Value.ToString().Replace("'", "''") + "'");
@@ -697,7 +696,7 @@ namespace TaobaoSEO.FilterWord
 				{
 					// Inverts the selection on every row. Any value other than "True" becomes
 					// "True".
-					radGridView.Rows[i].Cells["mfQx"].Value = ((radGridView.Rows[i].Cells["mfQx"].Value.ToString() != "True") ? "True" : "False");
+					radGridView.Rows[i].Cells["mfQx"].Value = ((Convert.ToString(radGridView.Rows[i].Cells["mfQx"].Value) != "True") ? "True" : "False");
 				}
 			}
 		}
@@ -733,7 +732,7 @@ namespace TaobaoSEO.FilterWord
 						DataTable dataTable = this.dbHelper.ExecuteDataTable("select word from words where bbkuid=@bbkuid", selectPara);
 						for (int i = 0; i < radGridView.RowCount; i++)
 						{
-							bool flag = radGridView.Rows[i].Cells["mfQx"].Value.ToString().ToLower() == "true" && dataTable.Select("word='" + radGridView.Rows[i].Cells["mfXgc"].Value.ToString().Replace("'", "''") + "'").Length == 0;
+							bool flag = Convert.ToString(radGridView.Rows[i].Cells["mfQx"].Value).ToLower() == "true" && dataTable.Select("word='" + radGridView.Rows[i].Cells["mfXgc"].Value.ToString().Replace("'", "''") + "'").Length == 0;
 							if (flag)
 							{
 								list2 = new List<string>();
@@ -794,7 +793,7 @@ namespace TaobaoSEO.FilterWord
 					{
 						for (int j = 0; j < radGridView.RowCount; j++)
 						{
-							bool flag2 = radGridView.Rows[j].Cells["mfQx"].Value.ToString().ToLower() == "true";
+							bool flag2 = Convert.ToString(radGridView.Rows[j].Cells["mfQx"].Value).ToLower() == "true";
 							if (flag2)
 							{
 								DataRow dataRow = dataTable.NewRow();
