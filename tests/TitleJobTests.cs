@@ -120,6 +120,20 @@ public class TitleJobTests : IDisposable
         Assert.Equal(Shop, row.Rows[0]["userName"].ToString());
         Assert.Equal(row.Rows[0]["id"].ToString(), Find<Label>(bb, "lblID").Tag);
         Assert.NotEqual("", row.Rows[0]["XJSJ"].ToString());
+        // A second item while the back-office session has expired (its edit page, for another shop, has no category):
+        // the fetch ends and is shown, and after logging in again a title push cannot reach the first item's rows.
+        ListedAt("520000000002", DateTime.Now.AddDays(-4));
+        string account = Path.Combine(this.dataDir, "backoffice", "account.tsv");
+        string loggedIn = File.ReadAllText(account);
+        File.WriteAllText(account, loggedIn.Replace(Shop, "别家小店"));
+        Find<RadTextBox>(bb, "radTextBox1").Text = "http://item.taobao.com/item.htm?id=520000000002";
+        load.PerformClick();
+        WaitFor(() => load.Text == "获取宝贝信息");
+        Assert.Contains(this.dialogs.Seen, t => t.Contains("由于网络阻塞，无法获取宝贝信息"));
+        File.WriteAllText(account, loggedIn);
+        Find<TextBox>(bb, "textBox2").Text = "冰丝阔腿裤女夏季高腰垂感九分裤";
+        Find<RadButton>(bb, "radButton3").PerformClick();
+        Assert.Equal("2024新款韩版宽松纯棉短袖T恤女", db.ExecuteScalar("select bbName from bbCK where bbId='520000000001'", null).ToString());
     }
 
     [Fact]
@@ -258,6 +272,8 @@ public class TitleJobTests : IDisposable
         Panel list = Find<Panel>(bb, "pbAlertList");
         Assert.Equal(new[] { "520000000002" }, list.Controls.Cast<Control>().Select(c => c.Name).ToArray());
         Assert.Equal("夏季冰丝阔腿裤女高腰垂感", ((UBBListControl)list.Controls[0]).SetXiaoTitle);
+        // the item that failed its check keeps its stored name
+        Assert.Equal(StandInTitle("520000000001"), db.ExecuteScalar("select bbName from bbCK where bbId='520000000001'", null).ToString());
     }
 
     [Fact]

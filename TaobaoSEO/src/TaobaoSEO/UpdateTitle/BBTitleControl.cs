@@ -588,8 +588,8 @@ namespace TaobaoSEO.UpdateTitle
                 try
                 {
                     // The category is the text after "<li>类目：" up to the next tag. If the marker
-                    // is missing, the method returns quietly, leaving the button caption at
-                    // "获取中..." and storing nothing.
+                    // is missing (an empty reply or an expired session), the fetch failure is shown,
+                    // nothing is stored, the item is unset and the button is freed.
                     category = source.Split(new string[] { "<li>类目：" }, StringSplitOptions.None)[1];
                     string Tit = HttpUtility.HtmlDecode(category.Substring(0, category.IndexOf('<')).Trim());
                     this.Invoke(setText, new object[]
@@ -600,6 +600,17 @@ namespace TaobaoSEO.UpdateTitle
                 }
                 catch
                 {
+                    MessageBox.Show("由于网络阻塞，无法获取宝贝信息，请稍后再获取", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    this.Invoke(setText, new object[]
+                    {
+                        this.lblID,
+                        ""
+                    });
+                    this.Invoke(setText, new object[]
+                    {
+                        this.radButton1,
+                        "获取宝贝信息"
+                    });
                     return;
                 }
 
@@ -910,11 +921,17 @@ namespace TaobaoSEO.UpdateTitle
             {
                 this.Invoke(setText, new object[]
                 {
+                    this.lblID,
+                    ""
+                });
+                this.Invoke(setText, new object[]
+                {
                     this.radButton1,
                     "获取宝贝信息"
                 });
-                // The caption is reset before rethrowing so the fetch button becomes usable again.
-                throw;
+                // This runs on the fetch thread, which nothing above catches, so the load ends
+                // here with the item unset and the fetch button usable again.
+                return;
             }
         }
         //检查宝贝销量是否满足修改大标题的条件
@@ -1271,8 +1288,8 @@ namespace TaobaoSEO.UpdateTitle
                     }
                 }
                 // This runs whether or not the item qualified. A failed check leaves title as "",
-                // which then overwrites bbName with "".
-                if (title != dataTable.Rows[i]["bbName"].ToString())
+                // which is not a title, so bbName is then kept.
+                if (title != "" && title != dataTable.Rows[i]["bbName"].ToString())
                 {
                     this.dbHelper.ExecuteNonQuery("update bbck set bbName=@bbName where id=@id", new SQLiteParameter[]
                     {
