@@ -142,6 +142,12 @@ public class StatisticsJobTests : IDisposable
             GridViewRowInfo paid = Row(grid, 0, "淘宝付费流量");
             Assert.Equal("349", paid.Cells[3].Value);   // yesterday: 直通车 doubled
             Assert.Equal("209", paid.Cells[5].Value);   // the day before: the ordinary figures
+
+            // Service unreachable: each day is left empty after its two tries and the download ends (it retried forever).
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:1");
+            System.Threading.Thread worker = new System.Threading.Thread(() => Call(form, "RunLinezingDownload")) { IsBackground = true };
+            worker.Start();
+            WaitFor(() => !worker.IsAlive);
         }
         finally { form.Dispose(); }
     }

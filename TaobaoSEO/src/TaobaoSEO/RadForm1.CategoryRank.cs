@@ -358,8 +358,9 @@ namespace TaobaoSEO
                     string d = SeoCommon.splitString(t1.AddDays((double)-i), "-");
                     string url = "http://api.linezing.com/=/view/shopsrc/type/percent?days=" + d + ".." + d + "&_s=" + UserSession.SearchSessionKey + "&_c=OR.C%5B9%5D";
                     string xmlString = "";
-                    // Loops until a non-empty response arrives, so an unreachable service keeps
-                    // this thread retrying the same day forever.
+                    // One pass: the search session key, then the session cookie. A day that both
+                    // leave empty keeps its place in the series, empty, as in the ad and item
+                    // analyses, and the next day is read.
                     while (true)
                     {
                         try
@@ -452,6 +453,12 @@ namespace TaobaoSEO
                             break;
                         }
 
+                        str2 = str2 + "+++";
+                        if (i != 0)
+                        {
+                            str3 = str3 + "+++";
+                        }
+                        break;
                     }
                 }
 
