@@ -235,8 +235,17 @@ public class SearchJobTests : IDisposable
         Get<RadTextBox>("tc_txt_Goodsdetail").Text = "T恤";
         Get<RadComboBox>("tc_cb_goodstype").SelectedIndex = 0;   // 默认
         Get<RadComboBox>("tc_cb_Goodspage").SelectedIndex = 0;   // 第
-        Get<RadTextBox>("tc_txt_Goodsdpage").Text = "1";
+        RadTextBox pages = Get<RadTextBox>("tc_txt_Goodsdpage");
         RadButton go = Get<RadButton>("tc_btn_detail");
+        // a page count that is not a number is refused and reset to 1 (it threw FormatException)
+        pages.Text = "";
+        Timer closer = new Timer { Interval = 150 };   // closes the refusal's message box
+        closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) if (f.GetType().Name.Contains("MessageBox")) f.Close(); };
+        closer.Start();
+        Press(go);
+        closer.Stop();
+        Assert.Equal("开始分析", go.Text);
+        Assert.Equal("1", pages.Text);
         Press(go);
         Assert.Equal("停止分析", go.Text);
         WaitFor(() => go.Text == "开始分析");
