@@ -187,6 +187,18 @@ public class SearchJobTests : IDisposable
             int index = ranked.IndexOf(item);
             Assert.Equal("第" + (index / 96 + 1) + "页,第" + ((index % 96 + 1 + 3) % 96) + "位\r\n", RowText(grid, item.Id, 3));
         }
+
+        // A list address without cat= looks through all categories, in a new tab.
+        Get<RadTextBox>("txt_List").Text = "http://list.taobao.com/itemlist/default.htm?viewIndex=1";
+        Press(go);
+        WaitFor(() => go.Text == "查 询");
+        ranked = Market.Sorted(Market.Items(dataDir), "biz30day");
+        own = ranked.Where(i => i.Nick == "阳光小铺").ToList();
+        Assert.Equal(2, Get<RadTabStrip>("radTabStrip5").Items.Count);
+        grid = (RadGridView)((TabItem)Get<RadTabStrip>("radTabStrip5").SelectedTab).ContentPanel.Controls[0];
+        Assert.Equal(own.Count, grid.RowCount);
+        int first = ranked.IndexOf(own[0]);
+        Assert.Equal("第" + (first / 96 + 1) + "页,第" + ((first % 96 + 1 + 3) % 96) + "位\r\n", RowText(grid, own[0].Id, 3));
     }
 
     [Fact]

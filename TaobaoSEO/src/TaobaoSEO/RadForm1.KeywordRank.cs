@@ -612,9 +612,9 @@ namespace TaobaoSEO
                 }
                 gjpzf = gjpzf + "&+&" + sd.ToString();
                 // The tab title uses the cat= value of the category URL, up to the next "&". A URL
-                // without "cat=" throws here.
+                // without "cat=" (all categories) leaves it empty.
                 string[] bC = txt_List.Text.Trim().Split(new string[] { "cat=" }, StringSplitOptions.None);
-                string dMs = bC[1];
+                string dMs = bC.Length > 1 ? bC[1] : "";
                 if (dMs.IndexOf('&') > -1) { dMs = dMs.Split('&')[0]; }
 
                 #region 判断Tab是否存在
