@@ -506,6 +506,28 @@ public class ShopSyncJobTests : IDisposable
             doc.Load(AppDomain.CurrentDomain.BaseDirectory + Shop + "\\DoubleTitle.xml");
             Assert.Equal("阳光小铺大标题测试款", doc.SelectSingleNode("//BBDouTitle[@BBid='" + id + "']/NewTile").InnerText);
             Assert.True(WaitFor(() => Cell(grid, 0, 3) == "保存", 5));
+            // An item the title file holds no node for is listed with the placeholder, and its saved big title adds the node.
+            string path = AppDomain.CurrentDomain.BaseDirectory + Shop + "\\DoubleTitle.xml";
+            XmlNode node = doc.SelectSingleNode("//BBDouTitle[@BBid='" + id + "']");
+            node.ParentNode.RemoveChild(node);
+            doc.Save(path);
+            Call(form, "radbtnload_Click");
+            Assert.Equal("点击此处，添加宝贝大标题！", Cell(grid, 0, 2));
+            form.GetType().GetField("savedTitle", Any).SetValue(form, Cell(grid, 0, 2));
+            grid.Rows[0].Cells[2].Value = "阳光小铺大标题第二款";
+            ((DataGridView)grid).CurrentCell = ((DataGridView)grid).Rows[0].Cells[3];
+            Call(form, "dgvDouble_CommandCellClick");
+            doc.Load(path);
+            Assert.Equal("阳光小铺大标题第二款", doc.SelectSingleNode("//BBDouTitle[@BBid='" + id + "']/NewTile").InnerText);
+            Assert.True(WaitFor(() => Cell(grid, 0, 3) == "保存", 5));
+            // Without the title file the items due for a swap are listed with the placeholder.
+            File.Delete(path);
+            Find<RadComboBox>(form, "radComboBox2").SelectedIndex = 1;
+            Items(form)[0].SYdate = "0天5小时3分";
+            Find<RadTextBox>(form, "radtxtSale").Text = "100000";
+            Call(form, "radbtnload_Click");
+            int due = Enumerable.Range(0, grid.RowCount).Single(i => Cell(grid, i, 6) == Items(form)[0].BBId);
+            Assert.Equal("点击此处，添加宝贝大标题！", Cell(grid, due, 2));
         }
         finally { form.Dispose(); }
     }

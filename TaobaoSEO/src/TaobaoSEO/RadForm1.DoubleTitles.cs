@@ -188,8 +188,10 @@ namespace TaobaoSEO
 						this.dgvDouble.Rows[rowIndex].Cells[0].Value = PictureFromFile(this.ImageFolder + this.ItemList[i].BBId + ".jpg");
 					}
 					this.dgvDouble.Rows[rowIndex].Cells[4].Value = this.ItemList[i].SYdate;
-					var xmlNode = xmlDocument.SelectSingleNode("//BBDouTitle[@BBid='" + this.ItemList[i].BBId + "']");
-					this.dgvDouble.Rows[rowIndex].Cells[2].Value = xmlNode.ChildNodes[1].InnerText;
+					var xmlNode = xmlDocument == null ? null : xmlDocument.SelectSingleNode("//BBDouTitle[@BBid='" + this.ItemList[i].BBId + "']");
+					// Without the title file, or without a node for the item, it has no big title yet and shows the
+					// placeholder that SyncDoubleTitles writes.
+					this.dgvDouble.Rows[rowIndex].Cells[2].Value = xmlNode == null ? "点击此处，添加宝贝大标题！" : xmlNode.ChildNodes[1].InnerText;
 					// A placeholder title gets a "保存" button and a real title gets "修改".
 					if (this.dgvDouble.Rows[rowIndex].Cells[2].Value.ToString().IndexOf("点击此处") > -1)
 					{
@@ -263,8 +265,10 @@ namespace TaobaoSEO
 							}
 							this.dgvDouble.Rows[rowIndex].Cells[4].Value = this.ItemList[i].SYdate;
 							this.dgvDouble.Rows[rowIndex].Cells[7].Value = this.ItemList[i].SJdate;
-							var xmlNode = xmlDocument.SelectSingleNode("//BBDouTitle[@BBid='" + this.ItemList[i].BBId + "']");
-							this.dgvDouble.Rows[rowIndex].Cells[2].Value = xmlNode.ChildNodes[1].InnerText;
+							var xmlNode = xmlDocument == null ? null : xmlDocument.SelectSingleNode("//BBDouTitle[@BBid='" + this.ItemList[i].BBId + "']");
+							// Without the title file, or without a node for the item, it has no big title yet and shows the
+							// placeholder that SyncDoubleTitles writes.
+							this.dgvDouble.Rows[rowIndex].Cells[2].Value = xmlNode == null ? "点击此处，添加宝贝大标题！" : xmlNode.ChildNodes[1].InnerText;
 							if (this.dgvDouble.Rows[rowIndex].Cells[2].Value.ToString().IndexOf("点击此处") > -1)
 							{
 								this.dgvDouble.Rows[rowIndex].Cells[3].Value = "保存";
@@ -391,6 +395,14 @@ namespace TaobaoSEO
 				xmlDocument.XmlResolver = null;
 				xmlDocument.Load(AppDomain.CurrentDomain.BaseDirectory + UserSession.DataFolder + "\\DoubleTitle.xml");
 				var xmlNode = xmlDocument.SelectSingleNode("//BBDouTitle[@BBid='" + value + "']");
+				if (xmlNode == null)
+				{
+					// An item listed without a node gets one here, laid out as SyncDoubleTitles adds it.
+					xmlNode = xmlDocument.SelectSingleNode("//ArrayOfBBDouTitle").AppendChild(xmlDocument.CreateElement("BBDouTitle"));
+					((XmlElement)xmlNode).SetAttribute("BBid", value);
+					xmlNode.AppendChild(xmlDocument.CreateElement("CurTitle")).InnerText = Convert.ToString(this.dgvDouble.Rows[num].Cells[1].Value);
+					xmlNode.AppendChild(xmlDocument.CreateElement("NewTile"));
+				}
 				xmlNode.ChildNodes[1].InnerText = this.dgvDouble.Rows[num].Cells[2].Value.ToString();
 				xmlDocument.Save(AppDomain.CurrentDomain.BaseDirectory + UserSession.DataFolder + "\\DoubleTitle.xml");
 				// Clearing savedTitle here keeps the row-change handler from putting the old text
