@@ -50,7 +50,8 @@ namespace TaobaoSEO
 					}
 					// Rows are matched by item id in column 4. A matching row gets another rank
 					// line and its history extended, and the method returns without adding a row.
-					bool flag2 = this.TmallResultGrid.Rows[i].Cells[4].Value.ToString() == itemId;
+					// A row without an id matches no item.
+					bool flag2 = Convert.ToString(this.TmallResultGrid.Rows[i].Cells[4].Value) == itemId;
 					if (flag2)
 					{
 						string text = string.Concat(new object[]
