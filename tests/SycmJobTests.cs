@@ -224,6 +224,10 @@ public class SycmJobTests : IDisposable
         RunKeywordSync();
         DataTable added = this.db.ExecuteDataTable("select curtime from t_tbkeysvisit where id>@id", new[] { new SQLiteParameter("@id", last.Rows[0][0]) });
         Assert.All(added.Select(), r => Assert.True(Convert.ToDateTime(r[0]) > Convert.ToDateTime(last.Rows[0][1])));
+        // With the interval box cleared a tick of the sync timer waits and starts no sync.
+        Get<RadTextBox>(this.form, "radTextBox4").Text = "";
+        Call(this.form, "syncTimer_Tick", null, EventArgs.Empty);
+        Assert.Equal("同步数据", Get<RadButton>(this.form, "PauseButton").Text);
     }
 
     [Fact]
