@@ -214,16 +214,18 @@ public class ShopSyncJobTests : IDisposable
             int recommended = StandIn.TsvFile.Read(Path.Combine(dataDir, "backoffice", "items.tsv")).Count(r => r["recommend"] == "1" && items.Any(i => i["id"] == r["id"]));
             Assert.Equal(recommended.ToString(), UserSession.ShopInfo.TJNum);
             Assert.Equal(items.Count, Find<RadGridView>(form, "BbxGrid").RowCount);
+            Dictionary<string, string> durations = StandIn.TsvFile.Read(Path.Combine(dataDir, "backoffice", "items.tsv")).ToDictionary(r => r["id"], r => r["duration"]);
             foreach (ItemInfo item in Items(form))
             {
                 Dictionary<string, string> row = items.Single(r => r["id"] == item.BBId);
+                int days = durations.ContainsKey(item.BBId) ? int.Parse(durations[item.BBId]) : 7;
                 Assert.Equal(row["title"], item.BBName);
                 Assert.Equal(row["sales"], item.SaleNum);
-                // listed at the same weekday and time as the first listing, within the last 7 days
+                // listed at the same weekday and time as the first listing, within its listing period (7 or 14 days)
                 DateTime listed = Convert.ToDateTime(item.SJdate), first = DateTime.Parse(row["listTime"], CultureInfo.InvariantCulture);
                 Assert.Equal(first.DayOfWeek, listed.DayOfWeek);
                 Assert.Equal(first.TimeOfDay, listed.TimeOfDay);
-                Assert.True(listed <= DateTime.Now && listed > DateTime.Now.AddDays(-7), item.SJdate);
+                Assert.True(listed <= DateTime.Now && listed > DateTime.Now.AddDays(-days), item.SJdate);
                 Assert.True(File.Exists(AppDomain.CurrentDomain.BaseDirectory + Shop + "\\image\\" + item.BBId + ".jpg"), "picture of " + item.BBId + " among " + string.Join(" ", Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory + Shop + "/image").Select(Path.GetFileName)));
             }
             Assert.True(File.Exists(AppDomain.CurrentDomain.BaseDirectory + Shop + "\\" + Shop + "_宝贝.xml"), "the saved item list");

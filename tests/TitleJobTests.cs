@@ -483,7 +483,8 @@ public class TitleJobTests : IDisposable
         acturDlistTime w = Wizard();
         w.puBbNum = "520000000002";
         w.puBbTitle = "夏季冰丝阔腿裤女高腰垂感";
-        Find<ListBox>(w, "list_GoodTime").Items.Add("周三 20:08");
+        // Sunday, the last day of the program's Monday-to-Sunday week, is never earlier than now: the plan time stays ahead.
+        Find<ListBox>(w, "list_GoodTime").Items.Add("周日 20:08");
         RadButton next = Find<RadButton>(w, "radBtn_NextJrZll");
         Invoke(w, "radBtn_NextJrZll_Click", null, EventArgs.Empty);
         WaitFor(() => next.Text == "下一步加入逐流量计划");
@@ -507,7 +508,7 @@ public class TitleJobTests : IDisposable
         string[] ids = Enumerable.Range(0, grid.Rows.Count).Select(i => grid.Rows[i].Cells[1].Value.ToString()).ToArray();
         Assert.Contains("520000000002", ids);
         int row = Array.IndexOf(ids, "520000000002");
-        Assert.StartsWith("周三20:08", grid.Rows[row].Cells[5].Value.ToString());
+        Assert.StartsWith("周日20:08", grid.Rows[row].Cells[5].Value.ToString());
         Assert.Equal("未优化", grid.Rows[row].Cells[6].Value);
         // Clicking a row presets the week list (星期, 周一 … 周日) from its plan time.
         Invoke(w, "dgv_BbZll_CellClick", grid, new GridViewCellEventArgs(Array.IndexOf(ids, "520000000001"), 1));
