@@ -251,9 +251,7 @@ public class SearchJobTests : IDisposable
         RadButton go = Get<RadButton>("tc_btn_detail");
         // a page count that is not a number is refused and reset to 1 (it threw FormatException)
         pages.Text = "";
-        Timer closer = new Timer { Interval = 150 };   // closes the refusal's message box
-        closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) if (f.GetType().Name.Contains("MessageBox")) f.Close(); };
-        closer.Start();
+        Timer closer = FilterWordTests.CloseMessageBoxes();   // closes the refusal's message box
         Press(go);
         closer.Stop();
         Assert.Equal("开始分析", go.Text);

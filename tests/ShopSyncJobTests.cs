@@ -211,10 +211,11 @@ public class ShopSyncJobTests : IDisposable
             Assert.Equal(items.Count.ToString(), UserSession.ShopInfo.BBNum);
             Assert.Equal("80000001", UserSession.ShopInfo.DPID);
             Assert.Equal("10", UserSession.ShopInfo.CCNum);
-            int recommended = StandIn.TsvFile.Read(Path.Combine(dataDir, "backoffice", "items.tsv")).Count(r => r["recommend"] == "1" && items.Any(i => i["id"] == r["id"]));
+            List<Dictionary<string, string>> settings = StandIn.TsvFile.Read(Path.Combine(dataDir, "backoffice", "items.tsv"));
+            int recommended = settings.Count(r => r["recommend"] == "1" && items.Any(i => i["id"] == r["id"]));
             Assert.Equal(recommended.ToString(), UserSession.ShopInfo.TJNum);
             Assert.Equal(items.Count, Find<RadGridView>(form, "BbxGrid").RowCount);
-            Dictionary<string, string> durations = StandIn.TsvFile.Read(Path.Combine(dataDir, "backoffice", "items.tsv")).ToDictionary(r => r["id"], r => r["duration"]);
+            Dictionary<string, string> durations = settings.ToDictionary(r => r["id"], r => r["duration"]);
             foreach (ItemInfo item in Items(form))
             {
                 Dictionary<string, string> row = items.Single(r => r["id"] == item.BBId);
