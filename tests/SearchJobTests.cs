@@ -244,6 +244,13 @@ public class SearchJobTests : IDisposable
     [Fact]
     public void Item_detail_analysis_reads_sales_delisting_category_views_and_favourites_of_a_result_page()
     {
+        // a title with a comma, for the export below
+        string path = Path.Combine(dataDir, "items.tsv");
+        string[] columns = File.ReadAllLines(path)[0].Split('\t');
+        List<Dictionary<string, string>> rows = TsvFile.Read(path);
+        string id = Ranked("T恤", "", false).Take(44).First(i => !i.IsMall).Id;
+        rows.Single(x => x["id"] == id)["title"] = rows.Single(x => x["id"] == id)["title"].Replace("T恤", "T恤,");
+        TsvFile.Write(path, columns, rows);
         Get<RadTextBox>("tc_txt_Goodsdetail").Text = "T恤";
         Get<RadComboBox>("tc_cb_goodstype").SelectedIndex = 0;   // 默认
         Get<RadComboBox>("tc_cb_Goodspage").SelectedIndex = 0;   // 第
@@ -277,6 +284,14 @@ public class SearchJobTests : IDisposable
         r = Enumerable.Range(0, 44).Single(i => Convert.ToString(grid.Rows[i].Cells[16].Value).EndsWith("id=" + mall.Id));
         Assert.Equal("商城", grid.Rows[r].Cells[12].Value);
         Assert.Equal(Market.Items(dataDir).Where(i => i.Nick == mall.Nick).Sum(i => i.Views), Convert.ToInt64(grid.Rows[r].Cells[5].Value));
+
+        // 导出: one line a row, each value in its own column of the 15
+        string csv = Path.Combine(dataDir, "analysis.csv");
+        using (new TitleJobTests.Dialogs { SaveAs = csv }) Press(Get<RadButton>("radButton4"));
+        string[] lines = File.ReadAllLines(csv, System.Text.Encoding.Default);
+        Assert.Equal(45, lines.Length);
+        Assert.All(lines, l => Assert.Equal(15, l.Split(',').Length));
+        Assert.Contains(lines, l => l.StartsWith(shop.Title.Replace(",", "") + ","));
     }
 
     [Fact]

@@ -452,7 +452,6 @@ public class TitleJobTests : IDisposable
 
         string file = Path.Combine(this.dataDir, "best.txt");
         this.dialogs.SaveAs = file;
-        this.dialogs.FileDialog = Field<SaveFileDialog>(w, "ExportFileDialog");
         Invoke(w, "radBtn_DcSj_Click", null, EventArgs.Empty);
         string[] lines = File.ReadAllLines(file, Encoding.Default);
         Assert.Equal("宝贝信息：宝贝名称：2024新款韩版宽松纯棉短袖T恤女；宝贝ID：520000000001", lines[0]);
@@ -638,12 +637,11 @@ public class TitleJobTests : IDisposable
     /// Answers the message boxes (Mono's MessageBoxForm) and save dialogs the code opens, on whichever thread opened
     /// them, from a timer on the test thread; keeps each message text.
     /// </summary>
-    sealed class Dialogs : IDisposable
+    internal sealed class Dialogs : IDisposable
     {
         public readonly List<string> Seen = new List<string>();
         public DialogResult Answer = DialogResult.OK;
         public string SaveAs;
-        public FileDialog FileDialog;
         readonly Timer timer = new Timer { Interval = 100 };
 
         public Dialogs()
@@ -668,11 +666,10 @@ public class TitleJobTests : IDisposable
                     if (f.InvokeRequired) f.BeginInvoke(close); else close();
                 }
             }
-            if (this.SaveAs != null && this.FileDialog != null)
+            if (this.SaveAs != null)
             {
-                // Mono's FileDialog shows its own form, kept in a private field.
-                Form f = typeof(FileDialog).GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Where(x => typeof(Form).IsAssignableFrom(x.FieldType)).Select(x => (Form)x.GetValue(this.FileDialog)).FirstOrDefault(x => x != null && x.Visible);
+                // Mono's FileDialog shows its own form, a CommonDialog.DialogForm.
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm" && x.Visible);
                 if (f != null)
                 {
                     string file = this.SaveAs;

@@ -41,23 +41,24 @@ namespace TaobaoSEO
 					}
 					try
 					{
-						// Line breaks are removed so each grid row stays one CSV line.
-						text = text + UserSession.ToText(tc_dgv_content.Rows[i].Cells[1].Value).Replace("\r", "").Replace("\n", "").Trim() + ",";
-						text = text + UserSession.ToText(tc_dgv_content.Rows[i].Cells[2].Value).Replace("\r", "").Replace("\n", "").Trim() + ",";
-						text = text + UserSession.ToText(tc_dgv_content.Rows[i].Cells[3].Value).Replace("\r", "").Replace("\n", "").Trim() + ",";
-						text = text + UserSession.ToText(tc_dgv_content.Rows[i].Cells[4].Value).Replace("\r", "").Replace("\n", "").Trim() + ",";
-						text = text + UserSession.ToText(tc_dgv_content.Rows[i].Cells[5].Value).Replace("\r", "").Replace("\n", "").Trim() + ",";
-						text = text + UserSession.ToText(tc_dgv_content.Rows[i].Cells[6].Value).Replace("\r", "").Replace("\n", "").Trim() + ",";
-						text = text + UserSession.ToText(tc_dgv_content.Rows[i].Cells[7].Value).Replace("\r", "").Replace("\n", "").Trim() + ",";
+						// Commas, quotes and line breaks are removed (KillTb) so each grid row stays one CSV line
+						// and each value stays in its own column.
+						text = text + UserSession.KillTb(tc_dgv_content.Rows[i].Cells[1].Value) + ",";
+						text = text + UserSession.KillTb(tc_dgv_content.Rows[i].Cells[2].Value) + ",";
+						text = text + UserSession.KillTb(tc_dgv_content.Rows[i].Cells[3].Value) + ",";
+						text = text + UserSession.KillTb(tc_dgv_content.Rows[i].Cells[4].Value) + ",";
+						text = text + UserSession.KillTb(tc_dgv_content.Rows[i].Cells[5].Value) + ",";
+						text = text + UserSession.KillTb(tc_dgv_content.Rows[i].Cells[6].Value) + ",";
+						text = text + UserSession.KillTb(tc_dgv_content.Rows[i].Cells[7].Value) + ",";
 						// The currency sign is removed so the price column holds only the number.
-						text = text + UserSession.ToText(tc_dgv_content.Rows[i].Cells[8].Value).Replace("\r", "").Replace("\n", "").Replace("￥", "").Trim() + ",";
-						text = text + UserSession.ToText(tc_dgv_content.Rows[i].Cells[9].Value).Replace("\r", "").Replace("\n", "").Trim() + ",";
-						text = text + UserSession.ToText(tc_dgv_content.Rows[i].Cells[10].Value).Replace("\r", "").Replace("\n", "").Trim() + ",";
-						text = text + UserSession.ToText(tc_dgv_content.Rows[i].Cells[11].Value).Replace("\r", "").Replace("\n", "").Trim() + ",";
-						text = text + UserSession.ToText(tc_dgv_content.Rows[i].Cells[12].Value).Replace("\r", "").Replace("\n", "").Trim() + ",";
-						text = text + UserSession.ToText(tc_dgv_content.Rows[i].Cells[13].Value).Replace("\r", "").Replace("\n", "").Trim() + ",";
-						text = text + UserSession.ToText(tc_dgv_content.Rows[i].Cells[14].Value).Replace("\r", "").Replace("\n", "").Trim() + ",";
-						text = (text + UserSession.ToText(tc_dgv_content.Rows[i].Cells[15].Value).Replace("\r", "").Replace("\n", "").Trim());
+						text = text + UserSession.KillTb(tc_dgv_content.Rows[i].Cells[8].Value).Replace("￥", "").Trim() + ",";
+						text = text + UserSession.KillTb(tc_dgv_content.Rows[i].Cells[9].Value) + ",";
+						text = text + UserSession.KillTb(tc_dgv_content.Rows[i].Cells[10].Value) + ",";
+						text = text + UserSession.KillTb(tc_dgv_content.Rows[i].Cells[11].Value) + ",";
+						text = text + UserSession.KillTb(tc_dgv_content.Rows[i].Cells[12].Value) + ",";
+						text = text + UserSession.KillTb(tc_dgv_content.Rows[i].Cells[13].Value) + ",";
+						text = text + UserSession.KillTb(tc_dgv_content.Rows[i].Cells[14].Value) + ",";
+						text = (text + UserSession.KillTb(tc_dgv_content.Rows[i].Cells[15].Value));
 						text += "\r\n";
 					}
 					catch
