@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SQLite;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Text;
@@ -49,6 +50,7 @@ public class UpdateDataJobTests : IDisposable
             db.ExecuteNonQuery("insert into words (word,ssrs,bbkuid) values(@w,'5',9)", new[] { new SQLiteParameter("@w", w) });
         db.ExecuteNonQuery("insert into updateinfo (word,bbkuid,bupdate) values('连衣裙',9,0)", null);
         db.ExecuteNonQuery("insert into updateinfo (word,bbkuid,bupdate) values('阔腿裤',9,0)", null);
+        db.ExecuteNonQuery("insert into updateinfo (word,bbkuid,bupdate) values('裙',9,0)", null);   // finds only 连衣裙, updated already
 
         updateData.Form1 form = new updateData.Form1(new[] { "cookie2=c2;_tb_token_=tok1", "0", "true", "tok1", "9", "夏季@连衣裙" });
         typeof(updateData.Form1).GetField("sqllite", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, db);
@@ -66,6 +68,8 @@ public class UpdateDataJobTests : IDisposable
         Assert.True(found > 0);
         Assert.Equal(Math.Round(found / 210.0, 4).ToString(), words.Rows[1]["zhulujzd"].ToString());
         Assert.NotEqual("", db.ExecuteScalar("select ifnull(updateDate,'') from bbCK where id=9", null).ToString());
+        // a queued term stays while its data matches a word of the library; one that matches none of the words left goes
+        Assert.Equal(new[] { "连衣裙", "阔腿裤" }, db.ExecuteDataTable("select word from updateinfo where bbkuid=9 order by id", null).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         end = DateTime.Now.AddSeconds(6);
         while (DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
         // Under Mono a disposed tray icon that is still visible is hidden again by its finalizer, which fails once the

@@ -69,6 +69,9 @@ namespace updateData
                     for (int i = 0; i < dtp1.Rows.Count; i++)
                     {
                         data = getTCData.getData(dtp1.Rows[i]["word"].ToString(), Args[0], Args[2]);//获取更新的关键词数据
+                        // A search term is dropped from the queue only when its data matched none of the
+                        // keywords still to update.
+                        bool matched = false;
                         for (int x = 0; x < dtp.Rows.Count; x++)
                         {
                             // Single quotes are doubled so the keyword stays a valid filter
@@ -76,6 +79,7 @@ namespace updateData
                             DataRow[] temp = data.Select("Goods_GJC='" + dtp.Rows[x][1].ToString().Replace("'", "''") + "'");//当前搜索的关键词，指定的关键词经过搜索是否有数据存在
                             if (temp.Length>0)
                             {
+                            matched = true;
                             string rs = temp[0]["Goods_SSPeoples"].ToString();//当前搜索的关键词的数据
                             getMoreArg gma = new getMoreArg();//获取当前关键词所有子词（已经所属人数的）
                             gma.TaobaoToken = Args[3];
@@ -89,11 +93,11 @@ namespace updateData
                             // next row from being skipped.
                             x--;
                             }
-                            else
-                            {
-                                sqllite.ExecuteNonQuery("delete from updateinfo where id=@id", new SQLiteParameter[] { new SQLiteParameter("@id", dtp1.Rows[i]["id"].ToString()) });
-                            }
 
+                        }
+                        if (!matched && dtp.Rows.Count > 0)
+                        {
+                            sqllite.ExecuteNonQuery("delete from updateinfo where id=@id", new SQLiteParameter[] { new SQLiteParameter("@id", dtp1.Rows[i]["id"].ToString()) });
                         }
                     }
                     // Rows still here matched no search result, so they are written with their
