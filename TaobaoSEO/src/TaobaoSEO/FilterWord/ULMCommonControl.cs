@@ -1598,12 +1598,13 @@ namespace TaobaoSEO.FilterWord
 
         private int NavigateAndWait(string url, WebBrowser browser)
         {
-            browser.Navigate(url);
+            // Called from the category fetch thread: the browser is driven on the UI thread.
+            base.Invoke(new MethodInvoker(delegate { browser.Navigate(url); }));
             LoginCheckHandler delegate2 = new LoginCheckHandler(this.WaitForLogin);
             int result;
             if (!(bool)base.Invoke(delegate2, new object[] { browser }))
             {
-                browser.Navigate(url);
+                base.Invoke(new MethodInvoker(delegate { browser.Navigate(url); }));
                 result = 0;
             }
             else
