@@ -85,6 +85,7 @@ public class TitleJobTests : IDisposable
         Panel spare = Find<Panel>(bb, "pbBList");
         Assert.Equal(2, spare.Controls.Count);
         UBYItemControl second = (UBYItemControl)spare.Controls[1];
+        Assert.True(second.Top >= spare.Controls[0].Bottom);                 // listed one below the other
         Raise(second, "linkLabel1_LinkClicked", null);                      // 使用
         Assert.Equal("备用小标题二", entry.SetXiaoTitle);
         this.dialogs.Answer = DialogResult.OK;

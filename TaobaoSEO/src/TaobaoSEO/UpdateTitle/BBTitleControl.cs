@@ -1386,14 +1386,13 @@ namespace TaobaoSEO.UpdateTitle
                     uBYItemControl.UseAction += new UBYItemControl.BtnClickHandle(this.OnUseAlternateTitle);
                     uBYItemControl.DeleTitleAction += new UBYItemControl.BtnClickHandle(this.OnDeleteAlternateTitle);
                     int num = 0;
-                    // Each control is docked Fill, so the Location set below has no effect while
-                    // docked.
+                    // Entries stack vertically, each as wide as the panel and placed below the last one.
                     if (this.pbBList.Controls.Count != 0)
                     {
                         num = this.pbBList.Controls[this.pbBList.Controls.Count - 1].Bottom;
                     }
                     this.pbBList.Controls.Add(uBYItemControl);
-                    uBYItemControl.Dock = DockStyle.Fill;
+                    uBYItemControl.Width = this.pbBList.ClientSize.Width;
                     uBYItemControl.Location = new Point(0, num);
                 }
                 return;
