@@ -354,7 +354,9 @@ namespace TaobaoSEO.seedkeys
                 int i = 0;
                 if (comboBox1.Text.Equals("最近一天"))
                 {
-                    string storeAll = keyWord.Split(new string[] { "keywords&quot;", "}]}" }, StringSplitOptions.None)[2];
+                    // A reply without the keyword list (e.g. an expired session) leaves storeAll null.
+                    string[] parts = keyWord.Split(new string[] { "keywords&quot;", "}]}" }, StringSplitOptions.None);
+                    string storeAll = parts.Length > 2 ? parts[2] : null;
                     //过滤关键词数据
                     if ((storeAll != null && storeAll.Length > 0))
                     {
@@ -424,7 +426,8 @@ namespace TaobaoSEO.seedkeys
                 }
                 else
                 {
-                    string storeAll = keyWord.Split(new string[] { "conten", "toItems" }, StringSplitOptions.RemoveEmptyEntries)[1];
+                    string[] parts = keyWord.Split(new string[] { "conten", "toItems" }, StringSplitOptions.RemoveEmptyEntries);
+                    string storeAll = parts.Length > 1 ? parts[1] : "";
                     //过滤关键词数据
                     string[] arrStoreData = storeAll.Split(new string[] { "createBuyerCnt" }, StringSplitOptions.RemoveEmptyEntries);
                     if ((arrStoreData.Length > 1) && arrStoreData[0].IndexOf("name") != -1)
