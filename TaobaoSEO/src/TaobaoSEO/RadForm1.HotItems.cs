@@ -396,12 +396,9 @@ namespace TaobaoSEO
                             goods.remark3 = DateTime.Now.ToShortDateString();
                             row.Add(goods.remark3.ToString());
                             list.Add(row);
-                            // The image is saved before AddGoodsRow runs, because that method
-                            // loads the file from ImageFolder2 by itemid.
-                            Invoke(new ImageSaver(DownloadImage), new object[]
-                            {
-                        goods.imgurl, goods.itemid
-                            });
+                            // The image is downloaded on this worker thread and saved before AddGoodsRow
+                            // runs, because that method loads the file from ImageFolder2 by itemid.
+                            DownloadImage(goods.imgurl, goods.itemid);
                             Invoke(new GoodsRowAdder(AddGoodsRow), new object[]
                             {
                         goods

@@ -264,7 +264,7 @@ namespace TaobaoSEO.seedkeys
                         serList.Add(mt.remark3.ToString());
 
                         laList.Add(serList);
-                        this.Invoke(new SaveImageHandler(GetImage), new object[] { mt.imgurl, mt.itemid });
+                        this.GetImage(mt.imgurl, mt.itemid);
                         this.Invoke(new AddGoodsRowHandler(SetGoodsInfoToResult), new object[] { mt });
                         this.Invoke(new ShowProgressHandler(ProcessBar), new object[] { pagenmum, j + 1, mt.title });
                         this.eventWait.WaitOne();
