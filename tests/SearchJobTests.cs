@@ -217,6 +217,10 @@ public class SearchJobTests : IDisposable
         keywords.Rows[row].Cells[2].Value = true;
         Get<TextBox>("textBox1").Text = "2";
         RadButton track = Get<RadButton>("rBTmallZ");
+        Press(track);                                        // stopped at once: no new run until the worker has ended
+        Press(track);
+        Assert.Equal("正在停止", track.Text);
+        WaitFor(() => track.Text == "追踪选中关键词");
         Press(track);
         Assert.Equal("正在查询", track.Text);
         WaitFor(() => track.Text == "追踪选中关键词");

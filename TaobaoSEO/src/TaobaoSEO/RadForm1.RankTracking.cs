@@ -635,7 +635,9 @@ namespace TaobaoSEO
                 }
                 else
                 {
-                    rBTmallZ.Text = "追踪选中关键词";
+                    // The button offers a new run only when the worker has ended (ResetTrackState),
+                    // so a new run never clears groupKeys under a worker still running.
+                    rBTmallZ.Text = "正在停止";
                     // Clearing searchRound makes the worker stop at its next check, either between
                     // keywords, pages or products.
                     searchRound = 0;
