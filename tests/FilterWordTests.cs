@@ -28,7 +28,7 @@ public class FilterWordTests
     }
 
     // Closes every message box that opens while the test runs (they are modal).
-    internal static Timer CloseMessageBoxes()
+    static Timer CloseMessageBoxes()
     {
         Timer t = new Timer { Interval = 150 };
         t.Tick += (s, e) =>

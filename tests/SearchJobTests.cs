@@ -253,7 +253,8 @@ public class SearchJobTests : IDisposable
         string[] columns = File.ReadAllLines(path)[0].Split('\t');
         List<Dictionary<string, string>> rows = TsvFile.Read(path);
         string id = Ranked("T恤", "", false).Take(44).First(i => !i.IsMall).Id;
-        rows.Single(x => x["id"] == id)["title"] = rows.Single(x => x["id"] == id)["title"].Replace("T恤", "T恤,");
+        Dictionary<string, string> renamed = rows.Single(x => x["id"] == id);
+        renamed["title"] = renamed["title"].Replace("T恤", "T恤,");
         TsvFile.Write(path, columns, rows);
         Get<RadTextBox>("tc_txt_Goodsdetail").Text = "T恤";
         Get<RadComboBox>("tc_cb_goodstype").SelectedIndex = 0;   // 默认
@@ -262,9 +263,7 @@ public class SearchJobTests : IDisposable
         RadButton go = Get<RadButton>("tc_btn_detail");
         // a page count that is not a number is refused and reset to 1 (it threw FormatException)
         pages.Text = "";
-        Timer closer = FilterWordTests.CloseMessageBoxes();   // closes the refusal's message box
-        Press(go);
-        closer.Stop();
+        using (new TitleJobTests.Dialogs()) Press(go);       // answers the refusal's message box
         Assert.Equal("开始分析", go.Text);
         Assert.Equal("1", pages.Text);
         Press(go);
